@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// A friend request entry; either answer sends the reply and removes the message.
+/// </summary>
+public class AddFriendMessageControl : DetailBaseMessageControl
+{
+	public UILabel neiRong;
+	public UIButton yes;
+	public UIButton no;
+	public string uid;
+	public string id;
+	void Start()
+	{
+		EventDelegate.Add(this.yes.onClick, new EventDelegate.Callback(this.Yes));
+		EventDelegate.Add(this.no.onClick, new EventDelegate.Callback(this.No));
+	}
+	void OnDestroy()
+	{
+		EventDelegate.Remove(this.yes.onClick, new EventDelegate.Callback(this.Yes));
+		EventDelegate.Remove(this.no.onClick, new EventDelegate.Callback(this.No));
+	}
+
+	private void Yes()
+	{
+		// Reply 1 accepts, 0 declines.
+		LobbyRequestHandler.requestReplyAddFriend (id,uid,1);
+		MessageModel.Instance.RemoveMessage (base.message.GetMessageHashCode ());
+	}
+
+	private void No()
+	{
+		LobbyRequestHandler.requestReplyAddFriend (id,uid,0);
+		MessageModel.Instance.RemoveMessage (base.message.GetMessageHashCode ());
+	}
+
+}

@@ -1,0 +1,172 @@
+using System;
+using LuaInterface;
+using System.Reflection;
+
+#region 将类设置为全平台免混淆
+
+/// <summary>
+/// 全局免混淆方式要增加新的免混淆类，在这里面加就可以了。
+/// </summary>
+[System.Reflection.ObfuscationAttribute(Exclude = true, ApplyToMembers = true)]
+public class BaseScript : ObjectScript
+#endregion
+{ 
+        private LuaFunction initFunction;
+        private LuaFunction stayFunction;
+        private LuaFunction moveFunction;
+        private LuaFunction dieFunction;
+        private LuaFunction stopFunction;
+        private LuaFunction reviveFunction;
+
+        public BaseScript()
+        { 
+        }
+
+        /// <summary>
+        /// Looks up the base's handlers from its Lua state. A missing handler is logged as an
+        /// error, and calling it later does nothing.
+        /// </summary>
+        public override void setup()
+        {
+            initFunction = lua.GetFunction("init");
+            if (initFunction == null)
+            {
+                Log.LogError("initFunction is null");
+            }
+            else
+            {
+                // init runs as soon as it is found, with this object as its only argument. This
+                // happens before the other handlers are looked up, so an exception here stops
+                // setup and leaves them unset.
+                initFunction.Call(this);
+            }
+
+            stayFunction = lua.GetFunction("stay");
+            if (stayFunction == null)
+            {
+                Log.LogError("stayFunction is null");
+            }
+
+            moveFunction = lua.GetFunction("move");
+
+            if (moveFunction == null)
+            {
+                Log.LogError("moveFunction is null");
+            }
+            stopFunction = lua.GetFunction("stop");
+
+            if (stopFunction == null)
+            {
+                Log.LogError("stopFunction is null");
+            }
+            dieFunction = lua.GetFunction("die");
+
+            if (dieFunction == null)
+            {
+                Log.LogError("dieFunction is null");
+            }
+            reviveFunction = lua.GetFunction("revive");
+            if (reviveFunction == null)
+            {
+                Log.LogError("revive is null");
+            }
+
+        }
+
+        /// <summary>
+        /// The direction argument is ignored; this does the same as stay().
+        /// </summary>
+        public void stay(Point3D p_direction)
+        {
+            if (stayFunction != null)
+            {
+                try
+                {
+                    // Script exceptions are caught, and only the message is logged. The stack
+                    // trace is lost, and the caller never sees the failure.
+                    stayFunction.Call();
+                }
+                catch (Exception e)
+                {
+                    Log.LogError(e.Message);
+                }
+            }
+        }
+
+        public void stay()
+        {
+            if (stayFunction != null)
+            {
+                try
+                {
+                    stayFunction.Call();
+                }
+                catch (Exception e)
+                {
+                    Log.LogError(e.Message);
+                }
+            }
+        }
+
+        public void move()
+        {
+            if (moveFunction != null)
+            {
+                try
+                {
+                    moveFunction.Call();
+                }
+                catch (Exception e)
+                {
+                    Log.LogError(e.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The direction argument is not passed to the script.
+        /// </summary>
+        public void stop(Point3D p_direction)
+        {
+            if (stopFunction != null)
+            {
+                try
+                {
+                    stopFunction.Call();
+                }
+                catch (Exception e)
+                {
+                    Log.LogError(e.Message);
+                }
+            }
+        }
+
+        public void die()
+        {
+            if (dieFunction != null)
+            {
+                try
+                {
+                    dieFunction.Call();
+                }
+                catch (Exception e)
+                {
+                    Log.LogError(e.Message);
+                }
+            }
+        }
+        public void revive()
+        {
+            if (reviveFunction != null)
+            {
+                try
+                {
+                    reviveFunction.Call();
+                }
+                catch (Exception e)
+                {
+                    Log.LogError(e.Message);
+                }
+            }
+        }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Hero variant of a role, with no fields of its own.
+/// </summary>
+public class HeroObjectProperty:RoleObjectProperty {
+	public HeroObjectProperty () {
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using Protobuf;
+
+/// <summary>
+/// Declares no members.
+/// </summary>
+public class ListenerComponent
+{
+}

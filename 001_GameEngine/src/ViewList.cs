@@ -1,0 +1,7 @@
+using System.Reflection;
+
+[Obfuscation(Exclude = true)]
+public class ViewList
+{
+	public ViewInfo[] video;
+}
