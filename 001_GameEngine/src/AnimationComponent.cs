@@ -45,13 +45,13 @@ public class AnimationComponent
     {
         if (bodyObj == null)
         {
-            DorroraLogger.LogError("bodyObj is null");
+            GenexLogger.LogError("bodyObj is null");
             return;
         }
 
         if (string.IsNullOrEmpty(p_actionName))
         {
-            DorroraLogger.LogError("action is null");
+            GenexLogger.LogError("action is null");
             return;
         }
 
@@ -59,7 +59,7 @@ public class AnimationComponent
         {
             // Assumes the body sits two levels below the named root; a body without a grandparent
             // throws here instead of logging.
-            DorroraLogger.LogError(bodyObj.transform.parent.parent.name + "'s " + p_actionName + " action not found!");
+            GenexLogger.LogError(bodyObj.transform.parent.parent.name + "'s " + p_actionName + " action not found!");
             return;
         }
 
@@ -90,19 +90,19 @@ public class AnimationComponent
     {
         if (bodyObj == null)
         {
-            DorroraLogger.LogError("bodyObj is null");
+            GenexLogger.LogError("bodyObj is null");
             return;
         }
 
         if (string.IsNullOrEmpty(p_actionName))
         {
-            DorroraLogger.LogError("action is null");
+            GenexLogger.LogError("action is null");
             return;
         }
 
         if (bodyObj.animation[p_actionName] == null)
         {
-            DorroraLogger.LogError(bodyObj.transform.parent.parent.name + "'s " + p_actionName + " action not found!");
+            GenexLogger.LogError(bodyObj.transform.parent.parent.name + "'s " + p_actionName + " action not found!");
             return;
         }
 
@@ -125,7 +125,7 @@ public class AnimationComponent
         }
         else
         {
-            DorroraLogger.LogError("The period is zero or action period is zero");
+            GenexLogger.LogError("The period is zero or action period is zero");
         }
     }
 
@@ -136,19 +136,19 @@ public class AnimationComponent
     {
         if (bodyObj == null)
         {
-            DorroraLogger.LogError("bodyObj is null");
+            GenexLogger.LogError("bodyObj is null");
             return;
         }
 
         if (string.IsNullOrEmpty(p_actionName))
         {
-            DorroraLogger.LogError("action is null");
+            GenexLogger.LogError("action is null");
             return;
         }
 
         if (bodyObj.animation[p_actionName] == null)
         {
-            DorroraLogger.LogError(bodyObj.transform.transform.name + "'s " + p_actionName + " action not found!");
+            GenexLogger.LogError(bodyObj.transform.transform.name + "'s " + p_actionName + " action not found!");
             return;
         }
 
@@ -170,19 +170,19 @@ public class AnimationComponent
     {
         if (bodyObj == null)
         {
-            DorroraLogger.LogError("bodyObj is null");
+            GenexLogger.LogError("bodyObj is null");
             return;
         }
 
         if (string.IsNullOrEmpty(p_actionName))
         {
-            DorroraLogger.LogError("action is null");
+            GenexLogger.LogError("action is null");
             return;
         }
 
         if (bodyObj.animation[p_actionName] == null)
         {
-            DorroraLogger.LogError(bodyObj.transform.transform.name + "'s " + p_actionName + " action not found!");
+            GenexLogger.LogError(bodyObj.transform.transform.name + "'s " + p_actionName + " action not found!");
             return;
         }
 
@@ -210,7 +210,7 @@ public class AnimationComponent
         }
         else
         {
-            DorroraLogger.LogError("The period is zero or action period is zero");
+            GenexLogger.LogError("The period is zero or action period is zero");
         }
     }
 
@@ -222,19 +222,19 @@ public class AnimationComponent
     {
         if (bodyObj == null)
         {
-            DorroraLogger.LogError("bodyObj is null");
+            GenexLogger.LogError("bodyObj is null");
             return 0;
         }
 
         if (string.IsNullOrEmpty(p_actionName))
         {
-            DorroraLogger.LogError("action is null");
+            GenexLogger.LogError("action is null");
             return 0;
         }
 
         if (bodyObj.animation[p_actionName] == null)
         {
-            DorroraLogger.LogError(bodyObj.transform.parent.parent.name + "'s " + p_actionName + " action not found!");
+            GenexLogger.LogError(bodyObj.transform.parent.parent.name + "'s " + p_actionName + " action not found!");
             return 0;
         }
 
@@ -254,19 +254,19 @@ public class AnimationComponent
     {
         if (bodyObj == null)
         {
-            DorroraLogger.LogError("bodyObj is null");
+            GenexLogger.LogError("bodyObj is null");
             return;
         }
 
         if (string.IsNullOrEmpty(p_actionName))
         {
-            DorroraLogger.LogError("action is null");
+            GenexLogger.LogError("action is null");
             return;
         }
 
         if (bodyObj.animation[p_actionName] == null)
         {
-            DorroraLogger.LogError(bodyObj.transform.parent.parent.name + "'s " + p_actionName + " action not found!");
+            GenexLogger.LogError(bodyObj.transform.parent.parent.name + "'s " + p_actionName + " action not found!");
             return;
         }
 
@@ -294,7 +294,7 @@ public class AnimationComponent
     {
         if (bodyObj != null && bodyObj.animation[p_actionName] != null)
         {
-            DorroraLogger.LogError("Stop Animation :" + p_actionName);
+            GenexLogger.LogError("Stop Animation :" + p_actionName);
             bodyObj.animation.Stop(p_actionName);
         }
         return 0;
@@ -304,7 +304,7 @@ public class AnimationComponent
     {
         if (bodyObj != null)
         {
-            DorroraLogger.LogError("Stop Animation :");
+            GenexLogger.LogError("Stop Animation :");
             bodyObj.animation.Stop();
         }
         return 0;

@@ -153,7 +153,7 @@ public class AppManager : MonoBehaviour
         // yet.
         _instance = this;
 	    GenexLogger.EnableLog = true;
-        GenexLogger.LogFilter = LogType.Exception;
+        GenexLogger.LogFilter = GenexLogger.FILTER_ERROR;
         GenexLogger.NativeLogOniOS = true;
 		Begin ();
 

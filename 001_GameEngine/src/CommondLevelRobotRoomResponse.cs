@@ -1,6 +1,5 @@
 using Protobuf;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Reply to leaving a robot room.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Protobuf;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Ranking lists with the player's own entries.

@@ -35,7 +35,7 @@ class DynamicUISpriteManager : MonoBehaviour
         }
         else
         {
-            DorroraLogger.LogError("Dynamic UI Sprite :" + atlas + " exist ");
+            GenexLogger.LogError("Dynamic UI Sprite :" + atlas + " exist ");
         }
     }
 
@@ -50,7 +50,7 @@ class DynamicUISpriteManager : MonoBehaviour
         }
         else
         {
-            DorroraLogger.LogError("Dynamic UI Sprite :" + spritename + " not exist ");
+            GenexLogger.LogError("Dynamic UI Sprite :" + spritename + " not exist ");
         }
     }
     /// <summary>
@@ -60,7 +60,7 @@ class DynamicUISpriteManager : MonoBehaviour
     {
         if (!DynamicUISpriteList.ContainsKey(atlas))
         {
-            DorroraLogger.LogError("Dynamic UI Sprite not UISprite obj :" + atlas + "  ");
+            GenexLogger.LogError("Dynamic UI Sprite not UISprite obj :" + atlas + "  ");
             return false;
         }
 

@@ -173,7 +173,7 @@ public class FightPanelComponent : UIViewController
         }
         else
         {
-            DorroraLogger.LogError("no find mini map gameobject.");
+            GenexLogger.LogError("no find mini map gameobject.");
         }
     }
 

@@ -15,7 +15,7 @@ public class FileDownLoader
 
     public void downLoadMapPackage( String url, Action<WWWResponse> onResponse )
     {
-        DorroraLogger.Log("down url = " + url);
+        GenexLogger.Log("down url = " + url);
         // These settings go through static calls on SimpleWWWComponent before the request, so they
         // are not tied to this one request.
         SimpleWWWComponent.SetTimeout(30 * 1000);

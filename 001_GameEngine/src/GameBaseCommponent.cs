@@ -54,13 +54,13 @@ public class GameBaseCommponent : GameBuildComponent
         // A camp that changed to null is only logged; the copy still goes ahead.
         if (p_property.campChanged && p_property.camp == null)
         {
-            DorroraLogger.LogError(gameObject.name + "'camp is null");
+            GenexLogger.LogError(gameObject.name + "'camp is null");
         }
         property.copyData(p_property);
         originalProperty.copyData(p_originalProperty);
         if (mainScript == null)
         {
-            DorroraLogger.LogError("mainScript is null!");
+            GenexLogger.LogError("mainScript is null!");
         }
         initCollider();
 
@@ -163,7 +163,7 @@ public class GameBaseCommponent : GameBuildComponent
             }
             else
             {
-                DorroraLogger.LogError(sr.clientScript + " not found!");
+                GenexLogger.LogError(sr.clientScript + " not found!");
             }
         }
     }

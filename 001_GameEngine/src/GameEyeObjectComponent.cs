@@ -104,7 +104,7 @@ public class GameEyeObjectComponent : GameObjectComponent
         originalProperty.copyData(p_originalProperty);
         if (mainScript == null)
         {
-            DorroraLogger.LogError("mainScript is null!");
+            GenexLogger.LogError("mainScript is null!");
         }
         this.limit = 0;
     }
@@ -337,7 +337,7 @@ public class GameEyeObjectComponent : GameObjectComponent
             // are still played.
             if (mainScript.getSkill(response.skill_id) == null)
             {
-                DorroraLogger.LogError("The skill with id " + response.skill_id + " not found!");
+                GenexLogger.LogError("The skill with id " + response.skill_id + " not found!");
                 continue;
             }
             // The target is looked up by object name.
@@ -348,7 +348,7 @@ public class GameEyeObjectComponent : GameObjectComponent
             }
             else
             {
-                DorroraLogger.LogError("The TargetObj not found!");
+                GenexLogger.LogError("The TargetObj not found!");
             }
 
         }
@@ -363,13 +363,13 @@ public class GameEyeObjectComponent : GameObjectComponent
         // Only the skill id is required here; an empty target name still reaches the skill.
         if (string.IsNullOrEmpty(skill_id))
         {
-            DorroraLogger.LogError("The skill id is null or empty");
+            GenexLogger.LogError("The skill id is null or empty");
             return;
         }
 
         if (mainScript.getSkill(skill_id) == null)
         {
-            DorroraLogger.LogError("The Skill with id: " + skill_id + " not found!");
+            GenexLogger.LogError("The Skill with id: " + skill_id + " not found!");
             return;
         }
         mainScript.getSkill(skill_id).attack(response);

@@ -331,7 +331,7 @@ public class LobbyViewController : UIViewController {
 				if (null == config) {
 					continue;
 				}
-				DorroraLogger.LogError("=====[[ valid name : " + allHeros[i] + ", index : " + i + " ]]=====");
+				GenexLogger.LogError("=====[[ valid name : " + allHeros[i] + ", index : " + i + " ]]=====");
 
 				HeroIconClickItem item = freeHeroes[runIdx];
 				item.InitView(allHeros[i]);

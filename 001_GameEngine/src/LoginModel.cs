@@ -270,7 +270,7 @@ public class LoginModel
     {
         if (mCurrentUserInfo == null || mCurrentServerId == null)
         {
-            DorroraLogger.LogError("mCurrentUserInfo == null || mCurrentServerId == null");
+            GenexLogger.LogError("mCurrentUserInfo == null || mCurrentServerId == null");
             return;
         }
         mRecord.InsertServer(mCurrentUserInfo, mCurrentServerId);

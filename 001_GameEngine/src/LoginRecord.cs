@@ -61,7 +61,7 @@ public class LoginRecord
         {
             string data = File.ReadAllText(path);
             userInfoList = JsonMapper.ToObject<List<UserInfo>>(data);
-            com.galralor.DorroraLogger.LogError("Now length is " + userInfoList.Count);
+            com.galralor.GenexLogger.LogError("Now length is " + userInfoList.Count);
         } 
     }
 
@@ -92,7 +92,7 @@ public class LoginRecord
         {
             Read();
         }
-        DorroraLogger.LogError(userInfoList.Count + "Get Length");
+        GenexLogger.LogError(userInfoList.Count + "Get Length");
         UserInfo m_LocalUser = new UserInfo();
         m_LocalUser.id = username;
         m_LocalUser.password = password;

@@ -129,7 +129,7 @@ public class LookBottomTableComponentUI : MonoBehaviour
 
     public void onCheckBox(UIToggle obj)
     {
-        com.galralor.DorroraLogger.LogError(" [[[ -------open  state :" + UIToggle.current.gameObject.name);
+        com.galralor.GenexLogger.LogError(" [[[ -------open  state :" + UIToggle.current.gameObject.name);
         // Only the toggle being switched on sets the view; the toggle switching off in the same
         // group is ignored. Any toggle other than checkBtn1 or checkBtn2 selects camp B.
         if (UIToggle.current.value)

@@ -33,7 +33,7 @@ public class LookDialog : UIModule
 
     private void OnTabContentInit(string tabAlias, GameObject view)
     {
-        com.galralor.DorroraLogger.LogError("current tabAlias:" + tabAlias);
+        com.galralor.GenexLogger.LogError("current tabAlias:" + tabAlias);
         if (tabAlias.Equals("1"))
         {
             LookDialogTabViewComponentUI lookDialogTabViewComponentUI = view.GetComponent<LookDialogTabViewComponentUI>();
@@ -243,7 +243,7 @@ public class LookDialog : UIModule
 
     public void onDowdViewClick(GameObject obj)
     {
-        com.galralor.DorroraLogger.LogError(" onDowdViewClick :" + obj.name);
+        com.galralor.GenexLogger.LogError(" onDowdViewClick :" + obj.name);
         if (obj != null)
         {
             StartCoroutine (downLoadView(obj));
@@ -252,10 +252,10 @@ public class LookDialog : UIModule
 
     public void onDeleteItemClick(GameObject obj)
     {
-        com.galralor.DorroraLogger.LogError(" onDeleteItemClick :" + obj.name);
+        com.galralor.GenexLogger.LogError(" onDeleteItemClick :" + obj.name);
         if (obj == null)
         {
-            com.galralor.DorroraLogger.LogError(" onDeleteItemClick :" + obj.name);
+            com.galralor.GenexLogger.LogError(" onDeleteItemClick :" + obj.name);
             return;
         }
         // Unlike the play and download handlers, this one expects the list item component on the
@@ -263,7 +263,7 @@ public class LookDialog : UIModule
         InitDialogListItem item = obj.GetComponent<InitDialogListItem>();
         if (item == null)
         {
-            com.galralor.DorroraLogger.LogError(" onDeleteItemClick :" + obj.name);
+            com.galralor.GenexLogger.LogError(" onDeleteItemClick :" + obj.name);
             return;
         }
         // Local recordings are stored under the game id with the suffix _0; the row is removed

@@ -95,7 +95,7 @@ public class LookFightPanelComponent : UIViewController
             obj.transform.localScale = Vector3.one;
         }else
         {
-            com.galralor.DorroraLogger.LogError("no find mini map gameobject.");
+            com.galralor.GenexLogger.LogError("no find mini map gameobject.");
         }
     }
 }

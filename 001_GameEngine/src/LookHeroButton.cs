@@ -104,7 +104,7 @@ public class LookHeroButton : HeroButtonSelectComponent {
             }
           
               
-            com.galralor.DorroraLogger.LogError("heroComponent is null!");
+            com.galralor.GenexLogger.LogError("heroComponent is null!");
             cameraComponent.followHero();
             cameraComponent.findTargetHero(heroComponent.gameObject);
         }
@@ -112,12 +112,12 @@ public class LookHeroButton : HeroButtonSelectComponent {
         {
             if (heroComponent == null)
             {
-                com.galralor.DorroraLogger.LogError("heroComponent is null!");
+                com.galralor.GenexLogger.LogError("heroComponent is null!");
                 return;
             }
             if (operate == null)
             {
-                com.galralor.DorroraLogger.LogError("operate is null!");
+                com.galralor.GenexLogger.LogError("operate is null!");
                 return;
             }
             operate.select(heroComponent);

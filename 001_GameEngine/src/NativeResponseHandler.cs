@@ -189,7 +189,7 @@ public class NativeResponseHandler
         else
         {
 
-            DorroraLogger.LogError("No Commond found:" + cmd);
+            GenexLogger.LogError("No Commond found:" + cmd);
             return;
         }
 
@@ -208,7 +208,7 @@ public class NativeResponseHandler
         }
         else
         {
-            DorroraLogger.LogError("No Commond found:" + cmd);
+            GenexLogger.LogError("No Commond found:" + cmd);
             return;
         }
     }

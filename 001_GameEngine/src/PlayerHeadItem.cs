@@ -19,7 +19,7 @@ public class PlayerHeadItem : MonoBehaviour {
     }
     void OnClick()
     {
-        DorroraLogger.Log(index.ToString() + "Click");
+        GenexLogger.Log(index.ToString() + "Click");
         // The item's index selects the head icon; playerNC must be assigned before any click.
         playerNC.UpDateHeadIcon(index);
         Game.audioComponent.playButtonClickSound();

@@ -1,3 +1,4 @@
+using com.galralor;
 using UnityEngine;
 using System.Text.RegularExpressions;
 

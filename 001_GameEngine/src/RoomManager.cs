@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using UnityEngine;
-using UnityEngine.UI;
 using System.Runtime;
 using System.Collections;
 using System.Collections.Generic;

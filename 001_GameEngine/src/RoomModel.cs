@@ -776,7 +776,7 @@ public class RoomModel
 		}
 		else
 		{
-			com.galralor.DorroraLogger.LogError("Try to add item with name:" + name + " but the name exists");
+			com.galralor.GenexLogger.LogError("Try to add item with name:" + name + " but the name exists");
 		}
 	}
 
@@ -810,7 +810,7 @@ public class RoomModel
 			return allProperties[name];
 		}
 
-		com.galralor.DorroraLogger.Log("The object name not found:" + name);
+		com.galralor.GenexLogger.Log("The object name not found:" + name);
 
 		return null;
 	}
@@ -884,7 +884,7 @@ public class RoomModel
 		}
 		catch(System.Exception e)
 		{
-			com.galralor.DorroraLogger.LogError(e.Message + "->" + e.StackTrace);
+			com.galralor.GenexLogger.LogError(e.Message + "->" + e.StackTrace);
 		}
 		
 		return null;

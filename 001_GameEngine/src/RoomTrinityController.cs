@@ -108,7 +108,7 @@ public class RoomTrinityController : UIViewController
     {
         if (string.Equals(oldData.selectedCamp, newData.selectedCamp))
         {
-            DorroraLogger.LogError("oldData == newData");
+            GenexLogger.LogError("oldData == newData");
             return;
         }
 
@@ -126,7 +126,7 @@ public class RoomTrinityController : UIViewController
         }
         if (com == null)
         {
-            DorroraLogger.LogError("data is not sync!");
+            GenexLogger.LogError("data is not sync!");
             return;
         }
         if (newData.selectedCamp == "CAMPA")
@@ -164,7 +164,7 @@ public class RoomTrinityController : UIViewController
         }
         else
         {
-            DorroraLogger.LogError("RoomGamePanelComponent::onCommondEnterRoom response is null,please check from net data!");
+            GenexLogger.LogError("RoomGamePanelComponent::onCommondEnterRoom response is null,please check from net data!");
         }
     }
 
@@ -233,12 +233,12 @@ public class RoomTrinityController : UIViewController
 
     void OnAddFriend(PlayerInfoInGame data)
     {
-        DorroraLogger.Log(data.name);
+        GenexLogger.Log(data.name);
     }
 
     void OnKickPlayer(PlayerInfoInGame data)
     {
-        DorroraLogger.Log(data.name);
+        GenexLogger.Log(data.name);
     }
 
     void OnCampAClicked(GameObject go)

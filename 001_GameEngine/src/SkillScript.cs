@@ -127,7 +127,7 @@ public class SkillScript
         }
         catch (LuaException e)
         {
-            DorroraLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
+            GenexLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
         }
     }
     public void requestDirection(Vector3 direction)
@@ -142,7 +142,7 @@ public class SkillScript
         }
         catch (Exception e)
         {
-            DorroraLogger.LogError(skillid + ":" + e.Message);
+            GenexLogger.LogError(skillid + ":" + e.Message);
         }
     }
     public void requestPoint(Vector3 p)
@@ -156,7 +156,7 @@ public class SkillScript
         }
         catch (LuaException e)
         {
-            DorroraLogger.LogError(skillid + ":" + e.Message);
+            GenexLogger.LogError(skillid + ":" + e.Message);
         }
     }
 
@@ -164,7 +164,7 @@ public class SkillScript
     {
         SkillData data = new SkillData();
         data.init(tmp);
-        DorroraLogger.Log("attack 1");
+        GenexLogger.Log("attack 1");
         try
         {
             if (beginFunction != null)
@@ -204,7 +204,7 @@ public class SkillScript
         }
         catch (Exception e)
         {
-            DorroraLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
+            GenexLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
         }
     }
     void middle()
@@ -218,7 +218,7 @@ public class SkillScript
         }
         catch (Exception e)
         {
-            DorroraLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
+            GenexLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
         }
     }
 
@@ -234,7 +234,7 @@ public class SkillScript
         }
         catch (Exception e)
         {
-            DorroraLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
+            GenexLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
         }
         clearExcute();
     }
@@ -251,7 +251,7 @@ public class SkillScript
         }
         catch (Exception e)
         {
-            DorroraLogger.LogError(skillid + ":" + e.Message+ "->" + e.StackTrace);
+            GenexLogger.LogError(skillid + ":" + e.Message+ "->" + e.StackTrace);
         }
     }
     public void finish()
@@ -266,7 +266,7 @@ public class SkillScript
         }
         catch (Exception e)
         {
-            DorroraLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
+            GenexLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
         }
         clearExcute();
     }
@@ -300,7 +300,7 @@ public class SkillScript
                     }
                     else
                     {
-                        DorroraLogger.LogError(skillid + "'s update method no return bool found!");
+                        GenexLogger.LogError(skillid + "'s update method no return bool found!");
                     }
                 }
                 else
@@ -333,7 +333,7 @@ public class SkillScript
         catch (Exception e)
         {
             clearExcute();
-            DorroraLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
+            GenexLogger.LogError(skillid + ":" + e.Message + "->" + e.StackTrace);
         }
     }
     public void clearExcute()

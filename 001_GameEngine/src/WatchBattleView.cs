@@ -93,7 +93,7 @@ public class WatchBattleView : UIModule
 			{
 				return 0;
 			}
-			else if (child1.getUserData().gameState != GameState.InGame)
+			else if (child1.getUserData().gameState != (int)GameState.InGame)
 			{
 				return -1;
 			}

@@ -61,7 +61,7 @@ public class WindowEventManager
         // UnregisterWindow must handle a null map.
         InitDict();
 
-		DorroraLogger.Log("eventName add : " + eventName + ", stack: " + StackTraceUtility.ExtractStackTrace());
+		GenexLogger.Log("eventName add : " + eventName + ", stack: " + StackTraceUtility.ExtractStackTrace());
         moduleIdMap.Add(eventName, windowId);
         return true;
     }
@@ -84,7 +84,7 @@ public class WindowEventManager
 
         int windowId = moduleIdMap[eventName];
 
-		DorroraLogger.Log("eventName removed : " + eventName + ", stack: " + StackTraceUtility.ExtractStackTrace());
+		GenexLogger.Log("eventName removed : " + eventName + ", stack: " + StackTraceUtility.ExtractStackTrace());
         moduleIdMap.Remove(eventName);
         return windowId;
     }

@@ -191,7 +191,7 @@ public class leftToolBar : MonoBehaviour
             // 填装实例创处新增装备
             if (itemResource == null)
             {
-                DorroraLogger.LogError("leftToolBar is bill is null!");
+                GenexLogger.LogError("leftToolBar is bill is null!");
                 // Returning here also skips the remaining added entries and every changed entry.
                 return;
             }
@@ -218,7 +218,7 @@ public class leftToolBar : MonoBehaviour
             ToolButton itemBtnComponent = itemInsObj.GetComponent<ToolButton>();
             if (itemBtnComponent == null)
             {
-                DorroraLogger.LogError("leftToolBar is btnComponent is null!");
+                GenexLogger.LogError("leftToolBar is btnComponent is null!");
                 return;
             }
 

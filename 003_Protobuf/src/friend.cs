@@ -132,4 +132,57 @@ namespace Protobuf
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PBFriendListResponse")]
+  public class PBFriendListResponse : global::ProtoBuf.IExtensible
+  {
+    private string _cmdDesc;
+    [global::ProtoBuf.ProtoMember(999, IsRequired = false, Name=@"cmdDesc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string CmdDesc
+    {
+      get { return _cmdDesc ?? "cd_friend_list"; }
+      set { _cmdDesc = value; }
+    }
+
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool CmdDescSpecified
+    {
+      get { return _cmdDesc != null; }
+      set { if (value == (_cmdDesc == null)) _cmdDesc = value ? this.CmdDesc : (string)null; }
+    }
+
+    private bool ShouldSerializeCmdDesc() { return CmdDescSpecified; }
+    private void ResetCmdDesc() { CmdDescSpecified = false; }
+
+
+    private int? _cmd;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"cmd", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int Cmd
+    {
+      get { return _cmd ?? (int)196; }
+      set { _cmd = value; }
+    }
+
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool CmdSpecified
+    {
+      get { return _cmd != null; }
+      set { if (value == (_cmd == null)) _cmd = value ? this.Cmd : (int?)null; }
+    }
+
+    private bool ShouldSerializeCmd() { return CmdSpecified; }
+    private void ResetCmd() { CmdSpecified = false; }
+
+
+    private readonly global::System.Collections.Generic.List<global::Protobuf.PBUserGameData> _friends = new global::System.Collections.Generic.List<global::Protobuf.PBUserGameData>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"friends", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<global::Protobuf.PBUserGameData> Friends
+    {
+      get { return _friends; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
 }

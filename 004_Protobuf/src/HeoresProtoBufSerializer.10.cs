@@ -24,11 +24,11 @@ namespace Protobuf {
                 // A varint Int32 header for field 1 is the single byte 0x08 ((1 << 3) | 0). A
                 // negative Cmd still encodes as a ten-byte varint, because Int32 values are
                 // sign-extended to 64 bits on the wire.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Cmd, writer);
             }
             if (obj.PagSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Pag, writer);
             }
             global::System.Collections.Generic.List<global::Protobuf.PBFightSimpleInfoProperty> simpleInfo = obj.SimpleInfo;
@@ -166,17 +166,17 @@ namespace Protobuf {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protobuf.PBFightSimpleInfoProperty), obj.GetType());
             }
             if (obj.TypeSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Type, writer);
             }
             if (obj.WinSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 // A Boolean is written as a one-byte varint, 0 or 1, under header 0x10 for field
                 // 2.
                 global::ProtoBuf.ProtoWriter.WriteBoolean(obj.Win, writer);
             }
             if (obj.PlayTimeSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // PlayTime is a 64-bit varint. Values below 2^63 take at most nine bytes after the
                 // header, and negative values take ten.
                 global::ProtoBuf.ProtoWriter.WriteInt64(obj.PlayTime, writer);
@@ -213,27 +213,27 @@ namespace Protobuf {
                 }
             }
             if (obj.KillSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Kill, writer);
             }
             if (obj.DeathsSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Deaths, writer);
             }
             if (obj.AssistsSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Assists, writer);
             }
             if (obj.LastHitCountSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.LastHitCount, writer);
             }
             if (obj.UserGoldAddSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.UserGoldAdd, writer);
             }
             if (obj.UserExpAddSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.UserExpAdd, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -418,7 +418,7 @@ namespace Protobuf {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protobuf.PBForceMoveResponse), obj.GetType());
             }
             if (obj.CmdSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Cmd, writer);
             }
             global::Protobuf.PBPoint3D direction = obj.D;
@@ -603,7 +603,7 @@ namespace Protobuf {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protobuf.PBFriendListRequest), obj.GetType());
             }
             if (obj.CmdSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Cmd, writer);
             }
             if (obj.CmdDescSpecified) {
@@ -667,7 +667,7 @@ namespace Protobuf {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protobuf.PBFriendListResponse), obj.GetType());
             }
             if (obj.CmdSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Cmd, writer);
             }
             global::System.Collections.Generic.List<global::Protobuf.PBUserGameData> friends = obj.Friends;
@@ -758,7 +758,7 @@ namespace Protobuf {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protobuf.PBGame2ViewMessage), obj.GetType());
             }
             if (obj.CmdSpecified) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.Cmd, writer);
             }
             string gameId = obj.GameId;
@@ -774,14 +774,14 @@ namespace Protobuf {
             // Fields 4 to 7 have no presence check and are always written, even when 0.
             // Zero-valued Timestamp, Frame, Stage and Type are therefore sent explicitly, and a
             // reader sees them as present.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(obj.Timestamp, writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(obj.Frame, writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             // Stage and Type are Int32 varints, so negative values cost ten bytes each.
             global::ProtoBuf.ProtoWriter.WriteInt32(obj.Stage, writer);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(obj.Type, writer);
             // The one token variable is reused for the Content, Summary and Statistic sub-items.
             // This is only correct because each Start is closed by its End before the next one

@@ -1,4 +1,3 @@
-using Heroes.Game;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -473,7 +472,7 @@ namespace Protobuf {
                             // Position is replaced only when the nested read returns an object. It
                             // is never cleared here. No Specified flag exists for message fields,
                             // so presence shows as a non-null value.
-                            if (val != null) instance.Position = (global::Heroes.Game.PBPoint3D)val;
+                            if (val != null) instance.Position = (Protobuf.PBPoint3D)val;
                             continue;
                         }
                     case 43: {
@@ -489,7 +488,7 @@ namespace Protobuf {
                             var value_ = Read(__del_Object, source);
                             ProtoReader.EndSubItem(token, source);
                             var val = value_;
-                            if (val != null) instance.Direction = (global::Heroes.Game.PBPoint3D)val;
+                            if (val != null) instance.Direction = (Protobuf.PBPoint3D)val;
                             continue;
                         }
                     case 44: {
@@ -503,7 +502,7 @@ namespace Protobuf {
                             var value_ = Read(__del_Object, source);
                             ProtoReader.EndSubItem(token, source);
                             var val = value_;
-                            if (val != null) instance.MovDir = (global::Heroes.Game.PBPoint3D)val;
+                            if (val != null) instance.MovDir = (Protobuf.PBPoint3D)val;
                             continue;
                         }
                     case 45: {
@@ -548,7 +547,7 @@ namespace Protobuf {
                             // assigned back to instance.SkillLevel. Items added to it stay on
                             // instance only when the property already held a list.
                             if (value_ == null)
-                                value_ = new List<global::Heroes.Game.PBGameObjectProperty.PBSkillLevel>();
+                                value_ = new List<Protobuf.PBGameObjectProperty.PBSkillLevel>();
                             var __arr_skLv = value_;
                             // The current field number is kept so that TryReadFieldHeader can read
                             // further consecutive entries with the same number in this loop. The
@@ -561,7 +560,7 @@ namespace Protobuf {
                                 // in, and is never merged with an earlier entry. A zero-length
                                 // sub-item still yields an object, because the nested Read creates
                                 // one when no fields are found.
-                                var value__ = Read((global::Heroes.Game.PBGameObjectProperty.PBSkillLevel)null, source);
+                                var value__ = Read((Protobuf.PBGameObjectProperty.PBSkillLevel)null, source);
                                 ProtoReader.EndSubItem(token, source);
                                 __arr_skLv.Add(value__);
                             }
@@ -587,7 +586,7 @@ namespace Protobuf {
                             // as SkillLevel.
                             var value_ = instance.Equments;
                             if (value_ == null)
-                                value_ = new List<global::Heroes.Game.PBGameObjectProperty.PBEqument>();
+                                value_ = new List<Protobuf.PBGameObjectProperty.PBEqument>();
                             var __arr_eq = value_;
                             // As with field 48, this keeps the field number so that back-to-back
                             // entries are read in one pass.
@@ -596,7 +595,7 @@ namespace Protobuf {
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 // Every equipment entry is a separate new PBEqument, even when its
                                 // contents repeat an earlier entry.
-                                var value__ = Read((global::Heroes.Game.PBGameObjectProperty.PBEqument)null, source);
+                                var value__ = Read((Protobuf.PBGameObjectProperty.PBEqument)null, source);
                                 ProtoReader.EndSubItem(token, source);
                                 __arr_eq.Add(value__);
                             }

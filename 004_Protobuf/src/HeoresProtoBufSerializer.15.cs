@@ -1,4 +1,3 @@
-using HeroesProtoBuf;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -10,13 +9,13 @@ namespace Protobuf
     public sealed partial class HeoresProtoBufSerializer : TypeModel
     {
 
-        private static void Write(global::HeroesProtoBuf.PBGameObjectProperty.PBEqument instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(Protobuf.PBGameObjectProperty.PBEqument instance, global::ProtoBuf.ProtoWriter dest)
         {
             global::ProtoBuf.ProtoWriter writer = dest;
-            global::HeroesProtoBuf.PBGameObjectProperty.PBEqument obj = instance;
+            Protobuf.PBGameObjectProperty.PBEqument obj = instance;
             // Only the exact type is accepted. A subclass would have its extra members silently
             // dropped, so the library's unexpected-subtype error is raised instead.
-            if (!object.ReferenceEquals(obj.GetType(), typeof(global::HeroesProtoBuf.PBGameObjectProperty.PBEqument))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::HeroesProtoBuf.PBGameObjectProperty.PBEqument), obj.GetType());
+            if (!object.ReferenceEquals(obj.GetType(), typeof(Protobuf.PBGameObjectProperty.PBEqument))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBGameObjectProperty.PBEqument), obj.GetType());
             // Optional fields are written only when their Specified flag is set. A set flag with a
             // null string still writes nothing, so the field reads back as absent.
             if (obj.NameSpecified)
@@ -53,7 +52,7 @@ namespace Protobuf
         /// Decodes into the given instance, or creates one on the first field when instance is
         /// null. An empty message still returns a new object with nothing marked Specified.
         /// </summary>
-        private static global::HeroesProtoBuf.PBGameObjectProperty.PBEqument Read(global::HeroesProtoBuf.PBGameObjectProperty.PBEqument instance, global:: ProtoBuf.ProtoReader source)
+        private static Protobuf.PBGameObjectProperty.PBEqument Read(Protobuf.PBGameObjectProperty.PBEqument instance, global:: ProtoBuf.ProtoReader source)
         {
             int num;
             // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends
@@ -64,7 +63,7 @@ namespace Protobuf
                     // object with the reader so reference tracking sees it before its fields are
                     // filled.
                     if (object.ReferenceEquals(instance, null)) {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBEqument obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBEqument();
+                        Protobuf.PBGameObjectProperty.PBEqument obj = new Protobuf.PBGameObjectProperty.PBEqument();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -76,7 +75,7 @@ namespace Protobuf
                 }
                 else if (num == 2) {
                     if (object.ReferenceEquals(instance, null)) {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBEqument obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBEqument();
+                        Protobuf.PBGameObjectProperty.PBEqument obj = new Protobuf.PBGameObjectProperty.PBEqument();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -86,7 +85,7 @@ namespace Protobuf
                 }
                 else if (num == 3) {
                     if (object.ReferenceEquals(instance, null)) {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBEqument obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBEqument();
+                        Protobuf.PBGameObjectProperty.PBEqument obj = new Protobuf.PBGameObjectProperty.PBEqument();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -97,7 +96,7 @@ namespace Protobuf
                 else
                 {
                     if (object.ReferenceEquals(instance, null)) {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBEqument obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBEqument();
+                        Protobuf.PBGameObjectProperty.PBEqument obj = new Protobuf.PBGameObjectProperty.PBEqument();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -107,7 +106,7 @@ namespace Protobuf
                 }
             // An empty payload never enters the loop. This guarantees a non-null result even then.
             if (object.ReferenceEquals(instance, null)) {
-                global::HeroesProtoBuf.PBGameObjectProperty.PBEqument obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBEqument();
+                Protobuf.PBGameObjectProperty.PBEqument obj = new Protobuf.PBGameObjectProperty.PBEqument();
                 global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                 instance = obj;
             }
@@ -118,11 +117,11 @@ namespace Protobuf
         /// SkillId, Level and Cd are always written, even at zero, with no Specified check. Only
         /// Fullcd is optional. A zero Level therefore still costs a header and a byte.
         /// </summary>
-        private static void Write(global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(Protobuf.PBGameObjectProperty.PBSkillLevel instance, global::ProtoBuf.ProtoWriter dest)
         {
             global::ProtoBuf.ProtoWriter writer = dest;
-            global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel obj = instance;
-            if (!object.ReferenceEquals(obj.GetType(), typeof(global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel), obj.GetType());
+            Protobuf.PBGameObjectProperty.PBSkillLevel obj = instance;
+            if (!object.ReferenceEquals(obj.GetType(), typeof(Protobuf.PBGameObjectProperty.PBSkillLevel))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBGameObjectProperty.PBSkillLevel), obj.GetType());
             // A null SkillId is skipped. Reading that message back leaves SkillId at the
             // instance's default.
             string val = obj.SkillId;
@@ -156,7 +155,7 @@ namespace Protobuf
         /// Mirrors the writer: fields 1 to 3 set their values with no flag, and field 4 also sets
         /// FullcdSpecified.
         /// </summary>
-        private static PBGameObjectProperty.PBSkillLevel Read(global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel instance, global::ProtoBuf.ProtoReader source)
+        private static PBGameObjectProperty.PBSkillLevel Read(Protobuf.PBGameObjectProperty.PBSkillLevel instance, global::ProtoBuf.ProtoReader source)
         {
             int num;
             while ((num = source.ReadFieldHeader()) > 0)
@@ -164,7 +163,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel();
+                        Protobuf.PBGameObjectProperty.PBSkillLevel obj = new Protobuf.PBGameObjectProperty.PBSkillLevel();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -177,7 +176,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel();
+                        Protobuf.PBGameObjectProperty.PBSkillLevel obj = new Protobuf.PBGameObjectProperty.PBSkillLevel();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -186,7 +185,7 @@ namespace Protobuf
                 }
                 else if (num == 3) {
                     if (object.ReferenceEquals(instance, null)) {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel();
+                        Protobuf.PBGameObjectProperty.PBSkillLevel obj = new Protobuf.PBGameObjectProperty.PBSkillLevel();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -195,7 +194,7 @@ namespace Protobuf
                 }
                 else if (num == 4) {
                     if (object.ReferenceEquals(instance, null)) {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel();
+                        Protobuf.PBGameObjectProperty.PBSkillLevel obj = new Protobuf.PBGameObjectProperty.PBSkillLevel();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -207,7 +206,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel();
+                        Protobuf.PBGameObjectProperty.PBSkillLevel obj = new Protobuf.PBGameObjectProperty.PBSkillLevel();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -215,7 +214,7 @@ namespace Protobuf
                 }
             if (object.ReferenceEquals(instance, null))
             {
-                global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel obj = new global::HeroesProtoBuf.PBGameObjectProperty.PBSkillLevel();
+                Protobuf.PBGameObjectProperty.PBSkillLevel obj = new Protobuf.PBGameObjectProperty.PBSkillLevel();
                 global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                 instance = obj;
             }
@@ -226,11 +225,11 @@ namespace Protobuf
         /// Carries only the command code and the optional description. Each is written only when
         /// its Specified flag is set.
         /// </summary>
-        private static void Write(global::HeroesProtoBuf.PBGameObjsRebuildRequest instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(Protobuf.PBGameObjsRebuildRequest instance, global::ProtoBuf.ProtoWriter dest)
         {
             global::ProtoBuf.ProtoWriter writer = dest;
-            global::HeroesProtoBuf.PBGameObjsRebuildRequest obj = instance;
-            if (!object.ReferenceEquals(obj.GetType(), typeof(global::HeroesProtoBuf.PBGameObjsRebuildRequest))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::HeroesProtoBuf.PBGameObjsRebuildRequest), obj.GetType());
+            Protobuf.PBGameObjsRebuildRequest obj = instance;
+            if (!object.ReferenceEquals(obj.GetType(), typeof(Protobuf.PBGameObjsRebuildRequest))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBGameObjsRebuildRequest), obj.GetType());
             // Cmd is a varint at field 1. A negative code takes ten bytes.
             if (obj.CmdSpecified) {
                 int val = obj.Cmd;
@@ -255,7 +254,7 @@ namespace Protobuf
         /// Field numbers must match the writer's: 1 for Cmd, 999 for CmdDesc. Anything else becomes
         /// extension data.
         /// </summary>
-        private static PBGameObjsRebuildRequest Read(global::HeroesProtoBuf.PBGameObjsRebuildRequest instance, global::ProtoBuf.ProtoReader source)
+        private static PBGameObjsRebuildRequest Read(Protobuf.PBGameObjsRebuildRequest instance, global::ProtoBuf.ProtoReader source)
         {
             int num;
             while ((num = source.ReadFieldHeader()) > 0)
@@ -263,7 +262,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildRequest obj = new global::HeroesProtoBuf.PBGameObjsRebuildRequest();
+                        Protobuf.PBGameObjsRebuildRequest obj = new Protobuf.PBGameObjsRebuildRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -275,7 +274,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildRequest obj = new global::HeroesProtoBuf.PBGameObjsRebuildRequest();
+                        Protobuf.PBGameObjsRebuildRequest obj = new Protobuf.PBGameObjsRebuildRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -287,7 +286,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildRequest obj = new global::HeroesProtoBuf.PBGameObjsRebuildRequest();
+                        Protobuf.PBGameObjsRebuildRequest obj = new Protobuf.PBGameObjsRebuildRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -295,7 +294,7 @@ namespace Protobuf
                 }
             if (object.ReferenceEquals(instance, null))
             {
-                global::HeroesProtoBuf.PBGameObjsRebuildRequest obj = new global::HeroesProtoBuf.PBGameObjsRebuildRequest();
+                Protobuf.PBGameObjsRebuildRequest obj = new Protobuf.PBGameObjsRebuildRequest();
                 global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                 instance = obj;
             }
@@ -308,11 +307,11 @@ namespace Protobuf
         /// Writes each object category under its own field number. Lists come out in their stored
         /// order, and a null list writes nothing, the same as an empty one.
         /// </summary>
-        private static void Write(global::HeroesProtoBuf.PBGameObjsRebuildResponse instance, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(Protobuf.PBGameObjsRebuildResponse instance, global::ProtoBuf.ProtoWriter dest)
         {
             global::ProtoBuf.ProtoWriter writer = dest;
-            global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = instance;
-            if (!object.ReferenceEquals(obj.GetType(), typeof(global::HeroesProtoBuf.PBGameObjsRebuildResponse))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::HeroesProtoBuf.PBGameObjsRebuildResponse), obj.GetType());
+            Protobuf.PBGameObjsRebuildResponse obj = instance;
+            if (!object.ReferenceEquals(obj.GetType(), typeof(Protobuf.PBGameObjsRebuildResponse))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBGameObjsRebuildResponse), obj.GetType());
             // Cmd leads the message, but field order on the wire does not matter to the reader,
             // which dispatches on number.
             if (obj.CmdSpecified)
@@ -322,7 +321,7 @@ namespace Protobuf
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             {
-                List<global::HeroesProtoBuf.PBBuffAddResponse> list = obj.Buffs;
+                List<Protobuf.PBBuffAddResponse> list = obj.Buffs;
                 if (list != null)
                 {
                     
@@ -343,7 +342,7 @@ namespace Protobuf
                 }
             }
             {
-                List<global::HeroesProtoBuf.PBHeroAddResponse> list = obj.Heros;
+                List<Protobuf.PBHeroAddResponse> list = obj.Heros;
                 if (list != null)
                 {               
                     foreach (var value in list)
@@ -357,7 +356,7 @@ namespace Protobuf
                 }
             }
             {
-                List<global::HeroesProtoBuf.PBBaseAddResponse> list = obj.Bases;
+                List<Protobuf.PBBaseAddResponse> list = obj.Bases;
                 if (list != null)
                 {
                     foreach (var value in list)
@@ -371,7 +370,7 @@ namespace Protobuf
                 }
             }
             {
-                List<global::HeroesProtoBuf.PBWaterAddResponse> list = obj.Waters;
+                List<Protobuf.PBWaterAddResponse> list = obj.Waters;
                 if (list != null)
                 {
                     foreach (var value in list)
@@ -385,7 +384,7 @@ namespace Protobuf
                 }
             }
             {
-                List<global::HeroesProtoBuf.PBTowerAddResponse> list = obj.Towers;
+                List<Protobuf.PBTowerAddResponse> list = obj.Towers;
                 if (list != null)
                 {
                     foreach (var value in list)
@@ -399,7 +398,7 @@ namespace Protobuf
                 }    
             }
             {
-                List<global::HeroesProtoBuf.PBSoldierAddResponse> list = obj.Soldiers;
+                List<Protobuf.PBSoldierAddResponse> list = obj.Soldiers;
                 if (list != null)
                 {
                     foreach (var value in list)
@@ -413,7 +412,7 @@ namespace Protobuf
                 }
             }
             {
-                List<global::HeroesProtoBuf.PBSummonsAddResponse> list = obj.Summonses;
+                List<Protobuf.PBSummonsAddResponse> list = obj.Summonses;
                 if (list != null)
                 {
                     foreach (var value in list)
@@ -438,7 +437,7 @@ namespace Protobuf
                 ProtoWriter.EndSubItem(token, writer);
             }
             {
-                List<global::HeroesProtoBuf.PBWardAddResponse> list = obj.Wards;
+                List<Protobuf.PBWardAddResponse> list = obj.Wards;
                 if (list != null)
                 {
                     
@@ -454,7 +453,7 @@ namespace Protobuf
             }
 
             {
-                List<global::HeroesProtoBuf.PBMonsterGroupView> list = obj.MonsterGroups;
+                List<Protobuf.PBMonsterGroupView> list = obj.MonsterGroups;
                 if (list != null)
                 {
                     foreach (var value in list)
@@ -468,7 +467,7 @@ namespace Protobuf
                 }
             }
             {
-                List<global::HeroesProtoBuf.PBShopAddResponse> list = obj.Shops;
+                List<Protobuf.PBShopAddResponse> list = obj.Shops;
                 if (list != null)
                 {
              
@@ -483,7 +482,7 @@ namespace Protobuf
                 }
             }
             {
-                List<global::HeroesProtoBuf.PBGameobjAddResponse> list = obj.GameObjs;
+                List<Protobuf.PBGameobjAddResponse> list = obj.GameObjs;
                 if (list != null)
                 {
                     foreach (var value in list)
@@ -519,7 +518,7 @@ namespace Protobuf
         /// the same field number reappears later in the stream, the branch runs again for the new
         /// run.
         /// </summary>
-        private static global::HeroesProtoBuf.PBGameObjsRebuildResponse Read(global::HeroesProtoBuf.PBGameObjsRebuildResponse instance, global::ProtoBuf.ProtoReader source)
+        private static Protobuf.PBGameObjsRebuildResponse Read(Protobuf.PBGameObjsRebuildResponse instance, global::ProtoBuf.ProtoReader source)
         {
             int num;
             // num is reused inside the list branches to hold the field number being repeated. Its
@@ -529,7 +528,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -543,7 +542,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -577,7 +576,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -598,7 +597,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -619,7 +618,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -640,7 +639,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -661,7 +660,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -682,7 +681,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -703,7 +702,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -713,7 +712,7 @@ namespace Protobuf
                     global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                     PBMonsterAddResponse val2 = Read(instance.Monsters, source);
                     ProtoReader.EndSubItem(token, source);
-                    global::HeroesProtoBuf.PBMonsterAddResponse val3 = val2;
+                    Protobuf.PBMonsterAddResponse val3 = val2;
                     // The nested reader returns a new object when it was given null. The
                     // assignment only matters when the property was previously empty.
                     if (val3 != null) instance.Monsters = val3;
@@ -722,7 +721,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -743,7 +742,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -764,7 +763,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -785,7 +784,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -806,7 +805,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -819,7 +818,7 @@ namespace Protobuf
                 {
                     if (object.ReferenceEquals(instance, null))
                     {
-                        global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                        Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                         instance = obj;
                     }
@@ -830,7 +829,7 @@ namespace Protobuf
             // Guarantees a non-null result for an empty payload.
             if (object.ReferenceEquals(instance, null))
             {
-                global::HeroesProtoBuf.PBGameObjsRebuildResponse obj = new global::HeroesProtoBuf.PBGameObjsRebuildResponse();
+                Protobuf.PBGameObjsRebuildResponse obj = new Protobuf.PBGameObjsRebuildResponse();
                 global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                 instance = obj;
             }

@@ -23,7 +23,7 @@ namespace Protobuf
 				int cmd = message.Cmd;
 				// A varint Int32 costs one to five bytes for non-negative values. A negative Cmd
 				// is sign-extended to ten bytes, for example -1 takes 10 bytes.
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
 			}
 			List<PBRefreshInborn> inborns = message.Inborns;
@@ -154,12 +154,12 @@ namespace Protobuf
 			}
 			if (message.CmdSpecified) {
 				int cmd = message.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
 			}
 			if (message.IdSpecified) {
 				int id = message.Id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(id, writer);
 			}
 			List<string> vars = message.Var;
@@ -294,7 +294,7 @@ namespace Protobuf
 			}
 			if (message.CmdSpecified) {
 				int cmd = message.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
 			}
 			string roomId = message.RoomId;
@@ -412,7 +412,7 @@ namespace Protobuf
 			}
 			if (message.CmdSpecified) {
 				int cmd = message.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
 			}
 			string roomId = message.RoomId;
@@ -521,7 +521,7 @@ namespace Protobuf
 			}
 			if (message.CmdSpecified) {
 				int cmd = message.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
 			}
 			string inviter = message.Inviter;
@@ -538,10 +538,10 @@ namespace Protobuf
 			// written, even when zero. A zero value costs two bytes: one for the header and one
 			// for the varint.
 			int roomType = message.RoomType;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(roomType, writer);
 			int gameSize = message.GameSize;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(gameSize, writer);
 			if (message.CmdDescSpecified) {
 				string cmdDesc = message.CmdDesc;
@@ -651,7 +651,7 @@ namespace Protobuf
 			}
 			if (message.CmdSpecified) {
 				int cmd = message.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
 			}
 			if (message.GameNameSpecified) {
@@ -741,7 +741,7 @@ namespace Protobuf
 			}
 			if (message.CmdSpecified) {
 				int cmd = message.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
 			}
 			List<PBUserGameData> data = message.Data;
@@ -763,7 +763,7 @@ namespace Protobuf
 			}
 			if (message.GameTypeSpecified) {
 				int gameType = message.GameType;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(gameType, writer);
 			}
 			if (message.CmdDescSpecified) {
@@ -876,12 +876,12 @@ namespace Protobuf
 			}
 			if (message.CmdSpecified) {
 				int cmd = message.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
 			}
 			if (message.RoomIdSpecified) {
 				int roomId = message.RoomId;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(roomId, writer);
 			}
 			if (message.CmdDescSpecified) {

@@ -59,7 +59,7 @@ namespace Protobuf
                 // explicit 0 still reaches the wire while an unset field costs nothing. The header
                 // for field 1 is 1 << 3 | 0 = 0x08. A negative value is sign-extended and takes 10
                 // bytes.
-                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
+                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
                 // A null list writes nothing, and an empty list also writes nothing. The reader
                 // cannot tell these two cases apart.
                 if (instance.Tables != null)
@@ -74,8 +74,8 @@ namespace Protobuf
                         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken SubItemToken_Tmp = ProtoBuf.ProtoWriter.StartSubItem(value__TMP, dest); Write(value__TMP, dest); ProtoBuf.ProtoWriter.EndSubItem(SubItemToken_Tmp, dest);
                     }
                 }
-                if (instance.ResultInfoSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.ResultInfo, dest); }
-                if (instance.RoomIdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.RoomId, dest); }
+                if (instance.ResultInfoSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.ResultInfo, dest); }
+                if (instance.RoomIdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.RoomId, dest); }
                 // CmdDesc is written only when the flag is set and the string is non-null. A set
                 // flag with a null string therefore emits nothing.
                 if (instance.CmdDescSpecified)
@@ -156,8 +156,8 @@ namespace Protobuf
             // with the reader below.
             if (instance.GetType() != typeof(PBJoinRobotTableRequest)) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBJoinRobotTableRequest), instance.GetType()); }
             {
-                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
-                if (instance.TableIdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.TableId, dest); }
+                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
+                if (instance.TableIdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.TableId, dest); }
                 if (instance.CmdDescSpecified)
                 {
                     if (instance.CmdDesc != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(999, ProtoBuf.WireType.String, dest); ProtoBuf.ProtoWriter.WriteString(instance.CmdDesc, dest); }
@@ -204,8 +204,8 @@ namespace Protobuf
             // Subtype guard. Field numbers 1, 2, 3 and 999 must match the reader's switch cases.
             if (instance.GetType() != typeof(PBJoinRobotTableResponse)) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBJoinRobotTableResponse), instance.GetType()); }
             {
-                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
-                if (instance.ResultInfoSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.ResultInfo, dest); }
+                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
+                if (instance.ResultInfoSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.ResultInfo, dest); }
                 // A single nested table is sent whenever it is non-null. This field has no
                 // Specified flag, so presence is judged from the reference alone.
                 if (instance.Table != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest); ProtoBuf.SubItemToken SubItemToken_Tmp = ProtoBuf.ProtoWriter.StartSubItem(instance.Table, dest); Write(instance.Table, dest); ProtoBuf.ProtoWriter.EndSubItem(SubItemToken_Tmp, dest); }
@@ -260,7 +260,7 @@ namespace Protobuf
             // room messages.
             if (instance.GetType() != typeof(PBKickFromPrepareRoomRequest)) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBKickFromPrepareRoomRequest), instance.GetType()); }
             {
-                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
+                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
                 // RoomId and BeKicked are strings with no Specified flag. They are written
                 // whenever non-null, which includes the empty string, and are skipped when null.
                 if (instance.RoomId != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); ProtoBuf.ProtoWriter.WriteString(instance.RoomId, dest); }
@@ -314,8 +314,8 @@ namespace Protobuf
         {
             if (instance.GetType() != typeof(PBKickUserResponse)) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBKickUserResponse), instance.GetType()); }
             {
-                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
-                if (instance.ReasonSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Reason, dest); }
+                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
+                if (instance.ReasonSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Reason, dest); }
                 // Par follows the same flag-and-non-null rule as CmdDesc, so both conditions must
                 // hold for field 3 to be written.
                 if (instance.ParSpecified)
@@ -373,7 +373,7 @@ namespace Protobuf
             // extension data.
             if (instance.GetType() != typeof(PBLeaveGameRequest)) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBLeaveGameRequest), instance.GetType()); }
             {
-                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
+                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
                 if (instance.CmdDescSpecified)
                 {
                     if (instance.CmdDesc != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(999, ProtoBuf.WireType.String, dest); ProtoBuf.ProtoWriter.WriteString(instance.CmdDesc, dest); }
@@ -415,7 +415,7 @@ namespace Protobuf
         {
             if (instance.GetType() != typeof(PBLeaveGameResponse)) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBLeaveGameResponse), instance.GetType()); }
             {
-                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
+                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
                 // FName is written as field 2 only when FNameSpecified is true and the value is
                 // non-null.
                 if (instance.FNameSpecified)
@@ -468,8 +468,8 @@ namespace Protobuf
             // Subtype guard. Fields 1, 2 and 999 are read back by the matching reader below.
             if (instance.GetType() != typeof(PBLevelRobotRoomRequest)) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBLevelRobotRoomRequest), instance.GetType()); }
             {
-                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
-                if (instance.RoomIdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.RoomId, dest); }
+                if (instance.CmdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.Cmd, dest); }
+                if (instance.RoomIdSpecified) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteInt32(instance.RoomId, dest); }
                 if (instance.CmdDescSpecified)
                 {
                     if (instance.CmdDesc != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(999, ProtoBuf.WireType.String, dest); ProtoBuf.ProtoWriter.WriteString(instance.CmdDesc, dest); }

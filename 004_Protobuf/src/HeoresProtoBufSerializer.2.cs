@@ -13,7 +13,7 @@ namespace Protobuf
     /// in, fields are merged into it; if null is passed in, an instance is created only when the
     /// first field arrives.
     /// </summary>
-    private static global::protoBuf.PBAddSpectatorRequest Read(global::protoBuf.PBAddSpectatorRequest a, global::ProtoBuf.ProtoReader b) {
+    private static Protobuf.PBAddSpectatorRequest Read(Protobuf.PBAddSpectatorRequest a, global::ProtoBuf.ProtoReader b) {
       int num;
       while((num = b.ReadFieldHeader()) > 0) {
         switch(num) {
@@ -25,13 +25,13 @@ namespace Protobuf
             // NoteObject registers the new instance with the reader before any of its contents are
             // read, so reference tracking sees the object as it is being built.
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorRequest(), b);
             b.AppendExtensionData((IExtensible)a);
             break;
           
           case 1:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorRequest(), b);
             // A field 1 sent as a negative int32 still arrives as a ten-byte varint, while a value
             // such as 300 takes two bytes (AC 02). Setting CmdSpecified makes a later Write emit
             // the field again.
@@ -43,17 +43,17 @@ namespace Protobuf
           case 2:
             if (a == null)
             {
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorRequest(), b);
             }
             // The current Spectator is passed in, so a second field 2 in the same message merges
             // into the existing PBUserGameData instead of replacing it.
-            global::protoBuf.PBUserGameData obj = a.Spectator;
+            Protobuf.PBUserGameData obj = a.Spectator;
             // The nested message is length-prefixed. EndSubItem checks that the inner reader
             // stopped exactly at that length and moves the outer position past it.
             SubItemToken token = ProtoReader.StartSubItem(b);
-            global::protoBuf.PBUserGameData obj0 = HeoresProtoBufSerializer.Read(obj, b);
+            Protobuf.PBUserGameData obj0 = HeoresProtoBufSerializer.Read(obj, b);
             ProtoReader.EndSubItem(token, b);
-            global::protoBuf.PBUserGameData obj1 = obj0;
+            Protobuf.PBUserGameData obj1 = obj0;
             // The assignment is skipped when the nested read yields null, so the previous
             // Spectator stays in place.
             bool flag = obj1 != null;
@@ -65,7 +65,7 @@ namespace Protobuf
           
           case 3:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorRequest(), b);
             string text = b.ReadString();
             bool flag0 = text != null;
             if (flag0)
@@ -81,7 +81,7 @@ namespace Protobuf
           // two bytes BA 3E, so it costs one byte more than a header for fields 1 to 15.
           case 999:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorRequest(), b);
             string text0 = b.ReadString();
             bool flag1 = text0 != null;
             if (flag1)
@@ -95,18 +95,18 @@ namespace Protobuf
       // An empty input has no fields, so no instance was created in the loop. This step still
       // returns a fresh, registered object, so the caller never receives null.
       if(a == null)
-        ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorRequest(), b);
+        ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorRequest(), b);
       return a;
     }
     /// <summary>
     /// Writes PBAddSpectatorResponse in field order 1, 2, 999, followed by any unknown fields kept
     /// from an earlier read.
     /// </summary>
-    private static void Write(global::protoBuf.PBAddSpectatorResponse a, ProtoWriter b) {
+    private static void Write(Protobuf.PBAddSpectatorResponse a, ProtoWriter b) {
       // Only the exact type is accepted. A subclass would carry members this fixed layout cannot
       // write, so it throws instead of silently dropping them.
-      if(a.GetType() != typeof(global::protoBuf.PBAddSpectatorResponse))
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::protoBuf.PBAddSpectatorResponse), a.GetType());
+      if(a.GetType() != typeof(Protobuf.PBAddSpectatorResponse))
+        TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBAddSpectatorResponse), a.GetType());
       // Numeric fields are written only when their Specified flag is set. A Cmd of 0 with the flag
       // set is still written, and a value with the flag clear is left out altogether.
       if(a.CmdSpecified) {
@@ -137,20 +137,20 @@ namespace Protobuf
     /// Reads PBAddSpectatorResponse, following the same merge and lazy-creation rules as the
     /// request reader above.
     /// </summary>
-    private static global::protoBuf.PBAddSpectatorResponse Read(global::protoBuf.PBAddSpectatorResponse a, ProtoReader b) {
+    private static Protobuf.PBAddSpectatorResponse Read(Protobuf.PBAddSpectatorResponse a, ProtoReader b) {
       int num;
       while((num = b.ReadFieldHeader()) > 0) {
         switch(num) {
           
           default:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorResponse(), b);
             b.AppendExtensionData((IExtensible)a);
             break;
           
           case 1:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorResponse(), b);
             int num1 = b.ReadInt32();
             (a).Cmd = num1;
             (a).CmdSpecified = true;
@@ -158,7 +158,7 @@ namespace Protobuf
           
           case 2:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorResponse(), b);
             int num2 = b.ReadInt32();
             (a).Result = num2;
             (a).ResultSpecified = true;
@@ -166,7 +166,7 @@ namespace Protobuf
           
           case 999:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorResponse(), b);
             string text = b.ReadString();
             bool flag = text != null;
             if (flag)
@@ -178,16 +178,16 @@ namespace Protobuf
         }
       }
       if(a == null)
-        ProtoReader.NoteObject(a = new global::protoBuf.PBAddSpectatorResponse(), b);
+        ProtoReader.NoteObject(a = new Protobuf.PBAddSpectatorResponse(), b);
       return a;
     }
     /// <summary>
     /// Writes PBAllGatewayInfoRequest. LobbyName has no Specified flag, so any non-null value is
     /// written, and that includes an empty string.
     /// </summary>
-    private static void Write(global::protoBuf.PBAllGatewayInfoRequest a, ProtoWriter b) {
-      if(a.GetType() != typeof(global::protoBuf.PBAllGatewayInfoRequest))
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::protoBuf.PBAllGatewayInfoRequest), a.GetType());
+    private static void Write(Protobuf.PBAllGatewayInfoRequest a, ProtoWriter b) {
+      if(a.GetType() != typeof(Protobuf.PBAllGatewayInfoRequest))
+        TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBAllGatewayInfoRequest), a.GetType());
       if(a.CmdSpecified) {
         global::System.Int32 val = a.Cmd;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
@@ -202,7 +202,7 @@ namespace Protobuf
       // Each list element gets its own field-3 header and length prefix, in list order. A null
       // list and an empty list both produce no field-3 bytes.
       if(a.Infoes != null) {
-        global::System.Collections.Generic.List<global::protoBuf.PBGatewayInfo> values = a.Infoes;
+        global::System.Collections.Generic.List<Protobuf.PBGatewayInfo> values = a.Infoes;
         foreach (var val in values)
         {
           ProtoWriter.WriteFieldHeader(3, WireType.String, b);
@@ -227,20 +227,20 @@ namespace Protobuf
     /// Reads PBAllGatewayInfoRequest. Repeated field 3 elements are appended in the order they
     /// arrive.
     /// </summary>
-    private static global::protoBuf.PBAllGatewayInfoRequest Read(global::protoBuf.PBAllGatewayInfoRequest a, ProtoReader b) {
+    private static Protobuf.PBAllGatewayInfoRequest Read(Protobuf.PBAllGatewayInfoRequest a, ProtoReader b) {
       int num;
       while((num = b.ReadFieldHeader()) > 0) {
         switch(num) {
           
           default:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllGatewayInfoRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllGatewayInfoRequest(), b);
             b.AppendExtensionData((IExtensible)a);
             break;
           
           case 1:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllGatewayInfoRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllGatewayInfoRequest(), b);
             int num1 = b.ReadInt32();
             (a).Cmd = num1;
             (a).CmdSpecified = true;
@@ -248,7 +248,7 @@ namespace Protobuf
           
           case 2:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllGatewayInfoRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllGatewayInfoRequest(), b);
             string text = b.ReadString();
             bool flag = text != null;
             if (flag)
@@ -259,16 +259,16 @@ namespace Protobuf
           
           case 3:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllGatewayInfoRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllGatewayInfoRequest(), b);
             // Elements are appended after any entries already in Infoes, so reading into an
             // existing object adds to its list rather than clearing it first.
-            List<global::protoBuf.PBGatewayInfo> values = a.Infoes ?? new List<global::protoBuf.PBGatewayInfo>();
+            List<Protobuf.PBGatewayInfo> values = a.Infoes ?? new List<Protobuf.PBGatewayInfo>();
             do {
               // Each element starts from null, so every entry is a separate new PBGatewayInfo and
               // never a merge into an earlier one.
-              global::protoBuf.PBGatewayInfo obj = null;
+              Protobuf.PBGatewayInfo obj = null;
               SubItemToken token = ProtoReader.StartSubItem(b);
-              global::protoBuf.PBGatewayInfo obj0 = HeoresProtoBufSerializer.Read(obj, b);
+              Protobuf.PBGatewayInfo obj0 = HeoresProtoBufSerializer.Read(obj, b);
               ProtoReader.EndSubItem(token, b);
               values.Add(obj0);
             } while (b.TryReadFieldHeader(num));
@@ -276,7 +276,7 @@ namespace Protobuf
           
           case 999:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllGatewayInfoRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllGatewayInfoRequest(), b);
             string text0 = b.ReadString();
             bool flag0 = text0 != null;
             if (flag0)
@@ -288,23 +288,23 @@ namespace Protobuf
         }
       }
       if(a == null)
-        ProtoReader.NoteObject(a = new global::protoBuf.PBAllGatewayInfoRequest(), b);
+        ProtoReader.NoteObject(a = new Protobuf.PBAllGatewayInfoRequest(), b);
       return a;
     }
     /// <summary>
     /// Writes PBAllSubServerStatusRequest. CurStatus is a single nested message, sent only when it
     /// is non-null, while Statuses is written as repeated field 3.
     /// </summary>
-    private static void Write(global::protoBuf.PBAllSubServerStatusRequest a, ProtoWriter b) {
-      if(a.GetType() != typeof(global::protoBuf.PBAllSubServerStatusRequest))
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::protoBuf.PBAllSubServerStatusRequest), a.GetType());
+    private static void Write(Protobuf.PBAllSubServerStatusRequest a, ProtoWriter b) {
+      if(a.GetType() != typeof(Protobuf.PBAllSubServerStatusRequest))
+        TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBAllSubServerStatusRequest), a.GetType());
       if(a.CmdSpecified) {
         global::System.Int32 val = a.Cmd;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(val, b);
       }
 
-      global::protoBuf.ServerStatus value = a.CurStatus;
+      Protobuf.ServerStatus value = a.CurStatus;
       if (value != null)
       {
         ProtoWriter.WriteFieldHeader(2, WireType.String, b);
@@ -313,7 +313,7 @@ namespace Protobuf
         ProtoWriter.EndSubItem(token, b);
       }
       if(a.Statuses != null) {
-        global::System.Collections.Generic.List<global::protoBuf.ServerStatus> values = a.Statuses;
+        global::System.Collections.Generic.List<Protobuf.ServerStatus> values = a.Statuses;
         foreach (var val in values)
         {
           ProtoWriter.WriteFieldHeader(3, WireType.String, b);
@@ -336,20 +336,20 @@ namespace Protobuf
     /// Reads PBAllSubServerStatusRequest. A repeated field 2 merges into the existing CurStatus,
     /// and field 3 appends to Statuses.
     /// </summary>
-    private static global::protoBuf.PBAllSubServerStatusRequest Read(global::protoBuf.PBAllSubServerStatusRequest a, ProtoReader b) {
+    private static Protobuf.PBAllSubServerStatusRequest Read(Protobuf.PBAllSubServerStatusRequest a, ProtoReader b) {
       int num;
       while((num = b.ReadFieldHeader()) > 0) {
         switch(num) {
           
           default:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllSubServerStatusRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllSubServerStatusRequest(), b);
             b.AppendExtensionData((IExtensible)a);
             break;
           
           case 1:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllSubServerStatusRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllSubServerStatusRequest(), b);
             int num1 = b.ReadInt32();
             (a).Cmd = num1;
             (a).CmdSpecified = true;
@@ -358,15 +358,15 @@ namespace Protobuf
           case 2:
             if (a == null)
             {
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllSubServerStatusRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllSubServerStatusRequest(), b);
             }
             // The existing CurStatus is passed in, so later occurrences of field 2 update the same
             // ServerStatus instance.
-            global::protoBuf.ServerStatus obj = a.CurStatus;
+            Protobuf.ServerStatus obj = a.CurStatus;
             SubItemToken token = ProtoReader.StartSubItem(b);
-            global::protoBuf.ServerStatus obj0 = HeoresProtoBufSerializer.Read(obj, b);
+            Protobuf.ServerStatus obj0 = HeoresProtoBufSerializer.Read(obj, b);
             ProtoReader.EndSubItem(token, b);
-            global::protoBuf.ServerStatus obj1 = obj0;
+            Protobuf.ServerStatus obj1 = obj0;
             bool flag = obj1 != null;
             if (flag)
             {
@@ -376,13 +376,13 @@ namespace Protobuf
           
           case 3:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllSubServerStatusRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllSubServerStatusRequest(), b);
             // The list is appended to, following the same rule as the gateway list above.
-            List<global::protoBuf.ServerStatus> values = a.Statuses ?? new List<global::protoBuf.ServerStatus>();
+            List<Protobuf.ServerStatus> values = a.Statuses ?? new List<Protobuf.ServerStatus>();
             do {
-              global::protoBuf.ServerStatus obj2 = null;
+              Protobuf.ServerStatus obj2 = null;
               SubItemToken token0 = ProtoReader.StartSubItem(b);
-              global::protoBuf.ServerStatus obj3 = HeoresProtoBufSerializer.Read(obj2, b);
+              Protobuf.ServerStatus obj3 = HeoresProtoBufSerializer.Read(obj2, b);
               ProtoReader.EndSubItem(token0, b);
               values.Add(obj3);
             } while (b.TryReadFieldHeader(num));
@@ -390,7 +390,7 @@ namespace Protobuf
           
           case 999:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAllSubServerStatusRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAllSubServerStatusRequest(), b);
             string text = b.ReadString();
             bool flag0 = text != null;
             if (flag0)
@@ -402,16 +402,16 @@ namespace Protobuf
         }
       }
       if(a == null)
-        ProtoReader.NoteObject(a = new global::protoBuf.PBAllSubServerStatusRequest(), b);
+        ProtoReader.NoteObject(a = new Protobuf.PBAllSubServerStatusRequest(), b);
       return a;
     }
     /// <summary>
     /// Writes PBAnnouncement. This type has no Cmd or CmdDesc; all three of its fields are gated by
     /// their Specified flags.
     /// </summary>
-    private static void Write(global::protoBuf.PBAnnouncement a, ProtoWriter b) {
-      if(a.GetType() != typeof(global::protoBuf.PBAnnouncement))
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::protoBuf.PBAnnouncement), a.GetType());
+    private static void Write(Protobuf.PBAnnouncement a, ProtoWriter b) {
+      if(a.GetType() != typeof(Protobuf.PBAnnouncement))
+        TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBAnnouncement), a.GetType());
       if(a.TitleSpecified) {
         global::System.String val = a.Title;
         if (val != null)
@@ -441,20 +441,20 @@ namespace Protobuf
     /// Reads PBAnnouncement. Reading a field sets its Specified flag, so writing the object again
     /// reproduces the same fields.
     /// </summary>
-    private static global::protoBuf.PBAnnouncement Read(global::protoBuf.PBAnnouncement a, ProtoReader b) {
+    private static Protobuf.PBAnnouncement Read(Protobuf.PBAnnouncement a, ProtoReader b) {
       int num;
       while((num = b.ReadFieldHeader()) > 0) {
         switch(num) {
           
           default:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncement(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAnnouncement(), b);
             b.AppendExtensionData((IExtensible)a);
             break;
           
           case 1:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncement(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAnnouncement(), b);
             string text = b.ReadString();
             bool flag = text != null;
             if (flag)
@@ -466,7 +466,7 @@ namespace Protobuf
           
           case 2:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncement(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAnnouncement(), b);
             string text0 = b.ReadString();
             bool flag0 = text0 != null;
             if (flag0)
@@ -478,7 +478,7 @@ namespace Protobuf
           
           case 3:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncement(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAnnouncement(), b);
             long num1 = b.ReadInt64();
             (a).PublishTime = num1;
             (a).PublishTimeSpecified = true;
@@ -486,23 +486,23 @@ namespace Protobuf
         }
       }
       if(a == null)
-        ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncement(), b);
+        ProtoReader.NoteObject(a = new Protobuf.PBAnnouncement(), b);
       return a;
     }
     /// <summary>
     /// Writes PBAnnouncementResponse, with the announcements sent as repeated field 2, one
     /// length-prefixed entry per element.
     /// </summary>
-    private static void Write(global::protoBuf.PBAnnouncementResponse a, ProtoWriter b) {
-      if(a.GetType() != typeof(global::protoBuf.PBAnnouncementResponse))
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::protoBuf.PBAnnouncementResponse), a.GetType());
+    private static void Write(Protobuf.PBAnnouncementResponse a, ProtoWriter b) {
+      if(a.GetType() != typeof(Protobuf.PBAnnouncementResponse))
+        TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBAnnouncementResponse), a.GetType());
       if(a.CmdSpecified) {
         global::System.Int32 val = a.Cmd;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(val, b);
       }
       if(a.Infos != null) {
-        global::System.Collections.Generic.List<global::protoBuf.PBAnnouncement> values = a.Infos;
+        global::System.Collections.Generic.List<Protobuf.PBAnnouncement> values = a.Infos;
         foreach (var val in values)
         {
           ProtoWriter.WriteFieldHeader(2, WireType.String, b);
@@ -524,20 +524,20 @@ namespace Protobuf
     /// <summary>
     /// Reads PBAnnouncementResponse, appending each field-2 entry as a new PBAnnouncement.
     /// </summary>
-    private static global::protoBuf.PBAnnouncementResponse Read(global::protoBuf.PBAnnouncementResponse a, ProtoReader b) {
+    private static Protobuf.PBAnnouncementResponse Read(Protobuf.PBAnnouncementResponse a, ProtoReader b) {
       int num;
       while((num = b.ReadFieldHeader()) > 0) {
         switch(num) {
           
           default:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncementResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAnnouncementResponse(), b);
             b.AppendExtensionData((IExtensible)a);
             break;
           
           case 1:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncementResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAnnouncementResponse(), b);
             int num1 = b.ReadInt32();
             (a).Cmd = num1;
             (a).CmdSpecified = true;
@@ -545,12 +545,12 @@ namespace Protobuf
           
           case 2:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncementResponse(), b);
-            List<global::protoBuf.PBAnnouncement> values = a.Infos ?? new List<global::protoBuf.PBAnnouncement>();
+              ProtoReader.NoteObject(a = new Protobuf.PBAnnouncementResponse(), b);
+            List<Protobuf.PBAnnouncement> values = a.Infos ?? new List<Protobuf.PBAnnouncement>();
             do {
-              global::protoBuf.PBAnnouncement obj = null;
+              Protobuf.PBAnnouncement obj = null;
               SubItemToken token = ProtoReader.StartSubItem(b);
-              global::protoBuf.PBAnnouncement obj0 = HeoresProtoBufSerializer.Read(obj, b);
+              Protobuf.PBAnnouncement obj0 = HeoresProtoBufSerializer.Read(obj, b);
               ProtoReader.EndSubItem(token, b);
               values.Add(obj0);
             } while (b.TryReadFieldHeader(num));
@@ -558,7 +558,7 @@ namespace Protobuf
           
           case 999:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncementResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAnnouncementResponse(), b);
             string text = b.ReadString();
             bool flag = text != null;
             if (flag)
@@ -570,16 +570,16 @@ namespace Protobuf
         }
       }
       if(a == null)
-        ProtoReader.NoteObject(a = new global::protoBuf.PBAnnouncementResponse(), b);
+        ProtoReader.NoteObject(a = new Protobuf.PBAnnouncementResponse(), b);
       return a;
     }
     /// <summary>
     /// Writes PBAuthorizeRequest. RoomId and BeAuthorized have no Specified flag, so they are
     /// written whenever they are non-null.
     /// </summary>
-    private static void Write(global::protoBuf.PBAuthorizeRequest a, ProtoWriter b) {
-      if(a.GetType() != typeof(global::protoBuf.PBAuthorizeRequest))
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::protoBuf.PBAuthorizeRequest), a.GetType());
+    private static void Write(Protobuf.PBAuthorizeRequest a, ProtoWriter b) {
+      if(a.GetType() != typeof(Protobuf.PBAuthorizeRequest))
+        TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBAuthorizeRequest), a.GetType());
       if(a.CmdSpecified) {
         global::System.Int32 val = a.Cmd;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
@@ -613,20 +613,20 @@ namespace Protobuf
     /// Reads PBAuthorizeRequest. A field that appears more than once leaves the last string read in
     /// place.
     /// </summary>
-    private static global::protoBuf.PBAuthorizeRequest Read(global::protoBuf.PBAuthorizeRequest a, ProtoReader b) {
+    private static Protobuf.PBAuthorizeRequest Read(Protobuf.PBAuthorizeRequest a, ProtoReader b) {
       int num;
       while((num = b.ReadFieldHeader()) > 0) {
         switch(num) {
           
           default:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeRequest(), b);
             b.AppendExtensionData((IExtensible)a);
             break;
           
           case 1:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeRequest(), b);
             int num1 = b.ReadInt32();
             (a).Cmd = num1;
             (a).CmdSpecified = true;
@@ -634,7 +634,7 @@ namespace Protobuf
           
           case 2:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeRequest(), b);
             string text = b.ReadString();
             bool flag = text != null;
             if (flag)
@@ -645,7 +645,7 @@ namespace Protobuf
           
           case 3:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeRequest(), b);
             string text0 = b.ReadString();
             bool flag0 = text0 != null;
             if (flag0)
@@ -656,7 +656,7 @@ namespace Protobuf
           
           case 999:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeRequest(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeRequest(), b);
             string text1 = b.ReadString();
             bool flag1 = text1 != null;
             if (flag1)
@@ -668,16 +668,16 @@ namespace Protobuf
         }
       }
       if(a == null)
-        ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeRequest(), b);
+        ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeRequest(), b);
       return a;
     }
     /// <summary>
     /// Writes PBAuthorizeResponse. BeAuthorized goes out as field 2 here, while the request sends
     /// it as field 3.
     /// </summary>
-    private static void Write(global::protoBuf.PBAuthorizeResponse a, ProtoWriter b) {
-      if(a.GetType() != typeof(global::protoBuf.PBAuthorizeResponse))
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::protoBuf.PBAuthorizeResponse), a.GetType());
+    private static void Write(Protobuf.PBAuthorizeResponse a, ProtoWriter b) {
+      if(a.GetType() != typeof(Protobuf.PBAuthorizeResponse))
+        TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBAuthorizeResponse), a.GetType());
       if(a.CmdSpecified) {
         global::System.Int32 val = a.Cmd;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
@@ -705,20 +705,20 @@ namespace Protobuf
     /// Reads PBAuthorizeResponse, using the field numbers of the response layout and not those of
     /// the request.
     /// </summary>
-    private static global::protoBuf.PBAuthorizeResponse Read(global::protoBuf.PBAuthorizeResponse a, ProtoReader b) {
+    private static Protobuf.PBAuthorizeResponse Read(Protobuf.PBAuthorizeResponse a, ProtoReader b) {
       int num;
       while((num = b.ReadFieldHeader()) > 0) {
         switch(num) {
           
           default:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeResponse(), b);
             b.AppendExtensionData((IExtensible)a);
             break;
           
           case 1:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeResponse(), b);
             int num1 = b.ReadInt32();
             (a).Cmd = num1;
             (a).CmdSpecified = true;
@@ -726,7 +726,7 @@ namespace Protobuf
           
           case 2:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeResponse(), b);
             string text = b.ReadString();
             bool flag = text != null;
             if (flag)
@@ -737,7 +737,7 @@ namespace Protobuf
           
           case 999:
             if(a == null)
-              ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeResponse(), b);
+              ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeResponse(), b);
             string text0 = b.ReadString();
             bool flag0 = text0 != null;
             if (flag0)
@@ -749,16 +749,16 @@ namespace Protobuf
         }
       }
       if(a == null)
-        ProtoReader.NoteObject(a = new global::protoBuf.PBAuthorizeResponse(), b);
+        ProtoReader.NoteObject(a = new Protobuf.PBAuthorizeResponse(), b);
       return a;
     }
     /// <summary>
     /// Writes PBBanHeroRequest. HeroName is written only when HeroNameSpecified is set and the
     /// value is non-null.
     /// </summary>
-    private static void Write(global::protoBuf.PBBanHeroRequest a, ProtoWriter b) {
-      if(a.GetType() != typeof(global::protoBuf.PBBanHeroRequest))
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::protoBuf.PBBanHeroRequest), a.GetType());
+    private static void Write(Protobuf.PBBanHeroRequest a, ProtoWriter b) {
+      if(a.GetType() != typeof(Protobuf.PBBanHeroRequest))
+        TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBBanHeroRequest), a.GetType());
       if(a.CmdSpecified) {
         global::System.Int32 val = a.Cmd;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);

@@ -7,11 +7,11 @@ namespace Protobuf
     /// Writes Cmd, RoomId and ResultInfo as varint fields 1 to 3, then CmdDesc as field 999, then
     /// any unknown fields kept from an earlier read.
     /// </summary>
-    private static void Write(global::PBLevelRobotRoomResponse message, global::ProtoBuf.ProtoWriter writer)
+    private static void Write(Protobuf.PBLevelRobotRoomResponse message, global::ProtoBuf.ProtoWriter writer)
     {
       // Only the exact type is accepted. A subclass would have its extra members silently dropped,
       // so it is rejected here instead of producing a partial message.
-      if((object)((object)message).GetType() != (object)typeof(global::PBLevelRobotRoomResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBLevelRobotRoomResponse), ((object)message).GetType()); }
+      if((object)((object)message).GetType() != (object)typeof(Protobuf.PBLevelRobotRoomResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBLevelRobotRoomResponse), ((object)message).GetType()); }
       // A field is written only when its Specified flag is set, not when its value is nonzero. A
       // set flag with value 0 still emits the field, and a cleared flag omits it even if the value
       // is nonzero.
@@ -58,7 +58,7 @@ namespace Protobuf
     /// Merges into message when one is passed in, otherwise builds a new one on first use. Empty
     /// input still returns a fresh instance, with every Specified flag false.
     /// </summary>
-    private static global::PBLevelRobotRoomResponse Read(global::PBLevelRobotRoomResponse message, global::ProtoBuf.ProtoReader reader)
+    private static Protobuf.PBLevelRobotRoomResponse Read(Protobuf.PBLevelRobotRoomResponse message, global::ProtoBuf.ProtoReader reader)
     {
       int fieldNumber;
       // A header of 0 marks the end of the current message or stream and stops the loop.
@@ -70,7 +70,7 @@ namespace Protobuf
             // reader before any field value is assigned.
             if((object)message == null)
             {
-              global::PBLevelRobotRoomResponse instance = new global::PBLevelRobotRoomResponse();
+              Protobuf.PBLevelRobotRoomResponse instance = new Protobuf.PBLevelRobotRoomResponse();
               // NoteObject registers the new instance with the reader before its fields are
               // filled.
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
@@ -86,7 +86,7 @@ namespace Protobuf
           case 2:
             if((object)message == null)
             {
-              global::PBLevelRobotRoomResponse instance = new global::PBLevelRobotRoomResponse();
+              Protobuf.PBLevelRobotRoomResponse instance = new Protobuf.PBLevelRobotRoomResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -99,7 +99,7 @@ namespace Protobuf
           case 3:
             if((object)message == null)
             {
-              global::PBLevelRobotRoomResponse instance = new global::PBLevelRobotRoomResponse();
+              Protobuf.PBLevelRobotRoomResponse instance = new Protobuf.PBLevelRobotRoomResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -112,7 +112,7 @@ namespace Protobuf
           case 999:
             if((object)message == null)
             {
-              global::PBLevelRobotRoomResponse instance = new global::PBLevelRobotRoomResponse();
+              Protobuf.PBLevelRobotRoomResponse instance = new Protobuf.PBLevelRobotRoomResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -129,7 +129,7 @@ namespace Protobuf
           default:
             if((object)message == null)
             {
-              global::PBLevelRobotRoomResponse instance = new global::PBLevelRobotRoomResponse();
+              Protobuf.PBLevelRobotRoomResponse instance = new Protobuf.PBLevelRobotRoomResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -140,7 +140,7 @@ namespace Protobuf
       // Covers input with no fields at all: the caller always gets a non-null message.
       if((object)message == null)
       {
-        global::PBLevelRobotRoomResponse instance = new global::PBLevelRobotRoomResponse();
+        Protobuf.PBLevelRobotRoomResponse instance = new Protobuf.PBLevelRobotRoomResponse();
         global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
         message = instance;
       }
@@ -150,11 +150,11 @@ namespace Protobuf
     /// Writes Cmd as field 1, TableId as field 2 and CmdDesc as field 999, each only when flagged,
     /// then any kept unknown fields.
     /// </summary>
-    private static void Write(global::PBLevelRobotTableRequest message, global::ProtoBuf.ProtoWriter writer)
+    private static void Write(Protobuf.PBLevelRobotTableRequest message, global::ProtoBuf.ProtoWriter writer)
     {
       // The exact-type check rejects subclasses, because only the members listed below would reach
       // the wire.
-      if((object)((object)message).GetType() != (object)typeof(global::PBLevelRobotTableRequest)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBLevelRobotTableRequest), ((object)message).GetType()); }
+      if((object)((object)message).GetType() != (object)typeof(Protobuf.PBLevelRobotTableRequest)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBLevelRobotTableRequest), ((object)message).GetType()); }
       if(message.CmdSpecified)
       {
         int z = message.Cmd;
@@ -182,7 +182,7 @@ namespace Protobuf
     /// Same merge-or-create contract as the other readers: an empty payload yields a new instance
     /// with nothing marked present.
     /// </summary>
-    private static global::PBLevelRobotTableRequest Read(global::PBLevelRobotTableRequest message, global::ProtoBuf.ProtoReader reader)
+    private static Protobuf.PBLevelRobotTableRequest Read(Protobuf.PBLevelRobotTableRequest message, global::ProtoBuf.ProtoReader reader)
     {
       int fieldNumber;
       while((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -191,7 +191,7 @@ namespace Protobuf
           case 1:
             if((object)message == null)
             {
-              global::PBLevelRobotTableRequest instance = new global::PBLevelRobotTableRequest();
+              Protobuf.PBLevelRobotTableRequest instance = new Protobuf.PBLevelRobotTableRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -204,7 +204,7 @@ namespace Protobuf
           case 2:
             if((object)message == null)
             {
-              global::PBLevelRobotTableRequest instance = new global::PBLevelRobotTableRequest();
+              Protobuf.PBLevelRobotTableRequest instance = new Protobuf.PBLevelRobotTableRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -217,7 +217,7 @@ namespace Protobuf
           case 999:
             if((object)message == null)
             {
-              global::PBLevelRobotTableRequest instance = new global::PBLevelRobotTableRequest();
+              Protobuf.PBLevelRobotTableRequest instance = new Protobuf.PBLevelRobotTableRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -230,7 +230,7 @@ namespace Protobuf
           default:
             if((object)message == null)
             {
-              global::PBLevelRobotTableRequest instance = new global::PBLevelRobotTableRequest();
+              Protobuf.PBLevelRobotTableRequest instance = new Protobuf.PBLevelRobotTableRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -240,7 +240,7 @@ namespace Protobuf
       }
       if((object)message == null)
       {
-        global::PBLevelRobotTableRequest instance = new global::PBLevelRobotTableRequest();
+        Protobuf.PBLevelRobotTableRequest instance = new Protobuf.PBLevelRobotTableRequest();
         global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
         message = instance;
       }
@@ -250,11 +250,11 @@ namespace Protobuf
     /// Writes Cmd, ResultInfo, the nested Table and CmdDesc in that order. Table is the only field
     /// controlled by null rather than by a flag.
     /// </summary>
-    private static void Write(global::PBLevelRobotTableResponse message, global::ProtoBuf.ProtoWriter writer)
+    private static void Write(Protobuf.PBLevelRobotTableResponse message, global::ProtoBuf.ProtoWriter writer)
     {
       // Subclasses are refused for the same reason as in the other writers: their extra state
       // could not be written.
-      if((object)((object)message).GetType() != (object)typeof(global::PBLevelRobotTableResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBLevelRobotTableResponse), ((object)message).GetType()); }
+      if((object)((object)message).GetType() != (object)typeof(Protobuf.PBLevelRobotTableResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBLevelRobotTableResponse), ((object)message).GetType()); }
       if(message.CmdSpecified)
       {
         int z = message.Cmd;
@@ -268,7 +268,7 @@ namespace Protobuf
         global::ProtoBuf.ProtoWriter.WriteInt32(z, writer);
       }
       {
-        global::PBRobotTable z = message.Table;
+        Protobuf.PBRobotTable z = message.Table;
         if(z != null)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
@@ -295,7 +295,7 @@ namespace Protobuf
     /// Reads merge into message when it is given. Table in particular is merged rather than
     /// overwritten.
     /// </summary>
-    private static global::PBLevelRobotTableResponse Read(global::PBLevelRobotTableResponse message, global::ProtoBuf.ProtoReader reader)
+    private static Protobuf.PBLevelRobotTableResponse Read(Protobuf.PBLevelRobotTableResponse message, global::ProtoBuf.ProtoReader reader)
     {
       int fieldNumber;
       while((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -304,7 +304,7 @@ namespace Protobuf
           case 1:
             if((object)message == null)
             {
-              global::PBLevelRobotTableResponse instance = new global::PBLevelRobotTableResponse();
+              Protobuf.PBLevelRobotTableResponse instance = new Protobuf.PBLevelRobotTableResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -317,7 +317,7 @@ namespace Protobuf
           case 2:
             if((object)message == null)
             {
-              global::PBLevelRobotTableResponse instance = new global::PBLevelRobotTableResponse();
+              Protobuf.PBLevelRobotTableResponse instance = new Protobuf.PBLevelRobotTableResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -330,20 +330,20 @@ namespace Protobuf
           case 3:
             if((object)message == null)
             {
-              global::PBLevelRobotTableResponse instance = new global::PBLevelRobotTableResponse();
+              Protobuf.PBLevelRobotTableResponse instance = new Protobuf.PBLevelRobotTableResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
             {
               // Passing the current Table merges the incoming fields into it instead of replacing
               // it, so repeated field 3 entries combine.
-              global::PBRobotTable y = message.Table;
+              Protobuf.PBRobotTable y = message.Table;
               // StartSubItem limits reading to the length prefix, so the nested loop stops at the
               // end of the table rather than at the end of the outer message.
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              global::PBRobotTable x = Read(y, reader);
+              Protobuf.PBRobotTable x = Read(y, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-              global::PBRobotTable z = x;
+              Protobuf.PBRobotTable z = x;
               // A null result keeps the existing Table, so a caller-supplied table is never
               // cleared by reading.
               if(z != null)
@@ -355,7 +355,7 @@ namespace Protobuf
           case 999:
             if((object)message == null)
             {
-              global::PBLevelRobotTableResponse instance = new global::PBLevelRobotTableResponse();
+              Protobuf.PBLevelRobotTableResponse instance = new Protobuf.PBLevelRobotTableResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -368,7 +368,7 @@ namespace Protobuf
           default:
             if((object)message == null)
             {
-              global::PBLevelRobotTableResponse instance = new global::PBLevelRobotTableResponse();
+              Protobuf.PBLevelRobotTableResponse instance = new Protobuf.PBLevelRobotTableResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -378,7 +378,7 @@ namespace Protobuf
       }
       if((object)message == null)
       {
-        global::PBLevelRobotTableResponse instance = new global::PBLevelRobotTableResponse();
+        Protobuf.PBLevelRobotTableResponse instance = new Protobuf.PBLevelRobotTableResponse();
         global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
         message = instance;
       }
@@ -388,11 +388,11 @@ namespace Protobuf
     /// FName is length-delimited, and Cmd and Level are varints. Field order on the wire is 1, 2,
     /// 3, then 999.
     /// </summary>
-    private static void Write(global::PBLevelUpResponse message, global::ProtoBuf.ProtoWriter writer)
+    private static void Write(Protobuf.PBLevelUpResponse message, global::ProtoBuf.ProtoWriter writer)
     {
       // The exact-type check keeps a derived instance from being written as a truncated base
       // message.
-      if((object)((object)message).GetType() != (object)typeof(global::PBLevelUpResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBLevelUpResponse), ((object)message).GetType()); }
+      if((object)((object)message).GetType() != (object)typeof(Protobuf.PBLevelUpResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBLevelUpResponse), ((object)message).GetType()); }
       if(message.CmdSpecified)
       {
         int z = message.Cmd;
@@ -430,7 +430,7 @@ namespace Protobuf
     /// <summary>
     /// Empty input yields a new instance with Cmd, FName, Level and CmdDesc all unmarked.
     /// </summary>
-    private static global::PBLevelUpResponse Read(global::PBLevelUpResponse message, global::ProtoBuf.ProtoReader reader)
+    private static Protobuf.PBLevelUpResponse Read(Protobuf.PBLevelUpResponse message, global::ProtoBuf.ProtoReader reader)
     {
       int fieldNumber;
       while((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -439,7 +439,7 @@ namespace Protobuf
           case 1:
             if((object)message == null)
             {
-              global::PBLevelUpResponse instance = new global::PBLevelUpResponse();
+              Protobuf.PBLevelUpResponse instance = new Protobuf.PBLevelUpResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -452,7 +452,7 @@ namespace Protobuf
           case 2:
             if((object)message == null)
             {
-              global::PBLevelUpResponse instance = new global::PBLevelUpResponse();
+              Protobuf.PBLevelUpResponse instance = new Protobuf.PBLevelUpResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -465,7 +465,7 @@ namespace Protobuf
           case 3:
             if((object)message == null)
             {
-              global::PBLevelUpResponse instance = new global::PBLevelUpResponse();
+              Protobuf.PBLevelUpResponse instance = new Protobuf.PBLevelUpResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -478,7 +478,7 @@ namespace Protobuf
           case 999:
             if((object)message == null)
             {
-              global::PBLevelUpResponse instance = new global::PBLevelUpResponse();
+              Protobuf.PBLevelUpResponse instance = new Protobuf.PBLevelUpResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -491,7 +491,7 @@ namespace Protobuf
           default:
             if((object)message == null)
             {
-              global::PBLevelUpResponse instance = new global::PBLevelUpResponse();
+              Protobuf.PBLevelUpResponse instance = new Protobuf.PBLevelUpResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -501,7 +501,7 @@ namespace Protobuf
       }
       if((object)message == null)
       {
-        global::PBLevelUpResponse instance = new global::PBLevelUpResponse();
+        Protobuf.PBLevelUpResponse instance = new Protobuf.PBLevelUpResponse();
         global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
         message = instance;
       }
@@ -510,10 +510,10 @@ namespace Protobuf
     /// <summary>
     /// Fields go out in ascending order 1 to 4, then 999, and extension data comes last.
     /// </summary>
-    private static void Write(global::PBLobbyChatRequest message, global::ProtoBuf.ProtoWriter writer)
+    private static void Write(Protobuf.PBLobbyChatRequest message, global::ProtoBuf.ProtoWriter writer)
     {
       // Subclasses throw here rather than losing whatever members they add.
-      if((object)((object)message).GetType() != (object)typeof(global::PBLobbyChatRequest)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBLobbyChatRequest), ((object)message).GetType()); }
+      if((object)((object)message).GetType() != (object)typeof(Protobuf.PBLobbyChatRequest)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBLobbyChatRequest), ((object)message).GetType()); }
       if(message.CmdSpecified)
       {
         int z = message.Cmd;
@@ -560,7 +560,7 @@ namespace Protobuf
     /// Each known field sets its Specified flag as it is read. Fields absent from the input keep
     /// whatever flag the passed-in message already had.
     /// </summary>
-    private static global::PBLobbyChatRequest Read(global::PBLobbyChatRequest message, global::ProtoBuf.ProtoReader reader)
+    private static Protobuf.PBLobbyChatRequest Read(Protobuf.PBLobbyChatRequest message, global::ProtoBuf.ProtoReader reader)
     {
       int fieldNumber;
       while((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -569,7 +569,7 @@ namespace Protobuf
           case 1:
             if((object)message == null)
             {
-              global::PBLobbyChatRequest instance = new global::PBLobbyChatRequest();
+              Protobuf.PBLobbyChatRequest instance = new Protobuf.PBLobbyChatRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -582,7 +582,7 @@ namespace Protobuf
           case 2:
             if((object)message == null)
             {
-              global::PBLobbyChatRequest instance = new global::PBLobbyChatRequest();
+              Protobuf.PBLobbyChatRequest instance = new Protobuf.PBLobbyChatRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -595,7 +595,7 @@ namespace Protobuf
           case 3:
             if((object)message == null)
             {
-              global::PBLobbyChatRequest instance = new global::PBLobbyChatRequest();
+              Protobuf.PBLobbyChatRequest instance = new Protobuf.PBLobbyChatRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -608,7 +608,7 @@ namespace Protobuf
           case 4:
             if((object)message == null)
             {
-              global::PBLobbyChatRequest instance = new global::PBLobbyChatRequest();
+              Protobuf.PBLobbyChatRequest instance = new Protobuf.PBLobbyChatRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -621,7 +621,7 @@ namespace Protobuf
           case 999:
             if((object)message == null)
             {
-              global::PBLobbyChatRequest instance = new global::PBLobbyChatRequest();
+              Protobuf.PBLobbyChatRequest instance = new Protobuf.PBLobbyChatRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -634,7 +634,7 @@ namespace Protobuf
           default:
             if((object)message == null)
             {
-              global::PBLobbyChatRequest instance = new global::PBLobbyChatRequest();
+              Protobuf.PBLobbyChatRequest instance = new Protobuf.PBLobbyChatRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -644,7 +644,7 @@ namespace Protobuf
       }
       if((object)message == null)
       {
-        global::PBLobbyChatRequest instance = new global::PBLobbyChatRequest();
+        Protobuf.PBLobbyChatRequest instance = new Protobuf.PBLobbyChatRequest();
         global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
         message = instance;
       }
@@ -654,10 +654,10 @@ namespace Protobuf
     /// Seven known fields plus 999. TUid is field 7 here but field 3 in the chat request, so the
     /// two numberings must not be swapped.
     /// </summary>
-    private static void Write(global::PBLobbyChatResponse message, global::ProtoBuf.ProtoWriter writer)
+    private static void Write(Protobuf.PBLobbyChatResponse message, global::ProtoBuf.ProtoWriter writer)
     {
       // Derived types are rejected so that no fields go missing without notice.
-      if((object)((object)message).GetType() != (object)typeof(global::PBLobbyChatResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBLobbyChatResponse), ((object)message).GetType()); }
+      if((object)((object)message).GetType() != (object)typeof(Protobuf.PBLobbyChatResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBLobbyChatResponse), ((object)message).GetType()); }
       if(message.CmdSpecified)
       {
         int z = message.Cmd;
@@ -728,7 +728,7 @@ namespace Protobuf
     /// TUid is read from field 7 here. A field 3 value in this message is taken as MsgLevel, as a
     /// varint.
     /// </summary>
-    private static global::PBLobbyChatResponse Read(global::PBLobbyChatResponse message, global::ProtoBuf.ProtoReader reader)
+    private static Protobuf.PBLobbyChatResponse Read(Protobuf.PBLobbyChatResponse message, global::ProtoBuf.ProtoReader reader)
     {
       int fieldNumber;
       while((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -737,7 +737,7 @@ namespace Protobuf
           case 1:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -750,7 +750,7 @@ namespace Protobuf
           case 2:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -763,7 +763,7 @@ namespace Protobuf
           case 3:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -776,7 +776,7 @@ namespace Protobuf
           case 4:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -789,7 +789,7 @@ namespace Protobuf
           case 5:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -802,7 +802,7 @@ namespace Protobuf
           case 6:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -815,7 +815,7 @@ namespace Protobuf
           case 7:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -829,7 +829,7 @@ namespace Protobuf
           case 999:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -842,7 +842,7 @@ namespace Protobuf
           default:
             if((object)message == null)
             {
-              global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+              Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -852,7 +852,7 @@ namespace Protobuf
       }
       if((object)message == null)
       {
-        global::PBLobbyChatResponse instance = new global::PBLobbyChatResponse();
+        Protobuf.PBLobbyChatResponse instance = new Protobuf.PBLobbyChatResponse();
         global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
         message = instance;
       }
@@ -862,10 +862,10 @@ namespace Protobuf
     /// Only Cmd and CmdDesc are known. Anything else read earlier is still re-emitted through
     /// extension data.
     /// </summary>
-    private static void Write(global::PBLobbyListRequest message, global::ProtoBuf.ProtoWriter writer)
+    private static void Write(Protobuf.PBLobbyListRequest message, global::ProtoBuf.ProtoWriter writer)
     {
       // A subclass is refused rather than written as a plain list request.
-      if((object)((object)message).GetType() != (object)typeof(global::PBLobbyListRequest)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBLobbyListRequest), ((object)message).GetType()); }
+      if((object)((object)message).GetType() != (object)typeof(Protobuf.PBLobbyListRequest)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBLobbyListRequest), ((object)message).GetType()); }
       if(message.CmdSpecified)
       {
         int z = message.Cmd;
@@ -886,7 +886,7 @@ namespace Protobuf
     /// <summary>
     /// An empty payload returns a new request with both flags false.
     /// </summary>
-    private static global::PBLobbyListRequest Read(global::PBLobbyListRequest message, global::ProtoBuf.ProtoReader reader)
+    private static Protobuf.PBLobbyListRequest Read(Protobuf.PBLobbyListRequest message, global::ProtoBuf.ProtoReader reader)
     {
       int fieldNumber;
       while((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -895,7 +895,7 @@ namespace Protobuf
           case 1:
             if((object)message == null)
             {
-              global::PBLobbyListRequest instance = new global::PBLobbyListRequest();
+              Protobuf.PBLobbyListRequest instance = new Protobuf.PBLobbyListRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -908,7 +908,7 @@ namespace Protobuf
           case 999:
             if((object)message == null)
             {
-              global::PBLobbyListRequest instance = new global::PBLobbyListRequest();
+              Protobuf.PBLobbyListRequest instance = new Protobuf.PBLobbyListRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -921,7 +921,7 @@ namespace Protobuf
           default:
             if((object)message == null)
             {
-              global::PBLobbyListRequest instance = new global::PBLobbyListRequest();
+              Protobuf.PBLobbyListRequest instance = new Protobuf.PBLobbyListRequest();
               global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
               message = instance;
             }
@@ -931,7 +931,7 @@ namespace Protobuf
       }
       if((object)message == null)
       {
-        global::PBLobbyListRequest instance = new global::PBLobbyListRequest();
+        Protobuf.PBLobbyListRequest instance = new Protobuf.PBLobbyListRequest();
         global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
         message = instance;
       }
@@ -941,11 +941,11 @@ namespace Protobuf
     /// Servers is repeated: each element goes out as its own field 2 entry, not as one packed
     /// block. List order is kept on the wire.
     /// </summary>
-    private static void Write(global::PBLobbyListResponse message, global::ProtoBuf.ProtoWriter writer)
+    private static void Write(Protobuf.PBLobbyListResponse message, global::ProtoBuf.ProtoWriter writer)
     {
       // The exact-type check applies before any bytes are written, so a rejected message leaves
       // the output untouched.
-      if((object)((object)message).GetType() != (object)typeof(global::PBLobbyListResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBLobbyListResponse), ((object)message).GetType()); }
+      if((object)((object)message).GetType() != (object)typeof(Protobuf.PBLobbyListResponse)){ global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBLobbyListResponse), ((object)message).GetType()); }
       if(message.CmdSpecified)
       {
         int z = message.Cmd;
@@ -954,16 +954,16 @@ namespace Protobuf
       }
       {
         // A null list and an empty list both write nothing, so a reader cannot tell them apart.
-        global::System.Collections.Generic.List<global::PBServerInfo> x = message.Servers;
+        global::System.Collections.Generic.List<Protobuf.PBServerInfo> x = message.Servers;
         if(x != null)
         {
-          global::System.Collections.Generic.List<global::PBServerInfo> y = x;
+          global::System.Collections.Generic.List<Protobuf.PBServerInfo> y = x;
           // The enumerator is disposed in the finally block even when writing an element throws.
-          global::System.Collections.Generic.List<global::PBServerInfo>.Enumerator enumerator = y.GetEnumerator();
+          global::System.Collections.Generic.List<Protobuf.PBServerInfo>.Enumerator enumerator = y.GetEnumerator();
           try {
             while(enumerator.MoveNext())
             {
-              global::PBServerInfo z = enumerator.Current;
+              Protobuf.PBServerInfo z = enumerator.Current;
               {
                 // Every element repeats the field 2 header and gets its own length prefix around
                 // its body.

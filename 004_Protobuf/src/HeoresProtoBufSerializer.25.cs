@@ -142,13 +142,13 @@ namespace Protobuf
             if (value.CmdSpecified)
             {
                 int num = value.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
             if (value.TimeSpecified)
             {
                 long time = value.Time;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(time, writer);
             }
             if (value.IdSpecified)
@@ -291,7 +291,7 @@ namespace Protobuf
             if (value.CmdSpecified)
             {
                 int num = value.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
             // ActionId is written only when it is flagged and also non-null. Either condition
@@ -408,7 +408,7 @@ namespace Protobuf
             if (value.CmdSpecified)
             {
                 int num = value.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
             if (value.ActionIdSpecified)
@@ -552,7 +552,7 @@ namespace Protobuf
             if (value.CmdSpecified)
             {
                 int num = value.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
             // A null list writes nothing, and an empty list also writes nothing. Both read back as
@@ -727,7 +727,7 @@ namespace Protobuf
             if (value.CmdSpecified)
             {
                 int num = value.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
             if (value.MapIdSpecified)
@@ -868,7 +868,7 @@ namespace Protobuf
             if (value.CmdSpecified)
             {
                 int num = value.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
             // Info is a single embedded message. Its presence depends only on it being non-null,
@@ -902,13 +902,13 @@ namespace Protobuf
             if (value.RaceNumSpecified)
             {
                 int raceNum = value.RaceNum;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(raceNum, writer);
             }
             if (value.RaceWinNumSpecified)
             {
                 int raceWinNum = value.RaceWinNum;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(raceWinNum, writer);
             }
             List<PBPlayerFightInfoResponse.PBGameTypeInfo> gameTypeInfo = value.GameTypeInfo;
@@ -1122,19 +1122,19 @@ namespace Protobuf
             if (value.GametypeSpecified)
             {
                 int gametype = value.Gametype;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(gametype, writer);
             }
             if (value.FightTimesSpecified)
             {
                 int fightTimes = value.FightTimes;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(fightTimes, writer);
             }
             if (value.SucTimesSpecified)
             {
                 int sucTimes = value.SucTimes;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(sucTimes, writer);
             }
             // Unknown fields read into a game-type entry are appended after the known ones, so

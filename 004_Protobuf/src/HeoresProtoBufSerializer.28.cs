@@ -1,4 +1,3 @@
-using HeroesProtoBuf;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;

@@ -70,7 +70,7 @@ if (obj.GetType() != typeof(PBReconnectGameResponse)) TypeModel.ThrowUnexpectedS
 // (1 << 3 | 0 = 8) plus a 1-byte zero.
 if (obj.CmdSpecified) {
 var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 // A negative Int32 is written as a sign-extended varint. Cmd = -1 therefore takes 10 value bytes,
 // while Cmd = 5 takes 1.
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -171,7 +171,7 @@ ProtoBuf.ProtoWriter.WriteString(value, writer);
 }
 if (obj.LevelSpecified) {
 var value = obj.Level;
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -227,7 +227,7 @@ static void Write(PBRefreshInbornRequest obj, ProtoBuf.ProtoWriter writer) {
 if (obj.GetType() != typeof(PBRefreshInbornRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(PBRefreshInbornRequest), obj.GetType());
 if (obj.CmdSpecified) {
 var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.InbornIdSpecified) {
@@ -241,7 +241,7 @@ ProtoBuf.ProtoWriter.WriteString(value, writer);
 // still sent.
 if (obj.TypeSpecified) {
 var value = obj.Type;
-ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.CmdDescSpecified) {
@@ -323,7 +323,7 @@ static void Write(PBRefreshInbornResponse obj, ProtoBuf.ProtoWriter writer) {
 if (obj.GetType() != typeof(PBRefreshInbornResponse)) TypeModel.ThrowUnexpectedSubtype(typeof(PBRefreshInbornResponse), obj.GetType());
 if (obj.CmdSpecified) {
 var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.InbornIdSpecified) {
@@ -335,12 +335,12 @@ ProtoBuf.ProtoWriter.WriteString(value, writer);
 }
 if (obj.TypeSpecified) {
 var value = obj.Type;
-ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.LevelSpecified) {
 var value = obj.Level;
-ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.CmdDescSpecified) {
@@ -432,14 +432,14 @@ static void Write(PBRefreshNewPlayerGuideRequest obj, ProtoBuf.ProtoWriter write
 if (obj.GetType() != typeof(PBRefreshNewPlayerGuideRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(PBRefreshNewPlayerGuideRequest), obj.GetType());
 if (obj.CmdSpecified) {
 var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 // Piont is written under its own flag with field number 2. Read restores the same name, so the
 // spelling must stay consistent on both sides.
 if (obj.PiontSpecified) {
 var value = obj.Piont;
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.CmdDescSpecified) {
@@ -509,7 +509,7 @@ static void Write(PBRefreshSkillResponse obj, ProtoBuf.ProtoWriter writer) {
 if (obj.GetType() != typeof(PBRefreshSkillResponse)) TypeModel.ThrowUnexpectedSubtype(typeof(PBRefreshSkillResponse), obj.GetType());
 if (obj.CmdSpecified) {
 var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 // Name and SkillId each need both their flag and a non-null value to be written. Cd, an integer,
@@ -530,7 +530,7 @@ ProtoBuf.ProtoWriter.WriteString(value, writer);
 }
 if (obj.CdSpecified) {
 var value = obj.Cd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.CmdDescSpecified) {
@@ -625,7 +625,7 @@ static void Write(PBRefreshTokenRequest obj, ProtoBuf.ProtoWriter writer) {
 if (obj.GetType() != typeof(PBRefreshTokenRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(PBRefreshTokenRequest), obj.GetType());
 if (obj.CmdSpecified) {
 var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.UserNameSpecified) {
@@ -730,7 +730,7 @@ static void Write(PBRefreshTokenResponse obj, ProtoBuf.ProtoWriter writer) {
 if (obj.GetType() != typeof(PBRefreshTokenResponse)) TypeModel.ThrowUnexpectedSubtype(typeof(PBRefreshTokenResponse), obj.GetType());
 if (obj.CmdSpecified) {
 var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if (obj.UserNameSpecified) {
@@ -753,7 +753,7 @@ ProtoBuf.ProtoWriter.WriteString(value, writer);
 // negative ones always take 10.
 if (obj.TokenTimeSpecified) {
 var value = obj.TokenTime;
-ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt64(value, writer);
 }
 if (obj.CmdDescSpecified) {

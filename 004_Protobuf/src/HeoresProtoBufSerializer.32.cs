@@ -133,7 +133,7 @@ namespace Protobuf
 			if (value.CmdSpecified)
 			{
 				int num = value.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if (value.CmdDescSpecified)
@@ -221,7 +221,7 @@ namespace Protobuf
 			if (value.CmdSpecified)
 			{
 				int num = value.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			// A null list writes nothing, and so does an empty one; on reading, both come back as
@@ -363,25 +363,25 @@ namespace Protobuf
 			if (value.TableIdSpecified)
 			{
 				int num = value.TableId;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if (value.DiffcultySpecified)
 			{
 				int num = value.Diffculty;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if (value.StateSpecified)
 			{
 				int num = value.State;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if (value.MaxPlayersSpecified)
 			{
 				int num = value.MaxPlayers;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			List<Protobuf.PBRobotTablePlayer> list = value.Players;
@@ -402,13 +402,13 @@ namespace Protobuf
 			if (value.SeattextIDSpecified)
 			{
 				int num = value.SeattextID;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if (value.TeamRobotNumSpecified)
 			{
 				int num = value.TeamRobotNum;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -560,13 +560,13 @@ namespace Protobuf
 			if (value.IndexSpecified)
 			{
 				int num = value.Index;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if (value.StateSpecified)
 			{
 				int num = value.State;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if (value.UidSpecified)
@@ -721,19 +721,19 @@ namespace Protobuf
 				// WriteInt64 writes a negative Step as a ten-byte varint, so it round-trips
 				// through ReadInt64 unchanged.
 				long num = value.Step;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(num, dest);
 			}
 			if (value.StartTimeSpecified)
 			{
 				long num = value.StartTime;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(num, dest);
 			}
 			if (value.EndTimeSpecified)
 			{
 				long num = value.EndTime;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt64(num, dest);
 			}
 			if (value.ContentSpecified)
@@ -842,7 +842,7 @@ namespace Protobuf
 			if (value.CmdSpecified)
 			{
 				int num = value.Cmd;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			// Every subtitle entry is nested as its own field 2, so the list order on the wire is

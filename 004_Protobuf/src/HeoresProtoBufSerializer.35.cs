@@ -137,7 +137,7 @@ namespace Protobuf
             if(obj.CmdSpecified)
             {
                 int value = obj.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if(obj.NameSpecified)
@@ -335,7 +335,7 @@ namespace Protobuf
             if(obj.CmdSpecified)
             {
                 int value = obj.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             {
@@ -470,7 +470,7 @@ namespace Protobuf
                 // followed by 0x90 0x3F, three bytes in total. A negative value would take ten
                 // bytes, because the int32 is sign-extended to 64 bits.
                 int value = obj.Port;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -567,7 +567,7 @@ namespace Protobuf
             if(obj.CmdSpecified)
             {
                 int value = obj.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if(obj.NameSpecified)
@@ -791,7 +791,7 @@ namespace Protobuf
             if(obj.CmdSpecified)
             {
                 int value = obj.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if(obj.MapNameSpecified)
@@ -805,7 +805,7 @@ namespace Protobuf
             }
             {
                 int value = obj.PlayerCount;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if(obj.CmdDescSpecified)
@@ -926,7 +926,7 @@ namespace Protobuf
             if(obj.CmdSpecified)
             {
                 int value = obj.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if(obj.SkillidSpecified)
@@ -1065,7 +1065,7 @@ namespace Protobuf
             if(obj.CmdSpecified)
             {
                 int value = obj.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if(obj.SkillidSpecified)
@@ -1089,7 +1089,7 @@ namespace Protobuf
             if(obj.LevelSpecified)
             {
                 int value = obj.Level;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if(obj.CmdDescSpecified)

@@ -27,7 +27,7 @@ namespace Protobuf {
                     if (obj.CmdSpecified)
                     {
                         int field = obj.Cmd;
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(field, writer);
                     }
                     // Both conditions must hold. If NameSpecified is true but Name is null,
@@ -283,7 +283,7 @@ namespace Protobuf {
                     if (obj.CmdSpecified)
                     {
                         int field = obj.Cmd;
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(field, writer);
                     }
                     // GameId has no Specified flag, so a non-null value is written even when it is
@@ -305,7 +305,7 @@ namespace Protobuf {
                     long num3 = obj.Timestamp;
                     // This is a varint holding a 64-bit value. A negative timestamp takes the full
                     // ten bytes.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt64(num3, writer);
                     PBMessage content = obj.Content;
                     if (content != null)
@@ -320,7 +320,7 @@ namespace Protobuf {
                     // PackOrder is written unconditionally, just like Timestamp, so a zero value
                     // still appears as field 6.
                     int num4 = obj.PackOrder;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
                     if (obj.CmdDescSpecified)
                     {
@@ -500,7 +500,7 @@ namespace Protobuf {
                     if (obj.CmdSpecified)
                     {
                         int field = obj.Cmd;
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(field, writer);
                     }
                     // Mapid is written only when MapidSpecified is true and Mapid is non-null.

@@ -445,7 +445,7 @@ namespace Protobuf
             if (pBStopRequest.CmdSpecified)
             {
                 int cmd = pBStopRequest.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(cmd, writer);
             }
             PBPoint3D d = pBStopRequest.D;
@@ -580,7 +580,7 @@ namespace Protobuf
             if (pBStopResponse.CmdSpecified)
             {
                 int cmd = pBStopResponse.Cmd;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(cmd, writer);
             }
             if (pBStopResponse.FNameSpecified)

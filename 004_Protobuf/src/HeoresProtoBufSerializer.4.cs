@@ -96,7 +96,7 @@ namespace Protobuf {
       // flag set is still sent, and an unset flag omits the field even if the value is non-zero.
       if (_.CmdSpecified) {
         int tmp2 = _.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
       }
       if (_.NameSpecified) {
@@ -111,12 +111,12 @@ namespace Protobuf {
       }
       if (_.CountDownSpecified) {
         int tmp7 = _.CountDown;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp7, dest);
       }
       if (_.AccumulateCountSpecified) {
         int tmp10 = _.AccumulateCount;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp10, dest);
       }
       if (_.CmdDescSpecified) {
@@ -209,7 +209,7 @@ namespace Protobuf {
       if (_.GetType() != typeof(PBBuyEquipmentRequest)) ThrowUnexpectedSubtype(typeof(PBBuyEquipmentRequest), _.GetType());
       if (_.CmdSpecified) {
         int tmp2 = _.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
       }
       // Name has no Specified flag, so it is written whenever it is non-null, including an empty
@@ -286,17 +286,17 @@ namespace Protobuf {
       if (_.GetType() != typeof(PBBuyGoodsRequest)) ThrowUnexpectedSubtype(typeof(PBBuyGoodsRequest), _.GetType());
       if (_.CmdSpecified) {
         int tmp2 = _.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
       }
       if (_.GidSpecified) {
         int tmp4 = _.Gid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp4, dest);
       }
       if (_.BuyTypeSpecified) {
         int tmp7 = _.BuyType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp7, dest);
       }
       if (_.CmdDescSpecified) {
@@ -374,27 +374,27 @@ namespace Protobuf {
       if (_.GetType() != typeof(PBBuyGoodsResponse)) ThrowUnexpectedSubtype(typeof(PBBuyGoodsResponse), _.GetType());
       if (_.CmdSpecified) {
         int tmp2 = _.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
       }
       if (_.ResultSpecified) {
         int tmp4 = _.Result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp4, dest);
       }
       if (_.BuyTypeSpecified) {
         int tmp7 = _.BuyType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp7, dest);
       }
       if (_.PicSpecified) {
         int tmp10 = _.Pic;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp10, dest);
       }
       if (_.GidSpecified) {
         int tmp13 = _.Gid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp13, dest);
       }
       if (_.CmdDescSpecified) {
@@ -492,7 +492,7 @@ namespace Protobuf {
       if (_.GetType() != typeof(PBBuyHeroRequest)) ThrowUnexpectedSubtype(typeof(PBBuyHeroRequest), _.GetType());
       if (_.CmdSpecified) {
         int tmp2 = _.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
       }
       // HeroName has no presence flag and is sent whenever it is non-null.
@@ -566,13 +566,13 @@ namespace Protobuf {
       if (_.GetType() != typeof(PBBuyHeroResponse)) ThrowUnexpectedSubtype(typeof(PBBuyHeroResponse), _.GetType());
       if (_.CmdSpecified) {
         int tmp2 = _.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
       }
       // Success is always written, even when it is false, so field 2 is present in every encoded
       // PBBuyHeroResponse.
       bool tmp4 = _.Success;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteBoolean(tmp4, dest);
       if (_.MessageSpecified) {
         string tmp7 = _.Message;
@@ -691,7 +691,7 @@ namespace Protobuf {
       if (_.GetType() != typeof(PBCancelMatchRequest)) ThrowUnexpectedSubtype(typeof(PBCancelMatchRequest), _.GetType());
       if (_.CmdSpecified) {
         int tmp2 = _.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
       }
       if (_.CmdDescSpecified) {
@@ -751,7 +751,7 @@ namespace Protobuf {
       if (_.GetType() != typeof(PBCancelMatchResponse)) ThrowUnexpectedSubtype(typeof(PBCancelMatchResponse), _.GetType());
       if (_.CmdSpecified) {
         int tmp2 = _.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
       }
       if (_.CmdDescSpecified) {

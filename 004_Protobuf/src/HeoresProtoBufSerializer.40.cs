@@ -19,7 +19,7 @@ namespace Protobuf {
       }
       if (value2.CmdSpecified) {
         int valueFromModel = value2.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel, dest);
       }
       // Uid is written on null-ness alone, not on a Specified flag. An empty string is non-null,
@@ -33,17 +33,17 @@ namespace Protobuf {
       }
       if (value2.OnLineSpecified) {
         int valueFromModel1 = value2.OnLine;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel1, dest);
       }
       if (value2.GatewayServerIdSpecified) {
         int valueFromModel2 = value2.GatewayServerId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel2, dest);
       }
       if (value2.GameServerIdSpecified) {
         int valueFromModel3 = value2.GameServerId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel3, dest);
       }
       if (value2.GameIdSpecified) {
@@ -57,12 +57,12 @@ namespace Protobuf {
       }
       if (value2.StateSpecified) {
         int valueFromModel4 = value2.State;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel4, dest);
       }
       if (value2.GameTypeSpecified) {
         int valueFromModel5 = value2.GameType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel5, dest);
       }
       if (value2.SelectedHeroSpecified) {
@@ -76,7 +76,7 @@ namespace Protobuf {
       }
       if (value2.GameGateWayIdSpecified) {
         int valueFromModel6 = value2.GameGateWayId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel6, dest);
       }
       if (value2.GamePhaseSpecified) {
@@ -90,7 +90,7 @@ namespace Protobuf {
       }
       if (value2.GameCanWatchSpecified) {
         int valueFromModel7 = value2.GameCanWatch;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel7, dest);
       }
       if (value2.WatchingGameIdSpecified) {
@@ -343,7 +343,7 @@ namespace Protobuf {
       }
       if (value16.CmdSpecified) {
         int valueFromModel = value16.Cmd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel, dest);
       }
       System.Collections.Generic.List<PBRobotTable> value17 = value16.Tables;
@@ -366,7 +366,7 @@ namespace Protobuf {
       }
       if (value16.RoomIdSpecified) {
         int valueFromModel1 = value16.RoomId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel1, dest);
       }
       if (value16.CmdDescSpecified) {
@@ -490,7 +490,7 @@ namespace Protobuf {
       }
       if (value26.UseTimesSpecified) {
         int valueFromModel10 = value26.UseTimes;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel10, dest);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(value26, dest);
@@ -629,22 +629,22 @@ namespace Protobuf {
       }
       if (value34.LevelSpecified) {
         int valueFromModel11 = value34.Level;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel11, dest);
       }
       if (value34.ExpSpecified) {
         int valueFromModel12 = value34.Exp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel12, dest);
       }
       if (value34.IsGameOwnerSpecified) {
         int valueFromModel13 = value34.IsGameOwner;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel13, dest);
       }
       if (value34.FloorSpecified) {
         int valueFromModel14 = value34.Floor;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel14, dest);
       }
       if (value34.SelectedHeroSpecified) {
@@ -699,7 +699,7 @@ namespace Protobuf {
       }
       if (value34.GameStatSpecified) {
         int valueFromModel15 = value34.GameStat;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel15, dest);
       }
       if (value34.GameIdSpecified) {
@@ -741,7 +741,7 @@ namespace Protobuf {
       }
       if (value34.ReadyToGameSpecified) {
         int valueFromModel16 = value34.ReadyToGame;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel16, dest);
       }
       if (value34.LoadingPctSpecified) {
@@ -753,7 +753,7 @@ namespace Protobuf {
       }
       if (value34.IspcSpecified) {
         bool valueFromModel18 = value34.Ispc;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Variant, dest);
         // Ispc is a bool written as a varint 0 or 1, while flag-like fields such as IsGameOwner
         // and GameCanWatch are plain Int32 values.
         ProtoBuf.ProtoWriter.WriteBoolean(valueFromModel18, dest);
@@ -819,12 +819,12 @@ namespace Protobuf {
       }
       if (value34.PcDiffcultySpecified) {
         int valueFromModel19 = value34.PcDiffculty;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(34, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(34, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel19, dest);
       }
       if (value34.GameCanWatchSpecified) {
         int valueFromModel20 = value34.GameCanWatch;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(valueFromModel20, dest);
       }
       // Unknown fields preserved from an earlier read are appended after field 35, keeping their

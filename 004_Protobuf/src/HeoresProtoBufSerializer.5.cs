@@ -4,15 +4,15 @@ using ProtoBuf.Meta;
 using System;
 
 public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
-    private static void Write(global::PBCancelOfflineMatchRequest a, ProtoBuf.ProtoWriter b) {
+    private static void Write(Protobuf.PBCancelOfflineMatchRequest a, ProtoBuf.ProtoWriter b) {
         // Only the exact type is accepted, because this writer emits just the fields declared on
         // it; a derived instance would lose its own members silently, so it throws instead.
-        if (object.ReferenceEquals(a.GetType(), typeof(global::PBCancelOfflineMatchRequest)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBCancelOfflineMatchRequest), a.GetType()); }
+        if (object.ReferenceEquals(a.GetType(), typeof(Protobuf.PBCancelOfflineMatchRequest)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBCancelOfflineMatchRequest), a.GetType()); }
         // A field goes on the wire only when its Specified flag is set, so a Cmd of 0 with the
         // flag set is still sent, while an unset flag sends nothing at all.
         if (a.CmdSpecified) {
             global::System.Int32 value1 = a.Cmd;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // Int32 is written as a plain varint, so small non-negative values are short (300
             // takes 2 bytes) but any negative value, such as -1, always takes 10 bytes.
             ProtoBuf.ProtoWriter.WriteInt32((int)value1, b);
@@ -36,14 +36,14 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
     /// This reads fields in any order until the end of the current message or sub-item; a later
     /// copy of the same scalar field overwrites the earlier one.
     /// </summary>
-    private static global::PBCancelOfflineMatchRequest Read(global::PBCancelOfflineMatchRequest a, ProtoBuf.ProtoReader b) {
+    private static Protobuf.PBCancelOfflineMatchRequest Read(Protobuf.PBCancelOfflineMatchRequest a, ProtoBuf.ProtoReader b) {
         int num;
         while ((num = b.ReadFieldHeader()) > 0) {
             switch (num) {
             case 1: {
                 // The instance is created on the first field seen and registered with the reader
                 // before any value is assigned, which keeps reference tracking consistent.
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCancelOfflineMatchRequest(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCancelOfflineMatchRequest(), b); }
                 global::System.Int32 lvalue1;
                 lvalue1 = b.ReadInt32();
                 a.Cmd = lvalue1;
@@ -51,7 +51,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 999: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCancelOfflineMatchRequest(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCancelOfflineMatchRequest(), b); }
                 global::System.String lvalue2;
                 lvalue2 = b.ReadString();
                 // A null read keeps the previous value, but the flag is still set, so the field
@@ -63,25 +63,25 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
             default:
                 // Unrecognised field numbers are stored rather than dropped, which lets
                 // AppendExtensionData re-emit them later.
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCancelOfflineMatchRequest(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCancelOfflineMatchRequest(), b); }
                 b.AppendExtensionData(a);
                 continue;
             }
         }
         // An empty payload still yields a fresh instance with every Specified flag false, so
         // callers never receive null.
-        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCancelOfflineMatchRequest(), b); }
+        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCancelOfflineMatchRequest(), b); }
         return a;
     }
     /// <summary>
     /// Same rules as the cancel request: exact type only, flag-gated fields, null strings skipped,
     /// and field 999 last before extension data.
     /// </summary>
-    private static void Write(global::PBCastSkillCancelResponse a, ProtoBuf.ProtoWriter b) {
-        if (object.ReferenceEquals(a.GetType(), typeof(global::PBCastSkillCancelResponse)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBCastSkillCancelResponse), a.GetType()); }
+    private static void Write(Protobuf.PBCastSkillCancelResponse a, ProtoBuf.ProtoWriter b) {
+        if (object.ReferenceEquals(a.GetType(), typeof(Protobuf.PBCastSkillCancelResponse)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBCastSkillCancelResponse), a.GetType()); }
         if (a.CmdSpecified) {
             global::System.Int32 value3 = a.Cmd;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value3, b);
         }
         if (a.NameSpecified) {
@@ -100,7 +100,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
         }
         if (a.CdSpecified) {
             global::System.Int32 value6 = a.Cd;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value6, b);
         }
         if (a.CmdDescSpecified) {
@@ -116,12 +116,12 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
     /// Field numbers 1 to 4 and 999 must match the writer above; changing a number on only one side
     /// makes the value arrive as extension data.
     /// </summary>
-    private static global::PBCastSkillCancelResponse Read(global::PBCastSkillCancelResponse a, ProtoBuf.ProtoReader b) {
+    private static Protobuf.PBCastSkillCancelResponse Read(Protobuf.PBCastSkillCancelResponse a, ProtoBuf.ProtoReader b) {
         int num;
         while ((num = b.ReadFieldHeader()) > 0) {
             switch (num) {
             case 1: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillCancelResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillCancelResponse(), b); }
                 global::System.Int32 lvalue3;
                 lvalue3 = b.ReadInt32();
                 a.Cmd = lvalue3;
@@ -129,7 +129,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 2: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillCancelResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillCancelResponse(), b); }
                 global::System.String lvalue4;
                 lvalue4 = b.ReadString();
                 if(lvalue4 != null) { a.Name = lvalue4; }
@@ -137,7 +137,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 3: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillCancelResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillCancelResponse(), b); }
                 global::System.String lvalue5;
                 lvalue5 = b.ReadString();
                 if(lvalue5 != null) { a.SkillId = lvalue5; }
@@ -145,7 +145,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 4: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillCancelResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillCancelResponse(), b); }
                 global::System.Int32 lvalue6;
                 lvalue6 = b.ReadInt32();
                 a.Cd = lvalue6;
@@ -153,7 +153,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 999: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillCancelResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillCancelResponse(), b); }
                 global::System.String lvalue7;
                 lvalue7 = b.ReadString();
                 if(lvalue7 != null) { a.CmdDesc = lvalue7; }
@@ -161,23 +161,23 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             default:
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillCancelResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillCancelResponse(), b); }
                 b.AppendExtensionData(a);
                 continue;
             }
         }
-        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillCancelResponse(), b); }
+        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillCancelResponse(), b); }
         return a;
     }
     /// <summary>
     /// Result has no Specified flag, so a null list and an empty list both write nothing and cannot
     /// be told apart on the receiving side.
     /// </summary>
-    private static void Write(global::PBCastSkillEffectResponse a, ProtoBuf.ProtoWriter b) {
-        if (object.ReferenceEquals(a.GetType(), typeof(global::PBCastSkillEffectResponse)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBCastSkillEffectResponse), a.GetType()); }
+    private static void Write(Protobuf.PBCastSkillEffectResponse a, ProtoBuf.ProtoWriter b) {
+        if (object.ReferenceEquals(a.GetType(), typeof(Protobuf.PBCastSkillEffectResponse)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBCastSkillEffectResponse), a.GetType()); }
         if (a.CmdSpecified) {
             global::System.Int32 value8 = a.Cmd;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value8, b);
         }
         {
@@ -221,12 +221,12 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
     /// Field 2 may appear several times, in one run or scattered, and each element read is added in
     /// wire order.
     /// </summary>
-    private static global::PBCastSkillEffectResponse Read(global::PBCastSkillEffectResponse a, ProtoBuf.ProtoReader b) {
+    private static Protobuf.PBCastSkillEffectResponse Read(Protobuf.PBCastSkillEffectResponse a, ProtoBuf.ProtoReader b) {
         int num;
         while ((num = b.ReadFieldHeader()) > 0) {
             switch (num) {
             case 1: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse(), b); }
                 global::System.Int32 lvalue8;
                 lvalue8 = b.ReadInt32();
                 a.Cmd = lvalue8;
@@ -234,9 +234,9 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 2: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse(), b); }
-                global::System.Collections.Generic.List<global::PBCastSkillEffectResponse.PBEffectData> lvalue9;
-                lvalue9 = a.Result; if(lvalue9 == null) { lvalue9 = new global::System.Collections.Generic.List<global::PBCastSkillEffectResponse.PBEffectData>(); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse(), b); }
+                global::System.Collections.Generic.List<Protobuf.PBCastSkillEffectResponse.PBEffectData> lvalue9;
+                lvalue9 = a.Result; if(lvalue9 == null) { lvalue9 = new global::System.Collections.Generic.List<Protobuf.PBCastSkillEffectResponse.PBEffectData>(); }
                 // The field number is captured so the loop can keep taking elements while the next
                 // header repeats it, and stop at the first different field.
                 int _fieldNumber1 = b.FieldNumber;
@@ -246,14 +246,14 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.SubItemToken token9 = ProtoBuf.ProtoReader.StartSubItem(b);
                     // Each element starts from default, so it is always a new object and never
                     // merged into an earlier one.
-                    global::PBCastSkillEffectResponse.PBEffectData item9 = Read(default(global::PBCastSkillEffectResponse.PBEffectData), b);
+                    Protobuf.PBCastSkillEffectResponse.PBEffectData item9 = Read(default(Protobuf.PBCastSkillEffectResponse.PBEffectData), b);
                     ProtoBuf.ProtoReader.EndSubItem(token9, b);
                     lvalue9.Add(item9);
                 } while (b.TryReadFieldHeader(_fieldNumber1));
                 continue;
             }
             case 3: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse(), b); }
                 global::System.String lvalue10;
                 lvalue10 = b.ReadString();
                 if(lvalue10 != null) { a.FName = lvalue10; }
@@ -261,7 +261,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 999: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse(), b); }
                 global::System.String lvalue11;
                 lvalue11 = b.ReadString();
                 if(lvalue11 != null) { a.CmdDesc = lvalue11; }
@@ -269,20 +269,20 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             default:
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse(), b); }
                 b.AppendExtensionData(a);
                 continue;
             }
         }
-        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse(), b); }
+        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse(), b); }
         return a;
     }
     /// <summary>
     /// A per-target effect record; every field is optional and is sent only when its flag is set,
     /// in ascending field order from 1 to 6.
     /// </summary>
-    private static void Write(global::PBCastSkillEffectResponse.PBEffectData a, ProtoBuf.ProtoWriter b) {
-        if (object.ReferenceEquals(a.GetType(), typeof(global::PBCastSkillEffectResponse.PBEffectData)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBCastSkillEffectResponse.PBEffectData), a.GetType()); }
+    private static void Write(Protobuf.PBCastSkillEffectResponse.PBEffectData a, ProtoBuf.ProtoWriter b) {
+        if (object.ReferenceEquals(a.GetType(), typeof(Protobuf.PBCastSkillEffectResponse.PBEffectData)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBCastSkillEffectResponse.PBEffectData), a.GetType()); }
         if (a.SkillIdSpecified) {
             global::System.String value13 = a.SkillId;
             if(value13 != null) {
@@ -299,22 +299,22 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
         }
         if (a.LbSpecified) {
             global::System.Int32 value15 = a.Lb;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value15, b);
         }
         if (a.AbSpecified) {
             global::System.Int32 value16 = a.Ab;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value16, b);
         }
         if (a.CritSpecified) {
             global::System.Int32 value17 = a.Crit;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value17, b);
         }
         if (a.LbTypeSpecified) {
             global::System.Int32 value18 = a.LbType;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value18, b);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -323,12 +323,12 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
     /// Fields missing from the wire leave their Specified flags false, so a zero Lb or Crit that
     /// was sent can be told apart from one that was never sent.
     /// </summary>
-    private static global::PBCastSkillEffectResponse.PBEffectData Read(global::PBCastSkillEffectResponse.PBEffectData a, ProtoBuf.ProtoReader b) {
+    private static Protobuf.PBCastSkillEffectResponse.PBEffectData Read(Protobuf.PBCastSkillEffectResponse.PBEffectData a, ProtoBuf.ProtoReader b) {
         int num;
         while ((num = b.ReadFieldHeader()) > 0) {
             switch (num) {
             case 1: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse.PBEffectData(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse.PBEffectData(), b); }
                 global::System.String lvalue13;
                 lvalue13 = b.ReadString();
                 if(lvalue13 != null) { a.SkillId = lvalue13; }
@@ -336,7 +336,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 2: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse.PBEffectData(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse.PBEffectData(), b); }
                 global::System.String lvalue14;
                 lvalue14 = b.ReadString();
                 if(lvalue14 != null) { a.TName = lvalue14; }
@@ -344,7 +344,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 3: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse.PBEffectData(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse.PBEffectData(), b); }
                 global::System.Int32 lvalue15;
                 lvalue15 = b.ReadInt32();
                 a.Lb = lvalue15;
@@ -352,7 +352,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 4: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse.PBEffectData(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse.PBEffectData(), b); }
                 global::System.Int32 lvalue16;
                 lvalue16 = b.ReadInt32();
                 a.Ab = lvalue16;
@@ -360,7 +360,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 5: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse.PBEffectData(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse.PBEffectData(), b); }
                 global::System.Int32 lvalue17;
                 lvalue17 = b.ReadInt32();
                 a.Crit = lvalue17;
@@ -368,7 +368,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 6: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse.PBEffectData(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse.PBEffectData(), b); }
                 global::System.Int32 lvalue18;
                 lvalue18 = b.ReadInt32();
                 a.LbType = lvalue18;
@@ -376,22 +376,22 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             default:
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse.PBEffectData(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse.PBEffectData(), b); }
                 b.AppendExtensionData(a);
                 continue;
             }
         }
-        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillEffectResponse.PBEffectData(), b); }
+        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillEffectResponse.PBEffectData(), b); }
         return a;
     }
     /// <summary>
     /// Fields are written in ascending number, 1 to 9 then 999, although readers accept any order.
     /// </summary>
-    private static void Write(global::PBCastSkillPreResponse a, ProtoBuf.ProtoWriter b) {
-        if (object.ReferenceEquals(a.GetType(), typeof(global::PBCastSkillPreResponse)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBCastSkillPreResponse), a.GetType()); }
+    private static void Write(Protobuf.PBCastSkillPreResponse a, ProtoBuf.ProtoWriter b) {
+        if (object.ReferenceEquals(a.GetType(), typeof(Protobuf.PBCastSkillPreResponse)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBCastSkillPreResponse), a.GetType()); }
         if (a.CmdSpecified) {
             global::System.Int32 value19 = a.Cmd;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value19, b);
         }
         if (a.FNameSpecified) {
@@ -411,7 +411,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
         {
             // Nested points carry no Specified flag: a non-null point is always written, and a
             // null one is skipped.
-            global::PBPoint3D value22 = a.D;
+            Protobuf.PBPoint3D value22 = a.D;
             if (value22 != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.String, b); ProtoBuf.SubItemToken token22 = ProtoBuf.ProtoWriter.StartSubItem(value22, b); Write(value22, b); ProtoBuf.ProtoWriter.EndSubItem(token22, b); }
         }
         if (a.SkillIdSpecified) {
@@ -423,21 +423,21 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
         }
         if (a.GapSpecified) {
             global::System.Int32 value24 = a.Gap;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value24, b);
         }
         if (a.CdSpecified) {
             global::System.Int32 value25 = a.Cd;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value25, b);
         }
         {
-            global::PBPoint3D value26 = a.TargetP;
+            Protobuf.PBPoint3D value26 = a.TargetP;
             if (value26 != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.String, b); ProtoBuf.SubItemToken token26 = ProtoBuf.ProtoWriter.StartSubItem(value26, b); Write(value26, b); ProtoBuf.ProtoWriter.EndSubItem(token26, b); }
         }
         if (a.AspeedSpecified) {
             global::System.Int32 value27 = a.Aspeed;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value27, b);
         }
         if (a.CmdDescSpecified) {
@@ -453,12 +453,12 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
     /// Point fields read below are merged into any point already on the object, not replaced by a
     /// fresh one.
     /// </summary>
-    private static global::PBCastSkillPreResponse Read(global::PBCastSkillPreResponse a, ProtoBuf.ProtoReader b) {
+    private static Protobuf.PBCastSkillPreResponse Read(Protobuf.PBCastSkillPreResponse a, ProtoBuf.ProtoReader b) {
         int num;
         while ((num = b.ReadFieldHeader()) > 0) {
             switch (num) {
             case 1: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 global::System.Int32 lvalue19;
                 lvalue19 = b.ReadInt32();
                 a.Cmd = lvalue19;
@@ -466,7 +466,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 2: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 global::System.String lvalue20;
                 lvalue20 = b.ReadString();
                 if(lvalue20 != null) { a.FName = lvalue20; }
@@ -474,7 +474,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 3: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 global::System.String lvalue21;
                 lvalue21 = b.ReadString();
                 if(lvalue21 != null) { a.TName = lvalue21; }
@@ -482,8 +482,8 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 4: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
-                global::PBPoint3D lvalue22;
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
+                Protobuf.PBPoint3D lvalue22;
                 // The existing D is passed to the point reader, so fields sent on the wire
                 // overwrite it while unsent fields keep their old values.
                 lvalue22 = a.D;
@@ -496,7 +496,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 5: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 global::System.String lvalue23;
                 lvalue23 = b.ReadString();
                 if(lvalue23 != null) { a.SkillId = lvalue23; }
@@ -504,7 +504,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 6: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 global::System.Int32 lvalue24;
                 lvalue24 = b.ReadInt32();
                 a.Gap = lvalue24;
@@ -512,7 +512,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 7: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 global::System.Int32 lvalue25;
                 lvalue25 = b.ReadInt32();
                 a.Cd = lvalue25;
@@ -520,8 +520,8 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 8: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
-                global::PBPoint3D lvalue26;
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
+                Protobuf.PBPoint3D lvalue26;
                 // TargetP follows the same merge-into-existing rule as D.
                 lvalue26 = a.TargetP;
                 ProtoBuf.SubItemToken token26 = ProtoBuf.ProtoReader.StartSubItem(b);
@@ -531,7 +531,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 9: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 global::System.Int32 lvalue27;
                 lvalue27 = b.ReadInt32();
                 a.Aspeed = lvalue27;
@@ -539,7 +539,7 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             case 999: {
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 global::System.String lvalue28;
                 lvalue28 = b.ReadString();
                 if(lvalue28 != null) { a.CmdDesc = lvalue28; }
@@ -547,23 +547,23 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
                 continue;
             }
             default:
-                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+                if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
                 b.AppendExtensionData(a);
                 continue;
             }
         }
-        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new global::PBCastSkillPreResponse(), b); }
+        if(a == null) { ProtoBuf.ProtoReader.NoteObject(a = new Protobuf.PBCastSkillPreResponse(), b); }
         return a;
     }
     /// <summary>
     /// Points D, P and TargetP use fields 5 to 7 here, unlike the prepare response where D is field
     /// 4 and TargetP is field 8, so field numbers must not be copied between message types.
     /// </summary>
-    private static void Write(global::PBCastSkillRequest a, ProtoBuf.ProtoWriter b) {
-        if (object.ReferenceEquals(a.GetType(), typeof(global::PBCastSkillRequest)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBCastSkillRequest), a.GetType()); }
+    private static void Write(Protobuf.PBCastSkillRequest a, ProtoBuf.ProtoWriter b) {
+        if (object.ReferenceEquals(a.GetType(), typeof(Protobuf.PBCastSkillRequest)) == false) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protobuf.PBCastSkillRequest), a.GetType()); }
         if (a.CmdSpecified) {
             global::System.Int32 value29 = a.Cmd;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32((int)value29, b);
         }
         // TName comes before FName in this message (fields 2 and 3), the reverse of the prepare
@@ -592,15 +592,15 @@ public sealed partial class HeoresProtoBufSerializer : ProtoBuf.Meta.TypeModel {
         {
             // Each point is written as a length-prefixed sub-message; its own writer is
             // responsible for the type check and field layout inside it.
-            global::PBPoint3D value33 = a.D;
+            Protobuf.PBPoint3D value33 = a.D;
             if (value33 != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.String, b); ProtoBuf.SubItemToken token33 = ProtoBuf.ProtoWriter.StartSubItem(value33, b); Write(value33, b); ProtoBuf.ProtoWriter.EndSubItem(token33, b); }
         }
         {
-            global::PBPoint3D value34 = a.P;
+            Protobuf.PBPoint3D value34 = a.P;
             if (value34 != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.String, b); ProtoBuf.SubItemToken token34 = ProtoBuf.ProtoWriter.StartSubItem(value34, b); Write(value34, b); ProtoBuf.ProtoWriter.EndSubItem(token34, b); }
         }
         {
-            global::PBPoint3D value35 = a.TargetP;
+            Protobuf.PBPoint3D value35 = a.TargetP;
             if (value35 != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.String, b); ProtoBuf.SubItemToken token35 = ProtoBuf.ProtoWriter.StartSubItem(value35, b); Write(value35, b); ProtoBuf.ProtoWriter.EndSubItem(token35, b); }
         }
         if (a.CmdDescSpecified) {

@@ -13,12 +13,12 @@ static void Write(PBCreateGameRequest obj, ProtoBuf.ProtoWriter writer) {
 if(obj.GetType()!= typeof(PBCreateGameRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBCreateGameRequest), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.GameSizeSpecified)
 {var value = obj.GameSize;
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.MapNameSpecified)
@@ -120,11 +120,11 @@ static void Write(PBCreateGameResponse obj, ProtoBuf.ProtoWriter writer) {
 if(obj.GetType()!= typeof(PBCreateGameResponse)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBCreateGameResponse), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 {var value = obj.Success;
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteBoolean(value, writer);
 }
 if(obj.CmdDescSpecified)
@@ -177,7 +177,7 @@ static void Write(PBCreateOfflineMatchRequest obj, ProtoBuf.ProtoWriter writer) 
 if(obj.GetType()!= typeof(PBCreateOfflineMatchRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBCreateOfflineMatchRequest), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.CmdDescSpecified)
@@ -223,7 +223,7 @@ static void Write(PBCreatePrepareRoomRequest obj, ProtoBuf.ProtoWriter writer) {
 if(obj.GetType()!= typeof(PBCreatePrepareRoomRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBCreatePrepareRoomRequest), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.MapIdSpecified)
@@ -236,13 +236,13 @@ ProtoBuf.ProtoWriter.WriteString(value, writer);
 }
 if(obj.GameSizeSpecified)
 {var value = obj.GameSize;
-ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 // Type is sent as a plain Int32 varint, so a negative value takes the full ten bytes on the wire.
 if(obj.TypeSpecified)
 {var value = obj.Type;
-ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.CmdDescSpecified)
@@ -308,7 +308,7 @@ static void Write(PBDeleteBuffResponse obj, ProtoBuf.ProtoWriter writer) {
 if(obj.GetType()!= typeof(PBDeleteBuffResponse)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBDeleteBuffResponse), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.NameSpecified)
@@ -365,7 +365,7 @@ static void Write(PBDeleteFriendRequest obj, ProtoBuf.ProtoWriter writer) {
 if(obj.GetType()!= typeof(PBDeleteFriendRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBDeleteFriendRequest), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.FriendUidSpecified)
@@ -426,7 +426,7 @@ static void Write(PBdeleteFriendResponse obj, ProtoBuf.ProtoWriter writer) {
 if(obj.GetType()!= typeof(PBdeleteFriendResponse)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBdeleteFriendResponse), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.FriendUidSpecified)
@@ -441,7 +441,7 @@ ProtoBuf.ProtoWriter.WriteString(value, writer);
 // be told apart from a missing one.
 if(obj.ResultSpecified)
 {var value = obj.Result;
-ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.CmdDescSpecified)
@@ -497,7 +497,7 @@ static void Write(PBDeleteGameObjectResponse obj, ProtoBuf.ProtoWriter writer) {
 if(obj.GetType()!= typeof(PBDeleteGameObjectResponse)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBDeleteGameObjectResponse), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.NameSpecified)
@@ -557,7 +557,7 @@ static void Write(PBEndWithWinnerResponse obj, ProtoBuf.ProtoWriter writer) {
 if(obj.GetType()!= typeof(PBEndWithWinnerResponse)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBEndWithWinnerResponse), obj.GetType());
 if(obj.CmdSpecified)
 {var value = obj.Cmd;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 }
 if(obj.CampSpecified)

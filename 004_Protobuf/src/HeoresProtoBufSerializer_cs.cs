@@ -14,7 +14,7 @@ namespace Protobuf {
             // from zero.
             if (value.IdSpecified) {
                 int id = value.Id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 // Int32 varints of negative numbers take ten bytes on the wire. For example, -1 is
                 // ten bytes while 1 is one.
                 ProtoBuf.ProtoWriter.WriteInt32(id, writer);
@@ -32,39 +32,39 @@ namespace Protobuf {
             }
             if (value.TypeSpecified) {
                 int type = value.Type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(type, writer);
             }
             if (value.GoldSpecified) {
                 int gold = value.Gold;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(gold, writer);
             }
             if (value.CouponSpecified) {
                 int coupon = value.Coupon;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(coupon, writer);
             }
             if (value.GoldDiscountSpecified) {
                 int goldDiscount = value.GoldDiscount;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(goldDiscount, writer);
             }
             if (value.CouponDiscountSpecified) {
                 int couponDiscount = value.CouponDiscount;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(couponDiscount, writer);
             }
             if (value.RecommendSpecified) {
                 int recommend = value.Recommend;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(recommend, writer);
             }
             // Ishas is written as a plain int, not a bool, so any integer value round-trips
             // unchanged.
             if (value.IshasSpecified) {
                 int ishas = value.Ishas;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(ishas, writer);
             }
             // Fields read earlier with unknown numbers are written back after the known ones, so a
@@ -214,7 +214,7 @@ namespace Protobuf {
             }
             if (value.CmdSpecified) {
                 int cmd = value.Cmd;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
             }
             if (value.CmdDescSpecified) {
@@ -291,7 +291,7 @@ namespace Protobuf {
             }
             if (value.CmdSpecified) {
                 int cmd = value.Cmd;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
             }
             if (value.CmdDescSpecified) {
@@ -366,7 +366,7 @@ namespace Protobuf {
             }
             if (value.CmdSpecified) {
                 int cmd = value.Cmd;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
             }
             if (value.NameSpecified) {
@@ -741,7 +741,7 @@ namespace Protobuf {
             }
             if (value.CmdSpecified) {
                 int cmd = value.Cmd;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
             }
             if (value.CmdDescSpecified) {
@@ -816,7 +816,7 @@ namespace Protobuf {
             }
             if (value.CmdSpecified) {
                 int cmd = value.Cmd;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
             }
             // No Specified flag for lists. A null or empty list writes nothing.
@@ -957,7 +957,7 @@ namespace Protobuf {
             }
             if (value.CmdSpecified) {
                 int cmd = value.Cmd;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(cmd, writer);
             }
             if (value.CmdDescSpecified) {

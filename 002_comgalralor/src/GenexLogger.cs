@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace com.galralor
 {
-    public class CynoRix
+    public class GenexLogger
     {
         /// <summary>
         /// Master switch, false by default, so nothing is logged until it is set regardless of
