@@ -1,5 +1,4 @@
 using UnityEngine;
-using HeroesNetwork;
 
 public class AddFriendButton : MonoBehaviour
 {

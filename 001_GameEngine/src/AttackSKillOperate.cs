@@ -1,5 +1,4 @@
 using UnityEngine;
-using HeroesMessage;
 
 /// <summary>
 /// Binds the attack buttons and the auto-skill component to this operation. update is empty because

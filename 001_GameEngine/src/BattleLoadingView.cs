@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Genex.Logic;
 
 /// <summary>
 /// Loading screen that lays out up to three cards per camp and forwards this client's load progress

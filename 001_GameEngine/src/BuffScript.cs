@@ -3,6 +3,7 @@ using System.IO;
 using System;
 using LuaInterface;
 using com.galralor;
+using GameEngine;
 
 /// <summary>
 /// Lua calls into this class by member name, so the type is kept out of renaming.

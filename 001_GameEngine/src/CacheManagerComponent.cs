@@ -1171,6 +1171,10 @@ public class Cache
             mResource.Add(resource);
         }
     }
+    public void addResource<T>(T resource) where T : BaseResource
+    {
+        addResource((BaseResource)resource);
+    }
     /// <summary>
     /// Equality and hashing use only key. Two caches with different contents are equal if their
     /// keys match, and a null key throws here.

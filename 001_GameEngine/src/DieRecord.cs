@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using com.u3d.bases.debug;
 
 
 /// <summary>

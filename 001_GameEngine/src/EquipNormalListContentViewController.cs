@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using LitJson;
 using com.galralor;
-using CFEngine;
 
 /// <summary>
 /// Lists every valid equipment config as a toggle cell in parentTableObject. The list can be

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CFEngine;
 
 /// <summary>
 /// Holds the config, icon and identifier shown by one overview cell. Clear resets all three so the

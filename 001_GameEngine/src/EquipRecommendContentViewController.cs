@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using LitJson;
 using com.galralor;
-using CFEngine;
 
 /// <summary>
 /// Shows the local player's hero's recommended starting, core and late-game equipment in three

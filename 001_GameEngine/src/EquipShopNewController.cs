@@ -1,4 +1,3 @@
-using genexbase;
 using System.Collections.Generic;
 using UnityEngine;
 

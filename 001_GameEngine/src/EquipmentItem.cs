@@ -1,5 +1,4 @@
 using UnityEngine;
-using CFEngine;
 
 public class EquipmentItem : MonoBehaviour {
     public UITexture iconTexture;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.u3d.bases.debug;
 
 /// <summary>
 /// Overhead bar with a health fill and a lifetime fill that drains from the unit's LiveTime.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.galralor;
-using HeroesProtoBuf;
 
 /// <summary>
 /// Root of the fight screen. On init it builds the minimap, the player portrait, the operate panel,

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using AssemblyCSharp;
 
 /// <summary>
 /// Reusable friend row that shows the friend's state and unread chat count and offers spectating.

@@ -7,7 +7,6 @@ using System.Reflection;
 using LitJson;
 using System.Text;
 using System.IO;
-using com.quarator.zipcompress;
 using com.galralor;
 
 [Obfuscation(Exclude = true)]

@@ -1,13 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Reflection;
-using SimpleJson;
-using java.net;
 using StringBuffer = System.Text.StringBuilder;
 using MyDebug = com.galralor.GenexLogger;
 using System;
 using System.IO;
-using GameEventType;
 
 
 /*INSERT-AUTO-GENERATED-START*/

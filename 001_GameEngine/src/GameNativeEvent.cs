@@ -1,4 +1,3 @@
-using HeroesProtoBuf;
 using com.galralor;
 
 public class GameNativeEvent

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using LuaInterface;
 using com.galralor;
+using GameEngine;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 

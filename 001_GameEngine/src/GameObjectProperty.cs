@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using ProtoBuf.Meta;
-using PBUtility;
 using Protobuf;
 using ProtoBuf;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Genex.Logger;
 
 /// <summary>
 /// One row of the match-history list. SetSelect and SetUnselect each set every tinted widget, so

@@ -1,8 +1,5 @@
 using UnityEngine;
 using com.galralor;
-using Genex.Logic.Resource;
-using Cross;
-using Genex.Logic.Network;
 using System.IO;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using HeroesControl;
 
 public class HeroButtonSelectComponent : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using System.IO;
 using System.Collections.Generic;
-using com.genex.iapi;
 
 [RequireComponent(typeof(PathFinderComponent))]
 [System.Reflection.Obfuscation(Exclude = true)]

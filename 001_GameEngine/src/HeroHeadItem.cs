@@ -1,5 +1,4 @@
 using UnityEngine;
-using Genex.Logic;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using si.mazatech.tween;
 using System;
 using com.galralor;
 

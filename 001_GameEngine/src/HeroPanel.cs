@@ -1,6 +1,3 @@
-using Genex.Logger;
-using Genex.Logic;
-using GenexLib;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Genex.Logic;
-using Genex.Logger;
 
 /// <summary>
 /// Skin choice cell; the hero's default look is always owned, a skin only when the player has

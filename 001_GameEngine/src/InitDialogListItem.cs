@@ -5,7 +5,6 @@ using System.IO;
 using System;
 using UnityEngine;
 
-using com.galralor.SDKWrapper;
 using ICSharpCode.SharpZipLib.Zip;
 
 /// <summary>

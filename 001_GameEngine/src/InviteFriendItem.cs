@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Genex.Logger;
 
 /// <summary>
 /// Friend row in the invite list, coloured and labelled by the friend's online state.

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using JsonFx.Json;
 
-using com.galralor.heroes;
 using com.galralor;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using HeroesProtoBuf;
 
 using com.galralor;
 /**玩家的操作代理

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using Protobuf;
 using System.Collections.Generic;
-using Holoville.HOTween;
 
 public class ManMaichne : UIModule
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Proto;
 using ProtoBuf;
 
 public class MapSelectionController : UIViewController {

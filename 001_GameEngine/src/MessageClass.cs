@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using HeroesProtoBuf;
 using UnityEngine;
 using com.galralor;
 

@@ -1,6 +1,5 @@
 using System;
 
-using HeroesProtoBuf;
 using UnityEngine;
 
 /// <summary>

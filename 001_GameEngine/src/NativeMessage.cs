@@ -1,4 +1,3 @@
-using HeroesProtoBuf;
 using UnityEngine;
 
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using HeroesProtoBuf;
 using com.galralor;
 
 public class NativeResponseHandler

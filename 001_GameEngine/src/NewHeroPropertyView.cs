@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 
 using LitJson;
-using HeroesGeneratedProto.gameinfo;
 using Protobuf;
 using ProtoBuf;
 using System.IO;

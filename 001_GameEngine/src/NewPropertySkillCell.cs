@@ -1,6 +1,5 @@
 using UnityEngine;
 using LitJson;
-using HeroesGeneratedProto.gameinfo;
 using Protobuf;
 using ProtoBuf;
 

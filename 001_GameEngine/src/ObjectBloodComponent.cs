@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.u3d.bases.debug;
 
 /// <summary>
 /// Health-only bar driven through a UISlider found on the same object.

@@ -1,5 +1,3 @@
-using Genex.Logger;
-using HeroesProtoBuf;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

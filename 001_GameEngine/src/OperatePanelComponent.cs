@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using com.galralor;
-using HeroesProtoBuf;
 
 /// <summary>
 /// 战斗状态中界面的操作面板组件

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.galralor;
-using HeroesProtoBuf;
 
 /// <summary>
 /// Moves skill button children between two sets of anchor nodes, depending on whether the

@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using com.game.module.test;
-using com.game.utils;
-using com.game.module.lobby;
 
 /// <summary>
 /// 名称设置功能模块

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using ProtoBuf.Meta;
-using PBUtility;
 using Protobuf;
 using com.galralor;
 

@@ -12,7 +12,7 @@ public class ProxyAnnouncementModule
 	/// Zero means no window is open. Open does nothing while this is nonzero, and Close resets it.
 	/// </summary>
 	private static int windowId = 0;
-    public static void Open(System.Action onClose)
+    public static void Open(System.Action onClose = null)
 	{
 		if (windowId != 0)
 			return;

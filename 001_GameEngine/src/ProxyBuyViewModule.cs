@@ -1,6 +1,5 @@
 using Protobuf;
 using System.Reflection;
-using Quatator.Heroes.Network;
 using com.galralor;
 
 public class ProxyBuyViewModule  {

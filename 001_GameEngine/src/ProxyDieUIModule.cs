@@ -1,5 +1,3 @@
-using Heroes.ECS;
-using Quatator.Heroes.Battle;
 using com.galralor;
 
 public class ProxyDieUIModule

@@ -1,6 +1,5 @@
 using Protobuf;
 using System.Collections.Generic;
-using Quatator.Heroes.Network;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Heroes.ECS;
 using UnityEngine;
 using com.galralor;
 

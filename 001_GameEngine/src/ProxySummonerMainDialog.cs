@@ -1,4 +1,3 @@
-using Heroes.Sound;
 
 public class ProxySummonerMainDialog
 {

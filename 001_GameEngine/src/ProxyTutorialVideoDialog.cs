@@ -12,7 +12,7 @@ public class ProxyTutorialVideoDialog : MonoBehaviour
     /// <summary>
     /// Does nothing while a video window is already open.
     /// </summary>
-    public static void Open(Action onFinished)
+    public static void Open(Action onFinished = null)
     {
         if (windowID != 0) return;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using com.tencent.pandora;
 using com.galralor;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using com.u3d.bases.debug;
 using com.galralor;
 
 /// <summary>

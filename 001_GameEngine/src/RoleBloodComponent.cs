@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.u3d.bases.debug;
 using System.Collections.Generic;
 
 /// <summary>
@@ -143,15 +142,15 @@ public class RoleBloodComponent : BloodComponent
         herolevel.text = property.level.ToString();
 
         
-        Zenvalor.Module.Room.PlayerInfoInGame player = null;
+        PlayerInfoInGame player = null;
         // A summon takes the nickname of its summoner; other units are looked up by their object
         // name.
         if (targetComponent.GetType() == typeof(GameSummonComponent))
         {
-            player = Zenvalor.Module.Room.RoomModel.Instance.GetPlayer(((GameSummonComponent)targetComponent).summoner);
+            player = RoomModel.Instance.GetPlayer(((GameSummonComponent)targetComponent).summoner);
         }
         else {
-			player = Zenvalor.Module.Room.RoomModel.Instance.GetPlayer(targetComponent.name);
+			player = RoomModel.Instance.GetPlayer(targetComponent.name);
         }
         if (player!=null && userName!=null)
         {

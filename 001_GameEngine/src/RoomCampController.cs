@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.game.module.test;
-using com.game.utils;
-using com.game.module.lobby;
 using com.galralor;
 
 public class RoomCampController : UIViewController

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.game.module.test;
-using com.game.utils;
-using com.game.module.lobby;
 using com.galralor;
 
 //游戏大厅界面

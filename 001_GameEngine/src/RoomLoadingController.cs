@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using com.galralor;
-using SUHelper;
 
 /// <summary>
 /// Loading screen: one card per player, placed by camp and floor, showing that player's load

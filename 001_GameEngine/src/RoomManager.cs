@@ -6,8 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using LitJson;
 using com.galralor;
-using OptimizeTool;
-using HeroesMessage;
 [RequireComponent(typeof(MapControlComponent))]
 [RequireComponent(typeof(SinglePathManagerComponent))]
 public class RoomManager : MonoBehaviour{

@@ -1,5 +1,4 @@
 using UnityEngine;
-using HeroesControl;
 
 /// <summary>
 /// Base class for selection inputs. select forwards to the handler; a null target means clear the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using HeroesData;
 
 public class SelectedComponent : MonoBehaviour
 {

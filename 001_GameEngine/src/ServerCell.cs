@@ -4,7 +4,6 @@ using UnityEngine;
 
 using System;
 using System.Collections.Generic;
-using com.galralor.SDKWrapper;
 using ICSharpCode.SharpZipLib.Zip;
 
 

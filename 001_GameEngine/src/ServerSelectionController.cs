@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using com.galralor;
 using Protobuf;
-using Serializer;
-using TouchScript.Gestures;
 
 public class ServerSelectionController : UIViewController {
 	public UIButton turnLeftButton;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 
-using SUHelper;
 
 /// <summary>
 /// Skill icon cell; the click passes the config last given to UpdateView, or null if it was never

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using SUHelper;
 
 /// <summary>
 /// Skill picker: lists the non-default skills ordered by level limit and lets the player confirm

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Text;
 using System.Collections.Generic;
-using GameNativeEvent;
 
 /// <summary>
 /// Shows a player's profile summary: name, icon, level, match count and win rate, lifetime fight

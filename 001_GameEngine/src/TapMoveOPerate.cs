@@ -1,4 +1,3 @@
-using Genex.CommonEditor;
 using UnityEngine;
 
 

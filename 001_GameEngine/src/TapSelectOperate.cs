@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Genex.Logger;
-using Genex.CommonEditor;
 
 /// <summary>
 /// Touch selection. A touch that begins on a unit arms it, and the same finger ending within 20 px

@@ -1,7 +1,4 @@
 using UnityEngine;
-using HeroesProtoBuf;
-using JsonFx.Json;
-using com.galralor.heroes;
 
 /// <summary>
 /// Room player card: name, level and portrait, plus add-friend, authorize and kick controls that

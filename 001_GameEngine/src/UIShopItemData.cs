@@ -1,5 +1,4 @@
 using UnityEngine;
-using Mogo.Util;
 using Packages;
 using com.galralor;
 /// <summary>

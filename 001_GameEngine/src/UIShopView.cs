@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Packages;
-using Mogo.Util;
 using System;
 using System.Collections.Generic;
 using com.galralor;

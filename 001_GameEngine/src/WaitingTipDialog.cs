@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using com.galralor;
-using com.galralor.util;
 
 /// <summary>
 /// UI waiting tip dialog 。
