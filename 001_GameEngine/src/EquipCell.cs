@@ -53,7 +53,7 @@ public class EquipCell : MonoBehaviour
     /// <summary>
     /// A null config logs an error and returns, so the slot keeps whatever it showed before.
     /// </summary>
-    public void UpdateView(Texture tex, EquipmentInfoConfig config, bool forSell)
+    public void UpdateView(Texture tex, EquipmentInfoConfig config, bool forSell = false)
     {
         if (config == null)
         {

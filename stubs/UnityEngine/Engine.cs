@@ -96,7 +96,7 @@ namespace UnityEngine
                 case "": return null;
                 case "tree":
                     var sb = new StringBuilder();
-                    foreach (GameObject go in s_objects.ToArray()) if (go.m_tr.m_parent == null && go.activeInHierarchy) Tree(go, 0, sb);
+                    foreach (GameObject go in s_objects.ToArray()) if (go.m_tr.m_parent == null && go.activeInHierarchy && (go.hideFlags & HideFlags.HideInHierarchy) == 0) Tree(go, 0, sb);
                     return sb.ToString().TrimEnd('\n');
                 case "click":
                     {

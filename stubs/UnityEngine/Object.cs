@@ -77,7 +77,9 @@ namespace UnityEngine
                 if (type.IsAssignableFrom(typeof(GameObject))) r.Add(go);
                 foreach (Component c in go.m_comps) if (type.IsInstanceOfType(c)) r.Add(c);
             }
-            return r.ToArray();
+            // Typed like Unity's, so `FindObjectsOfType(typeof(X)) as X[]` works.
+            var a = (Object[])Array.CreateInstance(typeof(Object).IsAssignableFrom(type) ? type : typeof(Object), r.Count);
+            r.CopyTo(a); return a;
         }
         public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
     }
