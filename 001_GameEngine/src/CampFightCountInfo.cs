@@ -1,0 +1,9 @@
+/// <summary>
+/// Kills, deaths and gold summed over one camp's heroes (RoomModel.getCampFightCountInfo).
+/// </summary>
+public class CampFightCountInfo
+{
+    public int allKillInfo;
+    public int allDeadInfo;
+    public float allGoldInfo;
+}

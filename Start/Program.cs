@@ -1,0 +1,49 @@
+using System;
+using Quatator.Heroes.Network;
+using UnityEngine;
+
+/// <summary>
+/// Does the bootstrap scene's part: the UI root with its camera and layers, and the AppManager
+/// object with its procedures, then runs the engine loop on the console.
+/// Usage: Start [--server host:loginPort] [--assets host:assetPort] (prefilled into SelectIP).
+/// </summary>
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        for (int i = 0; i + 1 < args.Length; i += 2)
+        {
+            if (args[i] == "--server") SetIP.loginServer = args[i + 1];
+            else if (args[i] == "--assets") SetIP.assetServer = args[i + 1];
+        }
+        CreateScene();
+        EngineLoop.Run(Console.In, Console.Out);
+    }
+
+    public static AppManager CreateScene()
+    {
+        GameObject root = new GameObject("UIRoot");
+        UnityEngine.Object.DontDestroyOnLoad(root);
+        GameObject camera = Child(root, "Camera");
+        GameObject app = new GameObject("AppManager");
+        AppManager manager = app.AddComponent<AppManager>();
+        ComponentInitProcedure componentInit = app.AddComponent<ComponentInitProcedure>();
+        componentInit.componentParent = Child(app, "Components");
+        manager.procedures = new GameProcedure[] { componentInit, app.AddComponent<GameStartProcedure>() };
+        manager.uiRoot = root.AddComponent<UIRoot>();
+        manager.uiCamera = camera.AddComponent<Camera>();
+        manager.uiNGUICamera = camera.AddComponent<UICamera>();
+        manager.views = Child(root, "Views");
+        manager.modules = Child(root, "Modules");
+        manager.worldLayer = Child(root, "WorldLayer");
+        manager.fadeLayer = Child(root, "FadeLayer");
+        return manager;
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = NGUITools.AddChild(parent);
+        go.name = name;
+        return go;
+    }
+}

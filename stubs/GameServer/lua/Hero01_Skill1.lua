@@ -1,0 +1,12 @@
+-- Hero01's skill: cast at once around the hero (release 0), with a target when one is given.
+Hero01_Skill1 = {common = false}
+function Hero01_Skill1.isSelfControl() return false end
+function Hero01_Skill1.init(alias) Hero01_Skill1.id = alias end
+function Hero01_Skill1.request(target)
+  if target then api:requestSkillTarget(me.myGameObject, target, Hero01_Skill1.id) else api:requestSkill(me.myGameObject, Hero01_Skill1.id) end
+end
+function Hero01_Skill1.begin(target, data) me.component:playAction("Skill1") end
+function Hero01_Skill1.middle() end
+function Hero01_Skill1.hit(obj, response) end
+function Hero01_Skill1.cancel(cd) end
+function Hero01_Skill1.finish() end

@@ -1,0 +1,10 @@
+-- Summoner skill S001 (heal): cast at once on the caster.
+S001 = {common = false}
+function S001.isSelfControl() return false end
+function S001.init(alias) end
+function S001.request(target) api:requestSkill(me.myGameObject, "S001") end
+function S001.begin(target, data) end
+function S001.middle() end
+function S001.hit(obj, response) end
+function S001.cancel(cd) end
+function S001.finish() end

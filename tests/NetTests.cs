@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Protobuf;
+using UnityEngine;
+using Xunit;
+
+// The client's NetManager framing, and a login through the client's own classes against the stand-in server.
+[Collection("engine")]
+public class NetTests
+{
+    static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    static GameObject NewComponents()
+    {
+        EngineLoop.Reset();
+        GameObject go = new GameObject("components");
+        go.AddComponent<ThreadMsgDispatcher>().Startup();
+        Game.netComponent = go.AddComponent<NetManager>();
+        Game.netComponent.Startup();
+        Game.simpleWWWComponent = go.AddComponent<SimpleWWWComponent>();
+        return go;
+    }
+
+    static bool Pump(Func<bool> done)
+    {
+        for (int i = 0; i < 500 && !done(); i++) { EngineLoop.Step(); Thread.Sleep(10); }
+        return done();
+    }
+
+    static byte[] Frame(int cmd, object inner)
+    {
+        MemoryStream ms = new MemoryStream();
+        UnitySocket.WriteFrame(ms, ProtoBufUtility.ObjectToBytes(new PBMessage { Cmd = cmd, Content = ProtoBufUtility.ObjectToBytes(inner) }));
+        return ms.ToArray();
+    }
+
+    [Fact]
+    public void FramesSplitJoinedAndLost()
+    {
+        NewComponents();
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        LoginResult result = null;
+        Game.netComponent.login("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "ann", "tok", r => result = r);
+        TcpClient server = listener.AcceptTcpClient();
+        listener.Stop();
+        NetworkStream s = server.GetStream();
+        PBMessage login = (PBMessage)ProtoBufUtility.BytesToObject(UnitySocket.ReadFrame(s), typeof(PBMessage));
+        PBLoginRequest req = (PBLoginRequest)ProtoBufUtility.BytesToObject(login.Content, typeof(PBLoginRequest));
+        Assert.Equal((87, "ann", "tok"), (login.Cmd, req.Name, req.Tocken));
+
+        byte[] reply = Frame(95, new PBLobbyLoginResponse { Cmd = 95, UserStatus = 2, PlayerInfo = new PBPlayerInfo { Name = "ann" } });
+        s.Write(reply, 0, 3);
+        Thread.Sleep(100);
+        s.Write(reply, 3, reply.Length - 3);
+        Assert.True(Pump(() => result != null));
+        Assert.Equal((true, "ann", 2), (result.isSuccess, result.response.PlayerInfo.Name, result.response.UserStatus));
+
+        List<long> pings = new List<long>();
+        NetManager.MessageListener onPing = d => pings.Add(((CommondPingResponse)d).Time);
+        LobbyResponseHandler.addListener(152, onPing);
+        byte[] two = Frame(152, new PBPingResponse { Cmd = 152, Time = 1 }).Concat(Frame(152, new PBPingResponse { Cmd = 152, Time = 2 })).ToArray();
+        s.Write(two, 0, two.Length);
+        Assert.True(Pump(() => pings.Count == 2));
+        LobbyResponseHandler.removeListener(152, onPing);
+        Assert.Equal(new long[] { 1, 2 }, pings);
+
+        bool lost = false;
+        GameNativeEvent.NativeListener onLost = m => lost = true;
+        NativeResponseHandler.addListener("CMD_Disconnected", onLost);
+        server.Close();
+        Assert.True(Pump(() => lost));
+        NativeResponseHandler.removeListener("CMD_Disconnected", onLost);
+    }
+
+    [Fact]
+    public void LoginAndNicknameThroughStandInServer()
+    {
+        Application.SetPersistentDataPath(Directory.CreateTempSubdirectory().FullName);
+        NewComponents();
+        GameServer server = new GameServer { httpPort = FreePort(), assetPort = FreePort(), gatewayPort = FreePort(), accounts = new List<Account> { new Account { id = "tester", password = "pw" } } };
+        server.Start();
+        try
+        {
+            Constant.g_httpLoginServerName = "127.0.0.1";
+            Constant.g_httpLoginServerPort = server.httpPort;
+            NativePreLoginData pre = null;
+            GameNativeEvent.NativeListener onPre = m => pre = (NativePreLoginData)m;
+            NativeResponseHandler.addListener("Prelogin", onPre);
+            LoginModel.Instance.WriteUser("tester", "pw");
+            Assert.True(LoginModel.Instance.CheckToLogin());
+            Assert.True(Pump(() => pre != null));
+            NativeResponseHandler.removeListener("Prelogin", onPre);
+            Assert.True(pre.preloginSuccessed);
+            PBServerInfo gateway = LoginModel.Instance.GetServerList().Single();
+
+            LoginResult result = null;
+            Game.netComponent.login(gateway.Host, gateway.Port, LoginModel.Instance.CurrentUserName, LoginModel.Instance.CurrentToken, r => result = r);
+            Assert.True(Pump(() => result != null));
+            Assert.Equal((true, "tester", 2), (result.isSuccess, result.response.PlayerInfo.Name, result.response.UserStatus));
+
+            CommondRegisterNicknameResponse nick = null;
+            NetManager.MessageListener onNick = d => nick = (CommondRegisterNicknameResponse)d;
+            LobbyResponseHandler.addListener(102, onNick);
+            LobbyRequestHandler.requestRegNickname("Tess", "icon1");
+            Assert.True(Pump(() => nick != null));
+            LobbyResponseHandler.removeListener(102, onNick);
+            Assert.Equal((0, "Tess"), (nick.Status, server.accounts[0].nickname));
+        }
+        finally
+        {
+            server.Stop();
+        }
+    }
+}
