@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Does the bootstrap scene's part: the UI root with its camera and layers, and the AppManager
-/// object with its procedures, then runs the engine loop on the console.
+/// object with its procedures and the audio component with its sources on the component parent,
+/// then runs the engine loop on the console.
 /// Usage: Start [--server host:loginPort] [--assets host:assetPort] (prefilled into SelectIP).
 /// </summary>
 public static class Program
@@ -29,6 +30,13 @@ public static class Program
         AppManager manager = app.AddComponent<AppManager>();
         ComponentInitProcedure componentInit = app.AddComponent<ComponentInitProcedure>();
         componentInit.componentParent = Child(app, "Components");
+        AudioComponent audio = componentInit.componentParent.AddComponent<AudioComponent>();
+        audio.menuAudioSource = componentInit.componentParent.AddComponent<AudioSource>();
+        audio.battleAudioSource = componentInit.componentParent.AddComponent<AudioSource>();
+        audio.soundAudioSource = componentInit.componentParent.AddComponent<AudioSource>();
+        audio.heroAudioSource = componentInit.componentParent.AddComponent<AudioSource>();
+        audio.languageSource = componentInit.componentParent.AddComponent<AudioSource>();
+        audio.selectSoundSource = componentInit.componentParent.AddComponent<AudioSource>();
         manager.procedures = new GameProcedure[] { componentInit, app.AddComponent<GameStartProcedure>() };
         manager.uiRoot = root.AddComponent<UIRoot>();
         manager.uiCamera = camera.AddComponent<Camera>();

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Static hub of the game components. Init adds them all to one parent object, then starts them in
-/// the order added; UnInit shuts them down in reverse.
+/// Static hub of the game components. Init takes each from the parent object, adding it when the
+/// scene has not put it there, then starts them in that order; UnInit shuts them down in reverse.
 /// </summary>
 public static class Game
 {
@@ -56,7 +56,11 @@ public static class Game
 
     private static T Add<T>(GameObject parent) where T : GameComponent
     {
-        T component = parent.AddComponent<T>();
+        T component = parent.GetComponent<T>();
+        if (component == null)
+        {
+            component = parent.AddComponent<T>();
+        }
         components.Add(component);
         return component;
     }

@@ -10,7 +10,7 @@ namespace Quatator.Heroes.Network
     {
         public static GameObject MessageObj;
         public static string loginServer = "127.0.0.1:4666";
-        public static string assetServer = "127.0.0.1:80";
+        public static string assetServer = "127.0.0.1:4667";
 
         public UIInput loginServerInput;
         public UIInput assetServerInput;

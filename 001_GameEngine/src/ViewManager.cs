@@ -98,11 +98,12 @@ public class ViewManager : GameComponent
     {
         foreach (KeyValuePair<string, UIViewController> pair in new List<KeyValuePair<string, UIViewController>>(mViews))
         {
-            if (pair.Value == mRunning) continue;
+            UIViewController view = pair.Value;
+            if (view != null && view == mRunning) continue;
             mViews.Remove(pair.Key);
-            if (pair.Value == null) continue;
-            pair.Value.HandleDestroy();
-            UnityEngine.Object.DestroyImmediate(pair.Value.gameObject);
+            if (view == null) continue;
+            view.HandleDestroy();
+            UnityEngine.Object.DestroyImmediate(view.gameObject);
         }
     }
 
