@@ -22,7 +22,7 @@ public class NetTests
         return port;
     }
 
-    static GameObject NewComponents()
+    static void NewComponents()
     {
         EngineLoop.Reset();
         GameObject go = new GameObject("components");
@@ -30,7 +30,6 @@ public class NetTests
         Game.netComponent = go.AddComponent<NetManager>();
         Game.netComponent.Startup();
         Game.simpleWWWComponent = go.AddComponent<SimpleWWWComponent>();
-        return go;
     }
 
     static bool Pump(Func<bool> done)
@@ -57,6 +56,7 @@ public class NetTests
         TcpClient server = listener.AcceptTcpClient();
         listener.Stop();
         NetworkStream s = server.GetStream();
+        Assert.True(Pump(() => server.Available > 0));
         PBMessage login = (PBMessage)ProtoBufUtility.BytesToObject(UnitySocket.ReadFrame(s), typeof(PBMessage));
         PBLoginRequest req = (PBLoginRequest)ProtoBufUtility.BytesToObject(login.Content, typeof(PBLoginRequest));
         Assert.Equal((87, "ann", "tok"), (login.Cmd, req.Name, req.Tocken));

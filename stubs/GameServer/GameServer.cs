@@ -1,6 +1,6 @@
 // A stand-in for the game's servers (HTTP login server, HTTP asset server, TCP gateway), not the real
 // ones. It listens on 127.0.0.1 only and answers each request from the request and its small state
-// (accounts with nicknames and friends, tokens, players online).
+// (accounts with password, token, nickname and friends, kept in the --accounts file; players online).
 // Usage: GameServer --http P --assets P --gateway P [--accounts FILE] [--data DIR]
 using System;
 using System.Collections.Generic;
@@ -20,6 +20,7 @@ public class Account
     public string password;
     public string nickname;
     public string icon;
+    public string token;
     public List<string> friends = new List<string>();
 }
 
@@ -28,7 +29,6 @@ public class GameServer
     public int httpPort, assetPort, gatewayPort, heartbeatStep = 30000;
     public string accountsFile, dataDir;
     public List<Account> accounts;
-    readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
     readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
     readonly List<HttpListener> https = new List<HttpListener>();
     TcpListener gateway;
@@ -61,9 +61,10 @@ public class GameServer
     {
         if (dataDir == null)
         {
-            string dir = AppContext.BaseDirectory;
+            string dir = Path.GetFullPath(AppContext.BaseDirectory);
             while (dir != null && !File.Exists(Path.Combine(dir, "Game.sln"))) dir = Path.GetDirectoryName(dir);
-            dataDir = Path.Combine(dir ?? Directory.GetCurrentDirectory(), "001_GameEngine", "Data");
+            for (dir = dir ?? Directory.GetCurrentDirectory(); dir != null && !File.Exists(Path.Combine(dir, "Game.sln")); dir = Path.GetDirectoryName(dir)) { }
+            dataDir = Path.Combine(dir ?? ".", "001_GameEngine", "Data");
         }
         if (accounts == null)
             accounts = accountsFile != null && File.Exists(accountsFile)
@@ -156,7 +157,7 @@ public class GameServer
                     PBPreLoginResponse res = new PBPreLoginResponse { Cmd = 72 };
                     if (account == null) { res.Result = 1; res.Message = "err_email"; }
                     else if (account.password != pre.Password) { res.Result = 2; res.Message = "err_password"; }
-                    else { res.Token = Guid.NewGuid().ToString("N"); tokens[res.Token] = account.id; }
+                    else { res.Token = account.token = Guid.NewGuid().ToString("N"); Save(); }
                     return Wrap(72, res);
                 case 77:
                     PBLobbyListResponse list = new PBLobbyListResponse { Cmd = 78 };
@@ -167,9 +168,53 @@ public class GameServer
         return null;
     }
 
+    // Asset server: the resource list and the downloads, built by walking the shipped data folder.
     byte[] HandleAsset(HttpListenerRequest request)
     {
-        return null;
+        const string root = "/heros_res/export/";
+        string path = request.Url.AbsolutePath;
+        if (!path.StartsWith(root)) return null;
+        string name = path.Substring(root.Length);
+        Dictionary<string, JsonData> configs = Directory.GetFiles(Path.Combine(dataDir, "config"), "*.config")
+            .ToDictionary(f => Path.GetFileNameWithoutExtension(f), f => JsonMapper.ToObject(File.ReadAllText(f)));
+        HashSet<string> subs = new HashSet<string>(configs.Values.Where(c => c.Keys.Contains("keyList")).SelectMany(c => c["keyList"].Cast<JsonData>().Select(k => (string)k)));
+        List<string> entries = configs.Keys.Where(n => configs[n].Keys.Contains("resVersion") && !subs.Contains(n)
+            && !configs.Keys.Any(o => n.StartsWith(o + "_"))).OrderBy(n => n.StartsWith("i18n_")).ThenBy(n => n).ToList();
+        if (name == "list")
+        {
+            string language = request.QueryString["language"];
+            JsonData list = new JsonData();
+            list.SetJsonType(JsonType.Array);
+            foreach (string n in entries)
+            {
+                JsonData c = configs[n];
+                string type = n.StartsWith("i18n_") ? "i18n" : n == "equipment" ? "equipment" : n == "userskill" ? "summoner-skill"
+                    : c.Keys.Contains("mapJson") ? "map" : c.Keys.Contains("prefabs") ? "hero" : n;
+                if (type == "i18n" && language != null && n != "i18n_" + language) continue;
+                JsonData e = new JsonData();
+                e["fileName"] = n;
+                e["resVersion"] = Convert.ToDouble(c["resVersion"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                e["resType"] = type;
+                list.Add(e);
+            }
+            JsonData info = new JsonData();
+            info["filelist"] = list;
+            return Encoding.UTF8.GetBytes(info.ToJson());
+        }
+        if (name.StartsWith("i18n_") && name.EndsWith(".basic"))
+            return File.ReadAllBytes(Path.Combine(dataDir, "config", Path.GetFileNameWithoutExtension(name) + ".config"));
+        string x = entries.Where(n => name == n + ".zip" || name.StartsWith(n + "_") && name.EndsWith(".zip")).OrderByDescending(n => n.Length).FirstOrDefault();
+        if (x == null) return null;
+        List<string> ids = new List<string> { x };
+        if (configs[x].Keys.Contains("keyList")) ids.AddRange(configs[x]["keyList"].Cast<JsonData>().Select(k => (string)k));
+        MemoryStream ms = new MemoryStream();
+        using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+            foreach (string folder in new[] { "config", "basic", "bundle" })
+                if (Directory.Exists(Path.Combine(dataDir, folder)))
+                    foreach (string f in Directory.GetFiles(Path.Combine(dataDir, folder)).Where(f => ids.Any(Path.GetFileName(f).StartsWith)).OrderBy(f => f))
+                        using (Stream z = zip.CreateEntry(folder + "/" + Path.GetFileName(f)).Open())
+                            z.Write(File.ReadAllBytes(f));
+        return ms.ToArray();
     }
 
     void Session(TcpClient client)
@@ -201,10 +246,10 @@ public class GameServer
         if (msg.Cmd == 87)
         {
             PBLoginRequest login = Read<PBLoginRequest>(msg.Content);
-            if (!tokens.TryGetValue(login.Tocken ?? "", out string id) || id != login.Name)
+            Account a = Find(login.Name);
+            if (a == null || a.token == null || a.token != login.Tocken)
                 return Wrap(96, new PBUnvalidTockenResponse { Cmd = 96 });
-            player = players[id] = new Player { account = Find(id), client = client };
-            Account a = player.account;
+            player = players[a.id] = new Player { account = a, client = client };
             PBLobbyLoginResponse res = new PBLobbyLoginResponse
             {
                 Cmd = 95,
