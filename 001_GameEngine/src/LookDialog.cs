@@ -141,7 +141,7 @@ public class LookDialog : UIModule
 
     public IEnumerator downLoadView(GameObject obj)
     {
-        string Url = "http://192.168.8.29:8091/view/";
+        string Url = Constant.ViewFileUrl;
         // The button sits two levels below the list item, so the item is found on its grandparent.
         InitDialogListItem item = obj.transform.parent.parent.gameObject.GetComponent<InitDialogListItem>();
         if (item == null)
@@ -170,7 +170,7 @@ public class LookDialog : UIModule
     }
     public IEnumerator questList()
     {
-        string Url = "http://192.168.8.29:8091/view/list.jsp";
+        string Url = Constant.ViewListUrl;
         // A waiting dialog covers the request and is closed as soon as it finishes, whether it
         // succeeded or not.
         ProxyWaitingModule.Open(Utility.LocalString("110205"));
