@@ -3,6 +3,7 @@ using System.IO.Compression;
 using Xunit;
 
 // Constant's phases, DataCache lookups and ZipHelper.
+[Collection("engine")]
 public class CoreTests
 {
     public class CoreTestItem { public string name; public int gold; }

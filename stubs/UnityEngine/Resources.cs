@@ -79,7 +79,7 @@ namespace UnityEngine
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
     }
 
-    /// <summary>Reads the plain-text views (`Name: Comp1, Comp2 = text`, two spaces of indent per level) into inactive templates.</summary>
+    /// <summary>Reads the plain-text views (`[!]Name: Comp1, Comp2 = text`, two spaces of indent per level, `!` = starts inactive) into inactive templates.</summary>
     public static class Views
     {
         public static GameObject Load(string file)
@@ -99,6 +99,8 @@ namespace UnityEngine
                 if (eq >= 0) { text = t.Substring(eq + 3); t = t.Substring(0, eq).Trim(); }
                 int colon = t.IndexOf(':');
                 string name = (colon < 0 ? t : t.Substring(0, colon)).Trim();
+                bool inactive = name.StartsWith("!"); // `!name`: the object starts inactive, as saved in a prefab
+                if (inactive) name = name.Substring(1);
                 string[] comps = colon < 0 ? new string[0] : t.Substring(colon + 1).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToArray();
                 GameObject go;
                 if (root == null) { go = root = new GameObject(name, true); indent = 0; }
@@ -112,6 +114,7 @@ namespace UnityEngine
                 if (stack.Count > indent) stack.RemoveRange(indent, stack.Count - indent);
                 stack.Add(go);
                 go.viewText = text;
+                if (inactive) go.m_active = false;
                 foreach (string c in comps)
                 {
                     Type ct = Life.FindType(c);
