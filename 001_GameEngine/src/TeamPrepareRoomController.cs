@@ -356,7 +356,7 @@ public partial class TeamPrepareRoomController : UIViewController
 		NativeResponseHandler.removeListener("CMD_OPLeaveRoom", new GameNativeEvent.NativeListener(OnLeaveRoomResponse));
 		NativeResponseHandler.removeListener("RejectInvite", new GameNativeEvent.NativeListener(OnRejectInviteResponse));
 		NativeResponseHandler.removeListener("CMD_BeAuthorized", new GameNativeEvent.NativeListener(OnBeAuthorizedResponse));
-		LobbyResponseHandler.removeListener(1, new NetManager.MessageListener(this.onLobbyChat));
+		LobbyResponseHandler.removeListener(2, new NetManager.MessageListener(this.onLobbyChat));
 	}
 
 	void RemoveBtnEvent()
