@@ -13,7 +13,7 @@ namespace UnityEngine
     public enum LogType { Error, Assert, Warning, Log, Exception }
     public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
 
-    /// <summary>Runs the frames and the typed commands (tree, click, type, wait, quit) that stand for the screen and mouse.</summary>
+    /// <summary>Runs the frames and the typed commands (tree, click, type, key, tap, wait, quit) that stand for the screen and mouse.</summary>
     public static class EngineLoop
     {
         public const float FrameTime = 1f / 30f;
@@ -119,8 +119,20 @@ namespace UnityEngine
                         if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float s)) return "error: wait <seconds>";
                         Wait(s); return null;
                     }
+                case "key": // holds a key (e.g. W, Mouse0) for that long: feeds Input.GetKey*
+                    {
+                        string[] a = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        if (a.Length != 2 || !Enum.TryParse(a[0], true, out KeyCode k) || !float.TryParse(a[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float s)) return "error: key <KeyCode> <seconds>";
+                        Input.SetKey(k, true); Step(); Wait(s); Input.SetKey(k, false); Step(); return null;
+                    }
+                case "tap": // a mouse press and release at a screen point: feeds Input's mouse
+                    {
+                        string[] a = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        if (a.Length != 2 || !float.TryParse(a[0], NumberStyles.Float, CultureInfo.InvariantCulture, out float x) || !float.TryParse(a[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) return "error: tap <x> <y>";
+                        Input.SetMousePosition(new Vector3(x, y, 0)); Input.SetMouseButton(0, true); Step(); Input.SetMouseButton(0, false); Step(); return null;
+                    }
                 case "quit": s_quit = true; return null;
-                default: return "error: unknown command '" + cmd + "' (tree, click <path>, type <path> <text>, wait <seconds>, quit)";
+                default: return "error: unknown command '" + cmd + "' (tree, click <path>, type <path> <text>, key <KeyCode> <seconds>, tap <x> <y>, wait <seconds>, quit)";
             }
         }
         static void Tree(GameObject go, int depth, StringBuilder sb)
