@@ -151,7 +151,7 @@ public class AssetsManager : GameComponent
         imageResource.Clear();
     }
 
-    void getResourceOfUserSkill(UserSkillInfoConfig config, List<string> resources, Cache cache)
+    internal void getResourceOfUserSkill(UserSkillInfoConfig config, List<string> resources, Cache cache)
     {
         if (config.skill != null)
         {
@@ -215,7 +215,7 @@ public class AssetsManager : GameComponent
         }
     }
 
-    void getResourcesOfEquipment(EquipmentInfoConfig config, List<string> resources, Cache cache)
+    internal void getResourcesOfEquipment(EquipmentInfoConfig config, List<string> resources, Cache cache)
     {
         if (!string.IsNullOrEmpty(config.iconSmall) && !resources.Contains(config.iconSmall))
         {
@@ -253,7 +253,7 @@ public class AssetsManager : GameComponent
     /// A summoner is itself a hero config and is walked recursively, so the summoner chain must not
     /// loop back or this recursion never ends.
     /// </summary>
-    void getResourcesOfObjects(HeroInfoConfig config, List<string> resources, string selectSkin, Cache cache)
+    internal void getResourcesOfObjects(HeroInfoConfig config, List<string> resources, string selectSkin, Cache cache)
     {
         cache.addBasic(config.basic);
 
@@ -331,7 +331,7 @@ public class AssetsManager : GameComponent
         cache.addResource<ThrowResource>(theThrow);
     }
 
-    void getResourcesOfMap(string mapid, List<string> resources, Cache cache)
+    internal void getResourcesOfMap(string mapid, List<string> resources, Cache cache)
     {
         cacheComponent.addConfigData<MapInfoConfig>(mapid);
         cacheComponent.addConfigData<MapInfoConfig>(mapid);
