@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Quatator.Heroes.Network;
 using UnityEngine;
 using Xunit;
@@ -17,19 +14,9 @@ public class LoginJobTests
     GameServer server;
     string dir;
 
-    static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
-
     static bool Pump(Func<bool> done, int frames = 3000)
     {
-        for (int i = 0; i < frames && !done(); i++) { EngineLoop.Step(); Thread.Sleep(2); }
-        return done();
+        return Loopback.Pump(done, frames, 2);
     }
 
     static string Text(string path)
@@ -45,7 +32,7 @@ public class LoginJobTests
 
     void NewServer()
     {
-        server = new GameServer { httpPort = FreePort(), assetPort = FreePort(), gatewayPort = FreePort(),
+        server = new GameServer { httpPort = Loopback.FreePort(), assetPort = Loopback.FreePort(), gatewayPort = Loopback.FreePort(),
             accounts = new List<Account> { new Account { id = "new", password = "pw" }, new Account { id = "known", password = "pw", nickname = "Kay", icon = "0" } } };
         server.Start();
     }

@@ -13,15 +13,6 @@ using Xunit;
 [Collection("engine")]
 public class NetTests
 {
-    static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
-
     static void NewComponents()
     {
         EngineLoop.Reset();
@@ -34,8 +25,7 @@ public class NetTests
 
     static bool Pump(Func<bool> done)
     {
-        for (int i = 0; i < 500 && !done(); i++) { EngineLoop.Step(); Thread.Sleep(10); }
-        return done();
+        return Loopback.Pump(done, 500, 10);
     }
 
     static byte[] Frame(int cmd, object inner)
@@ -90,7 +80,7 @@ public class NetTests
     {
         Application.SetPersistentDataPath(Directory.CreateTempSubdirectory().FullName);
         NewComponents();
-        GameServer server = new GameServer { httpPort = FreePort(), assetPort = FreePort(), gatewayPort = FreePort(), accounts = new List<Account> { new Account { id = "tester", password = "pw" } } };
+        GameServer server = new GameServer { httpPort = Loopback.FreePort(), assetPort = Loopback.FreePort(), gatewayPort = Loopback.FreePort(), accounts = new List<Account> { new Account { id = "tester", password = "pw" } } };
         server.Start();
         try
         {
