@@ -1,8 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using Protobuf;
+using Quatator.Heroes.Network;
 using UnityEngine;
+using Xunit;
 
 // Shared by the tests that run the engine loop against servers on loopback.
 static class Loopback
@@ -21,5 +28,125 @@ static class Loopback
     {
         for (int i = 0; i < frames && !done(); i++) { EngineLoop.Step(); Thread.Sleep(sleepMs); }
         return done();
+    }
+}
+
+// The program as a user runs it: a fresh start against a stand-in server, typed commands, the screen's text.
+class Client : IDisposable
+{
+    public const string V = "UIRoot/Views/", Modules = "UIRoot/Modules/", SelectIPOk = Modules + "Module/SelectIP/okButton", Prompt = Modules + "Dialog/PromptDialog/";
+    public GameServer server;
+    public string dir;
+
+    // A fresh process's state (empty data folder, with user.bin when user is given) and a new server knowing these accounts.
+    public Client(string user, string password, params Account[] accounts)
+    {
+        EngineLoop.Reset();
+        foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
+        dir = Directory.CreateTempSubdirectory().FullName;
+        Application.SetPersistentDataPath(dir);
+        if (user != null)
+            File.WriteAllText(Path.Combine(dir, "user.bin"), "[{\"id\":\"" + user + "\",\"password\":\"" + password + "\",\"type\":0,\"serverIdList\":[],\"ServerSign\":\"127.0.0.1\"}]");
+        server = new GameServer { httpPort = Loopback.FreePort(), assetPort = Loopback.FreePort(), gatewayPort = Loopback.FreePort(),
+            viewDir = Path.Combine(dir, "server-views"), accounts = accounts.ToList() };
+        server.Start();
+    }
+
+    public static bool Pump(Func<bool> done, int frames = 3000)
+    {
+        return Loopback.Pump(done, frames, 2);
+    }
+
+    public static string Text(string path)
+    {
+        GameObject go = EngineLoop.Find(path);
+        return go == null ? null : go.GetComponent<UILabel>().text;
+    }
+
+    public static void Do(string command)
+    {
+        Assert.DoesNotContain("error", EngineLoop.Execute(command) ?? "");
+    }
+
+    // Starts the program and passes SelectIP.
+    public void Launch()
+    {
+        SetIP.loginServer = "127.0.0.1:" + server.httpPort;
+        SetIP.assetServer = "127.0.0.1:" + server.assetPort;
+        Program.CreateScene();
+        Assert.True(Pump(() => EngineLoop.Find(SelectIPOk) != null));
+        Do("click " + SelectIPOk);
+    }
+
+    // From the start through the data stages and pre-login up to the play button, then the server list and the gateway login.
+    public void ToGateway(string user)
+    {
+        Launch();
+        Assert.True(Pump(() => Text(V + "FirstView/totalStatusLabel") == user));
+        Assert.True(Pump(() => { EngineLoop.Execute("click " + V + "FirstView/playButtonTrans/playButton"); return EngineLoop.Find(V + "ServerSelectionView") != null; }));
+        Assert.True(Pump(() => Constant.Phase_Current == "SERVER_SELECTION"));
+        Assert.Equal("127.0.0.1:" + server.gatewayPort, Text(V + "ServerSelectionView/flowControl/ServerFlowItem(Clone)/nameLabel"));
+        Do("click " + V + "ServerSelectionView/startButton");
+    }
+
+    // A known account (with a nickname) from the start into the lobby.
+    public void ToLobby(string user)
+    {
+        ToGateway(user);
+        Assert.True(Pump(() => EngineLoop.Find(V + "LobbyView/playerNameLbl") != null && Constant.Phase_Current == "LOBBY"));
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        server.Stop();
+    }
+}
+
+// A second player of the stand-in server, driven over the protocol (the engine runs one client a process).
+class ProtoClient : IDisposable
+{
+    readonly TcpClient tcp;
+    readonly NetworkStream stream;
+    readonly List<PBMessage> received = new List<PBMessage>();
+
+    // Connects to the gateway and logs in as that account (its token is set as pre-login would).
+    public ProtoClient(GameServer server, string id)
+    {
+        Account a = server.accounts.First(x => x.id == id);
+        lock (server) a.token = a.token ?? Guid.NewGuid().ToString("N");
+        tcp = new TcpClient("127.0.0.1", server.gatewayPort);
+        stream = tcp.GetStream();
+        new Thread(() =>
+        {
+            try { byte[] f; while ((f = GameServer.ReadFrame(stream)) != null) lock (received) received.Add(GameServer.Read<PBMessage>(f)); }
+            catch (Exception) { }
+        }) { IsBackground = true }.Start();
+        Send(87, new PBLoginRequest { Cmd = 87, Name = id, Tocken = a.token });
+        Assert.NotNull(Wait<PBLobbyLoginResponse>(95));
+    }
+
+    public void Send(int cmd, object inner)
+    {
+        GameServer.WriteFrame(stream, GameServer.Wrap(cmd, inner));
+    }
+
+    // Every message of that command received so far, oldest first.
+    public List<T> All<T>(int cmd) where T : class
+    {
+        lock (received) return received.Where(m => m.Cmd == cmd).Select(m => GameServer.Read<T>(m.Content)).ToList();
+    }
+
+    // Runs the engine's frames until a message of that command (matching, when given) has arrived; null if none.
+    public T Wait<T>(int cmd, Func<T, bool> match = null) where T : class
+    {
+        T hit = null;
+        Loopback.Pump(() => (hit = All<T>(cmd).LastOrDefault(m => match == null || match(m))) != null, 2500, 2);
+        return hit;
+    }
+
+    public void Dispose()
+    {
+        tcp.Close();
     }
 }

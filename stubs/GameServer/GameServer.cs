@@ -1,41 +1,68 @@
 // A stand-in for the game's servers (HTTP login server, HTTP asset server, TCP gateway), not the real
 // ones. It listens on 127.0.0.1 only and answers each request from the request and its small state
-// (accounts with password, token, nickname and friends, kept in the --accounts file; players online).
-// Usage: GameServer --http P --assets P --gateway P [--accounts FILE] [--data DIR]
+// (accounts kept in the --accounts file; players online; rooms and games). One partial file per area:
+// this one holds the plumbing (HTTP, framing, each player's outgoing queue, timers), Login.cs the login
+// and asset servers, and each area's file registers its commands in its Init* method.
+// Usage: GameServer --http P --assets P --gateway P [--accounts FILE] [--data DIR] [--views DIR]
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using LitJson;
 using Protobuf;
 
-public class Account
+public partial class Account
 {
     public string id;
     public string password;
     public string nickname;
     public string icon;
     public string token;
-    public List<string> friends = new List<string>();
 }
 
-public class GameServer
+public partial class GameServer
 {
     public int httpPort, assetPort, gatewayPort, heartbeatStep = 30000;
-    public string accountsFile, dataDir;
+    public string accountsFile, dataDir, viewDir;
     public List<Account> accounts;
     readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
+    readonly Dictionary<int, Action<Player, PBMessage>> handlers = new Dictionary<int, Action<Player, PBMessage>>();
     readonly List<HttpListener> https = new List<HttpListener>();
+    readonly List<Timer> timers = new List<Timer>();
     TcpListener gateway;
-    readonly List<TcpClient> clients = new List<TcpClient>();
+    readonly List<Player> sessions = new List<Player>();
+    volatile bool stopped;
     static readonly HeoresProtoBufSerializer pb = new HeoresProtoBufSerializer();
 
-    class Player { public Account account; public TcpClient client; }
+    /// <summary>A connection to the gateway; account is set once it has logged in.</summary>
+    public partial class Player
+    {
+        public Account account;
+        public TcpClient client;
+        internal readonly BlockingCollection<byte[]> outgoing = new BlockingCollection<byte[]>();
+        public string id { get { return account == null ? null : account.id; } }
+        /// <summary>The room the player is in (null in the lobby), and the player's entry in it (hero, camp, summoner skills, skin).</summary>
+        public Room room;
+        public PBUserGameData data;
+    }
+
+    /// <summary>A room: the rooms part fills it (team room, matching, pick phase, loading); the battle part plays its game.</summary>
+    public partial class Room
+    {
+        public string id;
+        public string mapId = "Map01";
+        public readonly List<Player> players = new List<Player>();
+    }
+
+    /// <summary>The battle part adds the units of the room's game (hero_objs and the other ADD_* lists) to the start-loading reply (#27).</summary>
+    partial void FillLoading(Room room, PBStartLoadingResponse loading);
+
+    /// <summary>The battle part starts the room's game once #26 has gone to every player.</summary>
+    partial void StartGame(Room room);
 
     public static void Main(string[] args)
     {
@@ -50,6 +77,7 @@ public class GameServer
                 case "--gateway": server.gatewayPort = int.Parse(v); break;
                 case "--accounts": server.accountsFile = v; break;
                 case "--data": server.dataDir = v; break;
+                case "--views": server.viewDir = v; break;
             }
         }
         server.Start();
@@ -57,37 +85,93 @@ public class GameServer
         Thread.Sleep(Timeout.Infinite);
     }
 
+    partial void InitLogin();
+    partial void InitLobby();
+    partial void InitRooms();
+    partial void InitBattle();
+    partial void InitReplay();
+    partial void InitShop();
+
     public void Start()
     {
-        if (dataDir == null)
-        {
-            string dir = Path.GetFullPath(AppContext.BaseDirectory);
-            while (dir != null && !File.Exists(Path.Combine(dir, "Game.sln"))) dir = Path.GetDirectoryName(dir);
-            for (dir = dir ?? Directory.GetCurrentDirectory(); dir != null && !File.Exists(Path.Combine(dir, "Game.sln")); dir = Path.GetDirectoryName(dir)) { }
-            dataDir = Path.Combine(dir ?? ".", "001_GameEngine", "Data");
-        }
+        string root = Path.GetFullPath(AppContext.BaseDirectory);
+        while (root != null && !File.Exists(Path.Combine(root, "Game.sln"))) root = Path.GetDirectoryName(root);
+        for (root = root ?? Directory.GetCurrentDirectory(); root != null && !File.Exists(Path.Combine(root, "Game.sln")); root = Path.GetDirectoryName(root)) { }
+        if (dataDir == null) dataDir = Path.Combine(root ?? ".", "001_GameEngine", "Data");
+        if (viewDir == null) viewDir = Path.Combine(root ?? ".", "run", "views");
+        Directory.CreateDirectory(viewDir);
         if (accounts == null)
             accounts = accountsFile != null && File.Exists(accountsFile)
                 ? JsonMapper.ToObject<List<Account>>(File.ReadAllText(accountsFile))
                 : new List<Account> { new Account { id = "test", password = "test" } };
+        InitLogin(); InitLobby(); InitRooms(); InitBattle(); InitReplay(); InitShop();
         Serve(httpPort, HandleLogin);
         Serve(assetPort, HandleAsset);
         gateway = new TcpListener(IPAddress.Loopback, gatewayPort);
         gateway.Start();
-        Run(() => { while (true) { TcpClient c = gateway.AcceptTcpClient(); lock (this) clients.Add(c); Run(() => Session(c)); } });
+        Run(() => { while (true) { TcpClient c = gateway.AcceptTcpClient(); Player p = new Player { client = c }; lock (this) sessions.Add(p); Run(() => Session(p)); } });
     }
 
     public void Stop()
     {
+        stopped = true;
         foreach (HttpListener l in https) l.Close();
         gateway.Stop();
-        lock (this) { foreach (TcpClient c in clients) c.Close(); clients.Clear(); players.Clear(); }
+        lock (this)
+        {
+            foreach (Timer t in timers) t.Dispose();
+            timers.Clear();
+            foreach (Player p in sessions) { p.client.Close(); p.outgoing.CompleteAdding(); }
+            sessions.Clear(); players.Clear();
+        }
     }
 
     static void Run(Action a)
     {
         new Thread(() => { try { a(); } catch (Exception) { } }) { IsBackground = true }.Start();
     }
+
+    /// <summary>Registers the handler of a command sent by a logged-in player; it runs under the server's lock.</summary>
+    void On(int cmd, Action<Player, PBMessage> handler)
+    {
+        handlers[cmd] = handler;
+    }
+
+    /// <summary>Runs an action under the server's lock after that many seconds (match found, countdowns, revives).</summary>
+    public void After(double seconds, Action action)
+    {
+        Timer t = null;
+        t = new Timer(_ =>
+        {
+            lock (this)
+            {
+                timers.Remove(t);
+                t.Dispose();
+                if (stopped) return;
+                try { action(); } catch (Exception e) { Console.WriteLine("GameServer: " + e); }
+            }
+        });
+        lock (this) timers.Add(t);
+        t.Change(TimeSpan.FromSeconds(seconds), Timeout.InfiniteTimeSpan);
+    }
+
+    /// <summary>Queues a message for a player; it leaves in order, on that player's connection.</summary>
+    public void Send(Player to, int cmd, object inner)
+    {
+        if (to == null || to.outgoing.IsAddingCompleted) return;
+        byte[] msg = Wrap(cmd, inner);
+        Sent(to, cmd, msg);
+        try { to.outgoing.Add(msg); } catch (InvalidOperationException) { }
+    }
+
+    /// <summary>Sends the same message to each of these players.</summary>
+    public void Send(IEnumerable<Player> to, int cmd, object inner)
+    {
+        foreach (Player p in to.ToList()) Send(p, cmd, inner);
+    }
+
+    /// <summary>Called for each message queued for a player (the replay part records games through it).</summary>
+    partial void Sent(Player to, int cmd, byte[] message);
 
     void Serve(int port, Func<HttpListenerRequest, byte[]> handler)
     {
@@ -109,19 +193,19 @@ public class GameServer
         });
     }
 
-    static byte[] Bytes(object o)
+    public static byte[] Bytes(object o)
     {
         MemoryStream ms = new MemoryStream();
         pb.Serialize(ms, o);
         return ms.ToArray();
     }
 
-    static T Read<T>(byte[] b) where T : class
+    public static T Read<T>(byte[] b) where T : class
     {
         return b == null ? null : (T)pb.Deserialize(new MemoryStream(b), null, typeof(T));
     }
 
-    static byte[] Wrap(int cmd, object inner)
+    public static byte[] Wrap(int cmd, object inner)
     {
         return Bytes(new PBMessage { Cmd = cmd, Content = Bytes(inner) });
     }
@@ -131,164 +215,52 @@ public class GameServer
         return accounts.FirstOrDefault(a => a.id == id);
     }
 
+    /// <summary>The online player of an account, or null.</summary>
+    Player Online(string id)
+    {
+        return id != null && players.TryGetValue(id, out Player p) ? p : null;
+    }
+
     void Save()
     {
         if (accountsFile != null) File.WriteAllText(accountsFile, JsonMapper.ToJson(accounts));
     }
 
-    // Login server: POST body "req=<url-escaped UTF-8 string of PBMessage bytes>", reply the raw PBMessage.
-    byte[] HandleLogin(HttpListenerRequest request)
+    void Session(Player player)
     {
-        string form = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
-        string req = form.Split('&').Where(p => p.StartsWith("req=")).Select(p => p.Substring(4)).FirstOrDefault();
-        if (req == null) return null;
-        PBMessage msg = Read<PBMessage>(Encoding.UTF8.GetBytes(WebUtility.UrlDecode(req)));
-        lock (this)
-        {
-            switch (msg.Cmd)
-            {
-                case 81:
-                    PBTestActivationCodeRequest code = Read<PBTestActivationCodeRequest>(msg.Content);
-                    Console.WriteLine("GameServer: activation code '" + code.Code + "' refused");
-                    return Wrap(82, new PBTestActivationCodeResponse { Cmd = 82, Status = 1 });
-                case 71:
-                    PBPreLoginRequest pre = Read<PBPreLoginRequest>(msg.Content);
-                    Account account = Find(pre.Name);
-                    PBPreLoginResponse res = new PBPreLoginResponse { Cmd = 72 };
-                    if (account == null) { res.Result = 1; res.Message = "err_email"; }
-                    else if (account.password != pre.Password) { res.Result = 2; res.Message = "err_password"; }
-                    else { res.Token = account.token = Guid.NewGuid().ToString("N"); Save(); }
-                    return Wrap(72, res);
-                case 77:
-                    PBLobbyListResponse list = new PBLobbyListResponse { Cmd = 78 };
-                    list.Servers.Add(new PBServerInfo { Name = "127.0.0.1:" + gatewayPort, Host = "127.0.0.1", Port = gatewayPort });
-                    return Wrap(78, list);
-            }
-        }
-        return null;
-    }
-
-    // Asset server: the resource list and the downloads, built by walking the shipped data folder.
-    byte[] HandleAsset(HttpListenerRequest request)
-    {
-        const string root = "/heros_res/export/";
-        string path = request.Url.AbsolutePath;
-        if (!path.StartsWith(root)) return null;
-        string name = path.Substring(root.Length);
-        Dictionary<string, JsonData> configs = Directory.GetFiles(Path.Combine(dataDir, "config"), "*.config")
-            .ToDictionary(f => Path.GetFileNameWithoutExtension(f), f => JsonMapper.ToObject(File.ReadAllText(f)));
-        HashSet<string> subs = new HashSet<string>(configs.Values.Where(c => c.Keys.Contains("keyList")).SelectMany(c => c["keyList"].Cast<JsonData>().Select(k => (string)k)));
-        List<string> entries = configs.Keys.Where(n => configs[n].Keys.Contains("resVersion") && !subs.Contains(n)
-            && !configs.Keys.Any(o => n.StartsWith(o + "_"))).OrderBy(n => n.StartsWith("i18n_")).ThenBy(n => n).ToList();
-        if (name == "list")
-        {
-            string language = request.QueryString["language"];
-            JsonData list = new JsonData();
-            list.SetJsonType(JsonType.Array);
-            foreach (string n in entries)
-            {
-                JsonData c = configs[n];
-                string type = n.StartsWith("i18n_") ? "i18n" : n == "equipment" ? "equipment" : n == "userskill" ? "summoner-skill"
-                    : c.Keys.Contains("mapJson") ? "map" : c.Keys.Contains("prefabs") ? "hero" : n;
-                if (type == "i18n" && language != null && n != "i18n_" + language) continue;
-                JsonData e = new JsonData();
-                e["fileName"] = n;
-                e["resVersion"] = Convert.ToDouble(c["resVersion"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                e["resType"] = type;
-                list.Add(e);
-            }
-            JsonData info = new JsonData();
-            info["filelist"] = list;
-            return Encoding.UTF8.GetBytes(info.ToJson());
-        }
-        if (name.StartsWith("i18n_") && name.EndsWith(".basic"))
-            return File.ReadAllBytes(Path.Combine(dataDir, "config", Path.GetFileNameWithoutExtension(name) + ".config"));
-        string x = entries.Where(n => name == n + ".zip" || name.StartsWith(n + "_") && name.EndsWith(".zip")).OrderByDescending(n => n.Length).FirstOrDefault();
-        if (x == null) return null;
-        List<string> ids = new List<string> { x };
-        if (configs[x].Keys.Contains("keyList")) ids.AddRange(configs[x]["keyList"].Cast<JsonData>().Select(k => (string)k));
-        MemoryStream ms = new MemoryStream();
-        using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
-            foreach (string folder in new[] { "config", "basic", "bundle" })
-                if (Directory.Exists(Path.Combine(dataDir, folder)))
-                    foreach (string f in Directory.GetFiles(Path.Combine(dataDir, folder)).Where(f => ids.Any(Path.GetFileName(f).StartsWith)).OrderBy(f => f))
-                        using (Stream z = zip.CreateEntry(folder + "/" + Path.GetFileName(f)).Open())
-                            z.Write(File.ReadAllBytes(f));
-        return ms.ToArray();
-    }
-
-    void Session(TcpClient client)
-    {
-        Stream stream = client.GetStream();
-        Player player = null;
+        Stream stream = player.client.GetStream();
+        Run(() => { foreach (byte[] m in player.outgoing.GetConsumingEnumerable()) WriteFrame(stream, m); });
         try
         {
             byte[] frame;
             while ((frame = ReadFrame(stream)) != null)
             {
                 PBMessage msg = Read<PBMessage>(frame);
-                byte[] reply;
-                lock (this) reply = Handle(msg, ref player, client);
-                if (reply != null) lock (client) WriteFrame(stream, reply);
+                lock (this)
+                {
+                    if (stopped) break;
+                    if (msg.Cmd == 87) Login(player, msg);
+                    else if (player.account == null) continue;
+                    else if (handlers.TryGetValue(msg.Cmd, out Action<Player, PBMessage> h))
+                    {
+                        try { h(player, msg); } catch (Exception e) { Console.WriteLine("GameServer: cmd " + msg.Cmd + ": " + e); }
+                    }
+                    else Console.WriteLine("GameServer: no answer for cmd " + msg.Cmd);
+                }
             }
         }
         catch (Exception) { }
         lock (this)
         {
-            clients.Remove(client);
-            if (player != null && players.TryGetValue(player.account.id, out Player p) && p == player) players.Remove(player.account.id);
+            sessions.Remove(player);
+            if (player.account != null && Online(player.id) == player) { players.Remove(player.id); left?.Invoke(player); }
         }
-        client.Close();
+        player.outgoing.CompleteAdding();
+        player.client.Close();
     }
 
-    byte[] Handle(PBMessage msg, ref Player player, TcpClient client)
-    {
-        if (msg.Cmd == 87)
-        {
-            PBLoginRequest login = Read<PBLoginRequest>(msg.Content);
-            Account a = Find(login.Name);
-            if (a == null || a.token == null || a.token != login.Tocken)
-                return Wrap(96, new PBUnvalidTockenResponse { Cmd = 96 });
-            player = players[a.id] = new Player { account = a, client = client };
-            PBLobbyLoginResponse res = new PBLobbyLoginResponse
-            {
-                Cmd = 95,
-                UserStatus = string.IsNullOrEmpty(a.nickname) ? 2 : 1,
-                PlayerInfo = Info(a),
-                Phase = "",
-                HeartbeatStep = heartbeatStep,
-                ViewFileUrl = "http://127.0.0.1:" + assetPort + "/view/",
-                ViewFileListUrl = "http://127.0.0.1:" + assetPort + "/view/list.jsp",
-                PrizeDay = 0,
-            };
-            return Wrap(95, res);
-        }
-        if (player == null) return null;
-        switch (msg.Cmd)
-        {
-            case 195:
-                PBFriendListResponse friends = new PBFriendListResponse { Cmd = 196 };
-                foreach (Account f in player.account.friends.Select(Find).Where(f => f != null))
-                    friends.Friends.Add(new PBUserGameData { Uid = f.id, Name = f.id, NickName = f.nickname, Icon = f.icon, Level = 1 });
-                return Wrap(196, friends);
-            case 101:
-                PBRegisterNickNameRequest nick = Read<PBRegisterNickNameRequest>(msg.Content);
-                Account me = player.account;
-                bool taken = string.IsNullOrEmpty(nick.NickName) || accounts.Any(a => a != me && a.nickname == nick.NickName);
-                if (!taken) { me.nickname = nick.NickName; me.icon = nick.Icon; Save(); }
-                return Wrap(102, new PBRegisterNickNameResponse { Cmd = 102, Status = taken ? 1 : 0, NickName = nick.NickName, Icon = nick.Icon });
-            case 151:
-                PBPingRequest ping = Read<PBPingRequest>(msg.Content);
-                return Wrap(152, new PBPingResponse { Cmd = 152, Time = ping.Time, Id = ping.Id });
-        }
-        Console.WriteLine("GameServer: no answer for cmd " + msg.Cmd);
-        return null;
-    }
-
-    static PBPlayerInfo Info(Account a)
-    {
-        return new PBPlayerInfo { Name = a.id, NickName = a.nickname, Icon = a.icon, Level = 1, Exp = 0, NextLevelExp = 100, Gold = 0 };
-    }
+    /// <summary>Raised under the lock after a player logged in (pushes that follow a login), and when a logged-in player's connection ends (rooms and games drop the player).</summary>
+    event Action<Player> loggedIn, left;
 
     public static byte[] ReadFrame(Stream s)
     {
