@@ -36,11 +36,12 @@ public class CommondAddSummonsResponse : CommondData
         Summoner = sr.Summoner;
     }
     /// <summary>
-    /// Fills the same fields as init but leaves CMD unset, because list entries carry no command of
-    /// their own.
+    /// Fills the same fields as init from one entry of a list; the entry's own Cmd routes it when
+    /// the list is dispatched locally.
     /// </summary>
     public void InitData(PBSummonsAddResponse response)
     {
+        CMD = response.Cmd;
         Name = response.Name;
         Resourceid = response.Resourceid;
         Property = new GameObjectProperty();

@@ -8,6 +8,7 @@ using LitJson;
 using com.galralor;
 [RequireComponent(typeof(MapControlComponent))]
 [RequireComponent(typeof(SinglePathManagerComponent))]
+[RequireComponent(typeof(BattleDispatcher))]
 public class RoomManager : MonoBehaviour{
 	
 	private MapBasicData mapdata;
