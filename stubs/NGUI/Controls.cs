@@ -105,7 +105,7 @@ public class UIInput : MonoBehaviour
 	void UpdateLabel()
 	{
 		if (label == null) label = GetComponentInChildren<UILabel>(true);
-		if (label != null && (mValue.Length > 0 || mDefaultText != null)) label.text = mValue.Length > 0 ? mValue : mDefaultText;
+		if (label != null) label.text = mValue.Length > 0 ? mValue : mDefaultText ?? "";
 	}
 
 	void Fire(List<EventDelegate> list)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
@@ -14,15 +15,17 @@ public class EventDelegate
 	public EventDelegate(Callback call) { mCallback = call; }
 	public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
 
+	/// <summary>Runs the callback, or the named method of the target (looked up each time, so a copied delegate runs on its own target).</summary>
 	public bool Execute()
 	{
-		if (mCallback == null && mTarget != null && !string.IsNullOrEmpty(mMethodName))
+		Callback call = mCallback;
+		if (call == null && mTarget != null && !string.IsNullOrEmpty(mMethodName))
 		{
 			MethodInfo m = mTarget.GetType().GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
-			if (m != null) mCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, m);
+			if (m != null) call = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, m);
 		}
-		if (mCallback == null) return false;
-		mCallback();
+		if (call == null) return false;
+		call();
 		return true;
 	}
 

@@ -104,11 +104,31 @@ public class UILabel : UIWidget
 		}
 	}
 
-	/// <summary>Nothing is laid out, so the link under any point is the label's first [url=...] link.</summary>
+	/// <summary>The link under a point: characters sit on the grid of printedSize (half the font size wide, the font size high), from the label's origin down.</summary>
 	public string GetUrlAtPosition(Vector3 worldPos)
 	{
-		Match m = Regex.Match(mText, @"\[url=([^\]]*)\]");
-		return m.Success ? m.Groups[1].Value : null;
+		Vector3 p = transform.InverseTransformPoint(worldPos);
+		int col = Mathf.FloorToInt(p.x / (fontSize * 0.5f)), line = Mathf.FloorToInt(-p.y / fontSize), c = 0, l = 0;
+		string url = null;
+		for (int i = 0; i < mText.Length; )
+		{
+			Match m = NGUIText.sTags.Match(mText, i);
+			if (m.Success && m.Index == i)
+			{
+				if (m.Value.StartsWith("[url=")) url = m.Value.Substring(5, m.Value.Length - 6); else if (m.Value == "[/url]") url = null;
+				i += m.Length;
+				continue;
+			}
+			if (mText[i] == '\n') { l++; c = 0; }
+			else { if (l == line && c == col) return url; c++; }
+			i++;
+		}
+		return null;
+	}
+
+	public override Vector3? PointAt(int column, int line)
+	{
+		return transform.TransformPoint(new Vector3((column + 0.5f) * fontSize * 0.5f, -(line + 0.5f) * fontSize, 0f));
 	}
 
 	public override string Describe() { return mText; }
@@ -200,7 +220,7 @@ public class UICamera : MonoBehaviour
 	public delegate void OnScreenResize();
 	public static OnScreenResize onScreenResize;
 	public static MouseOrTouch currentTouch = new MouseOrTouch();
-	public static RaycastHit lastHit;
+	public static RaycastHit lastHit { get { return EngineLoop.lastHit; } set { EngineLoop.lastHit = value; } }
 	public static Camera currentCamera;
 	/// <summary>No real touches reach the UI, so no finger is ever owned by it.</summary>
 	public static bool IsTouched(int fingerId) { return false; }
@@ -211,7 +231,7 @@ public class UICamera : MonoBehaviour
 public static class NGUIText
 {
 	public enum SymbolStyle { None, Normal, Colored }
-	static readonly Regex sTags = new Regex(@"\[(-|[0-9a-fA-F]{6}|[0-9a-fA-F]{8}|/?[bisu]|/?sub|/?sup|/?url(=[^\]]*)?|c|/c)\]");
+	internal static readonly Regex sTags = new Regex(@"\[(-|[0-9a-fA-F]{6}|[0-9a-fA-F]{8}|/?[bisu]|/?sub|/?sup|/?url(=[^\]]*)?|c|/c)\]");
 	public static string StripSymbols(string text) { return text == null ? "" : sTags.Replace(text, ""); }
 }
 

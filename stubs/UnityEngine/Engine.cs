@@ -26,6 +26,9 @@ namespace UnityEngine
         internal static volatile bool s_quit;
         internal class Invocation { public MonoBehaviour owner; public string method; public float at, rate; }
 
+        /// <summary>Where the last click or press met its object (NGUI's UICamera.lastHit).</summary>
+        public static RaycastHit lastHit;
+        static bool s_shutDown;
         /// <summary>True once Application.Quit() or the `quit` command was seen.</summary>
         public static bool quitRequested { get { return s_quit; } }
         internal static void After(float seconds, Action a) { s_timers.Add(new KeyValuePair<float, Action>(Time.time + seconds, a)); }
@@ -60,6 +63,16 @@ namespace UnityEngine
             }
             Application.FinishLoad();
             Input.EndFrame();
+            if (s_quit) Shutdown();
+        }
+
+        /// <summary>What Unity does when the program quits: OnApplicationQuit to every behaviour, then OnDisable and OnDestroy of every live object.</summary>
+        public static void Shutdown()
+        {
+            if (s_shutDown) return;
+            s_shutDown = true; s_quit = true;
+            foreach (MonoBehaviour b in s_behaviours.ToArray()) if (b.m_live && !b.m_destroyed) Life.Call(b, "OnApplicationQuit");
+            foreach (GameObject go in s_objects.ToArray()) if (go.m_tr.m_parent == null && !go.m_template) Life.DestroyNow(go);
         }
 
         /// <summary>Runs frames until the given game time has passed.</summary>
@@ -98,12 +111,36 @@ namespace UnityEngine
                     var sb = new StringBuilder();
                     foreach (GameObject go in s_objects.ToArray()) if (go.m_tr.m_parent == null && go.activeInHierarchy && (go.hideFlags & HideFlags.HideInHierarchy) == 0) Tree(go, 0, sb);
                     return sb.ToString().TrimEnd('\n');
-                case "click":
+                case "click": // click <path> [<col> <line>]: the hit point is the object's position, or that character of a label
                     {
-                        GameObject go = Find(arg);
+                        string[] a = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        GameObject go = a.Length > 0 ? Find(a[0]) : null;
                         if (go == null) return "error: no active object at '" + arg + "'";
+                        Vector3? at = null;
+                        if (a.Length == 3 && int.TryParse(a[1], out int col) && int.TryParse(a[2], out int row))
+                            foreach (Component c in go.m_comps) if ((at = c.PointAt(col, row)) != null) break;
+                        lastHit = new RaycastHit { point = at ?? go.m_tr.position, collider = go.GetComponent<Collider>() };
                         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
-                        return "clicked " + arg;
+                        return "clicked " + a[0];
+                    }
+                case "press": // press <path> <seconds>: OnPress(true), then OnPress(false) after that long
+                    {
+                        string[] a = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        GameObject go = a.Length == 2 ? Find(a[0]) : null;
+                        if (go == null || !float.TryParse(a[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float s)) return "error: press <path> <seconds>";
+                        lastHit = new RaycastHit { point = go.m_tr.position, collider = go.GetComponent<Collider>() };
+                        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+                        Wait(s);
+                        if (Object.Alive(go)) go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+                        return "pressed " + a[0];
+                    }
+                case "message": // message <path> <method> <text>: what a native plugin does when it calls the game by method name
+                    {
+                        string[] a = arg.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+                        GameObject go = a.Length >= 2 ? Find(a[0]) : null;
+                        if (go == null) return "error: message <path> <method> <text>";
+                        go.SendMessage(a[1], a.Length == 3 ? a[2] : "", SendMessageOptions.DontRequireReceiver);
+                        return null;
                     }
                 case "type":
                     {
@@ -129,10 +166,13 @@ namespace UnityEngine
                     {
                         string[] a = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                         if (a.Length != 2 || !float.TryParse(a[0], NumberStyles.Float, CultureInfo.InvariantCulture, out float x) || !float.TryParse(a[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) return "error: tap <x> <y>";
-                        Input.SetMousePosition(new Vector3(x, y, 0)); Input.SetMouseButton(0, true); Step(); Input.SetMouseButton(0, false); Step(); return null;
+                        Input.SetMousePosition(new Vector3(x, y, 0));
+                        Input.SetMouseButton(0, true); Input.SetTouch(new Vector2(x, y), TouchPhase.Began); Step();
+                        Input.SetMouseButton(0, false); Input.SetTouch(new Vector2(x, y), TouchPhase.Ended); Step();
+                        Input.SetTouch(Vector2.zero, TouchPhase.Canceled); return null;
                     }
-                case "quit": s_quit = true; return null;
-                default: return "error: unknown command '" + cmd + "' (tree, click <path>, type <path> <text>, key <KeyCode> <seconds>, tap <x> <y>, wait <seconds>, quit)";
+                case "quit": Application.Quit(); Shutdown(); return null;
+                default: return "error: unknown command '" + cmd + "' (tree, click <path> [<col> <line>], type <path> <text>, press <path> <seconds>, message <path> <method> <text>, key <KeyCode> <seconds>, tap <x> <y>, wait <seconds>, quit)";
             }
         }
         static void Tree(GameObject go, int depth, StringBuilder sb)
@@ -180,7 +220,7 @@ namespace UnityEngine
                 int ms = (int)((next - sw.Elapsed.TotalSeconds) * 1000);
                 if (ms > 0) Thread.Sleep(ms);
             }
-            foreach (MonoBehaviour b in s_behaviours.ToArray()) if (!b.m_destroyed) Life.Call(b, "OnApplicationQuit");
+            Shutdown();
         }
 
         /// <summary>Destroys every object and clears the engine state (tests in one process).</summary>
@@ -188,7 +228,7 @@ namespace UnityEngine
         {
             foreach (GameObject go in s_objects.ToArray()) if (go.m_tr.m_parent == null) Life.DestroyNow(go);
             s_objects.Clear(); s_behaviours.Clear(); s_routines.Clear(); s_invokes.Clear(); s_destroyQueue.Clear(); s_timers.Clear();
-            s_quit = false; Time.Reset(); Input.EndFrame(); Resources.s_cache.Clear(); Application.ResetLevel();
+            s_quit = s_shutDown = false; lastHit = default(RaycastHit); Time.Reset(); Input.EndFrame(); Input.SetTouch(Vector2.zero, TouchPhase.Canceled); Resources.s_cache.Clear(); Application.ResetLevel();
         }
     }
 
@@ -300,14 +340,20 @@ namespace UnityEngine
     }
     public enum KeyCode { None = 0, Escape = 27, A = 97, D = 100, H = 104, S = 115, W = 119, Mouse0 = 323, Mouse1, Mouse2 }
 
-    /// <summary>Keyboard and mouse state; fed by the stand-in's commands and tests (SetKey, SetMouseButton, SetMousePosition). No touches.</summary>
+    /// <summary>Keyboard, mouse and touch state; fed by the stand-in's commands and tests (SetKey, SetMouseButton, SetMousePosition, SetTouch).</summary>
     public static class Input
     {
         static readonly HashSet<KeyCode> s_held = new HashSet<KeyCode>(), s_down = new HashSet<KeyCode>(), s_up = new HashSet<KeyCode>();
         public static Vector3 mousePosition { get; private set; }
-        public static int touchCount { get { return 0; } }
-        public static Touch[] touches { get { return new Touch[0]; } }
-        public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
+        static Touch[] s_touches = new Touch[0];
+        public static int touchCount { get { return s_touches.Length; } }
+        public static Touch[] touches { get { return (Touch[])s_touches.Clone(); } }
+        public static Touch GetTouch(int index) { if (index < 0 || index >= s_touches.Length) throw new ArgumentException("Index out of bounds."); return s_touches[index]; }
+        /// <summary>One finger at a screen point in that phase for the next frame; Canceled lifts it (no touch).</summary>
+        public static void SetTouch(Vector2 position, TouchPhase phase)
+        {
+            s_touches = phase == TouchPhase.Canceled ? new Touch[0] : new[] { new Touch { fingerId = 0, position = position, phase = phase } };
+        }
         public static bool GetKey(KeyCode key) { return s_held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return s_down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return s_up.Contains(key); }

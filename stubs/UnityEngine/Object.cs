@@ -213,6 +213,8 @@ namespace UnityEngine
         public bool CompareTag(string t) { return m_go.tag == t; }
         /// <summary>Text shown for this component by the `tree` command; null shows nothing.</summary>
         public virtual string Describe() { return null; }
+        /// <summary>The world point under a character (column, line) of this component's text, for `click <path> <col> <line>`; null when it shows no text.</summary>
+        public virtual Vector3? PointAt(int column, int line) { return null; }
         public T GetComponent<T>() { return m_go.GetComponent<T>(); }
         public Component GetComponent(Type type) { return m_go.GetComponent(type); }
         public Component GetComponent(string type) { return m_go.GetComponent(type); }
@@ -563,11 +565,21 @@ namespace UnityEngine
                 else if (v is IList list && ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
                 {
                     var nl = (IList)Activator.CreateInstance(ft);
-                    foreach (object e in list) nl.Add(e is Object eo && map.TryGetValue(eo, out Object m) ? m : e);
+                    foreach (object e in list) nl.Add(e is Object eo ? (map.TryGetValue(eo, out Object m) ? m : e) : CopyValue(e, map));
                     f.SetValue(dst, nl);
                 }
                 else if (f.GetValue(dst) == null) f.SetValue(dst, v);
             }
+        }
+        /// <summary>A [Serializable] plain object (an event delegate in a button's list) is copied by value, its links re-pointed into the clone.</summary>
+        static object CopyValue(object e, Dictionary<Object, Object> map)
+        {
+            if (e == null || e is string || !e.GetType().IsDefined(typeof(SerializableAttribute), false)) return e;
+            object copy = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(e, null);
+            for (Type t = e.GetType(); t != null && t != typeof(object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(All))
+                    if (f.GetValue(copy) is Object o && map.TryGetValue(o, out Object m)) f.SetValue(copy, m);
+            return copy;
         }
     }
 }

@@ -79,13 +79,15 @@ namespace UnityEngine
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
     }
 
-    /// <summary>Reads the plain-text views (`[!]Name: Comp1, Comp2 = text`, two spaces of indent per level, `!` = starts inactive) into inactive templates.</summary>
+    /// <summary>Reads the plain-text views (`[!]Name: Comp1, Comp2{field=value; field=value} = text`, two spaces of indent per level,
+    /// `!` = starts inactive, `{...}` = inspector values) into inactive templates.</summary>
     public static class Views
     {
         public static GameObject Load(string file)
         {
             GameObject root = null;
             var stack = new List<GameObject>();
+            var values = new List<(Component, string, string)>();
             int lineNo = 0;
             foreach (string raw in File.ReadAllLines(file))
             {
@@ -101,7 +103,7 @@ namespace UnityEngine
                 string name = (colon < 0 ? t : t.Substring(0, colon)).Trim();
                 bool inactive = name.StartsWith("!"); // `!name`: the object starts inactive, as saved in a prefab
                 if (inactive) name = name.Substring(1);
-                string[] comps = colon < 0 ? new string[0] : t.Substring(colon + 1).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToArray();
+                string[] comps = colon < 0 ? new string[0] : SplitComponents(t.Substring(colon + 1));
                 GameObject go;
                 if (root == null) { go = root = new GameObject(name, true); indent = 0; }
                 else
@@ -115,18 +117,79 @@ namespace UnityEngine
                 stack.Add(go);
                 go.viewText = text;
                 if (inactive) go.m_active = false;
-                foreach (string c in comps)
+                foreach (string entry in comps)
                 {
+                    int brace = entry.IndexOf('{');
+                    string c = brace < 0 ? entry : entry.Substring(0, brace).Trim();
                     Type ct = Life.FindType(c);
-                    if (ct == null || !typeof(Component).IsAssignableFrom(ct)) Debug.LogError(file + ":" + lineNo + ": unknown component " + c);
-                    else go.AddComponent(ct);
+                    if (ct == null || !typeof(Component).IsAssignableFrom(ct)) { Debug.LogError(file + ":" + lineNo + ": unknown component " + c); continue; }
+                    Component added = go.AddComponent(ct);
+                    if (brace >= 0) values.Add((added, entry.Substring(brace + 1).TrimEnd('}'), file + ":" + lineNo));
                 }
             }
             if (root == null) { Debug.LogError("empty view " + file); return null; }
             Bind(root);
+            foreach (var (c, text, where) in values)
+                foreach (string pair in text.Split(';'))
+                {
+                    int eqs = pair.IndexOf('=');
+                    if (eqs < 0) continue;
+                    string field = pair.Substring(0, eqs).Trim();
+                    FieldInfo f = Fields(c.GetType()).FirstOrDefault(x => x.Name == field);
+                    if (f == null) { Debug.LogError(where + ": " + c.GetType().Name + " has no field " + field); continue; }
+                    try { f.SetValue(c, Value(f.FieldType, pair.Substring(eqs + 1).Trim(), c.gameObject, root, f.GetValue(c))); }
+                    catch (Exception e) { Debug.LogError(where + ": " + field + ": " + e.Message); }
+                }
             return root;
         }
-        /// <summary>Stands for the inspector's links: null GameObject/Transform/Component fields get the first descendant named like the field.</summary>
+        /// <summary>Splits "A, B{x=1, y=2}, C" at the commas outside braces.</summary>
+        static string[] SplitComponents(string text)
+        {
+            var parts = new List<string>();
+            int depth = 0, start = 0;
+            for (int i = 0; i <= text.Length; i++)
+            {
+                if (i == text.Length || text[i] == ',' && depth == 0) { parts.Add(text.Substring(start, i - start).Trim()); start = i + 1; }
+                else if (text[i] == '{') depth++;
+                else if (text[i] == '}') depth--;
+            }
+            return parts.Where(p => p.Length > 0).ToArray();
+        }
+        /// <summary>An inspector value: text, number, bool or enum; an array split on '|'; an object or component by descendant name;
+        /// for an event list (a button's onClick) `Type.method`, run on the nearest component of that type.</summary>
+        static object Value(Type type, string text, GameObject go, GameObject root, object current)
+        {
+            if (type == typeof(string)) return text;
+            if (type.IsEnum) return Enum.Parse(type, text, true);
+            if (type.IsPrimitive) return Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+            if (type.IsArray)
+            {
+                string[] items = text.Length == 0 ? new string[0] : text.Split('|');
+                Array a = Array.CreateInstance(type.GetElementType(), items.Length);
+                for (int i = 0; i < items.Length; i++) a.SetValue(Value(type.GetElementType(), items[i].Trim(), go, root, null), i);
+                return a;
+            }
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                GameObject hit = go.name == text ? go : FindBelow(go, text) ?? FindBelow(root, text);
+                if (hit == null) throw new ArgumentException("no object named " + text);
+                return type == typeof(GameObject) ? hit : (object)hit.GetComponent(type);
+            }
+            if (current is System.Collections.IList list && type.IsGenericType)
+            {
+                int dot = text.LastIndexOf('.');
+                Type target = Life.FindType(text.Substring(0, dot));
+                Component c = null;
+                for (Transform t = go.m_tr; t != null && c == null; t = t.m_parent) c = t.m_go.GetComponent(target);
+                c = c ?? (Component)root.GetComponentsInChildren(target, true).FirstOrDefault();
+                if (c == null) throw new ArgumentException("no " + text.Substring(0, dot) + " in the view");
+                list.Add(Activator.CreateInstance(type.GetGenericArguments()[0], c, text.Substring(dot + 1)));
+                return list;
+            }
+            throw new ArgumentException("cannot set a " + type.Name);
+        }
+        /// <summary>Stands for the inspector's links: null GameObject/Transform/Component fields get the first descendant named like the field,
+        /// and an empty array of them the descendants named like the field followed by 0, 1, 2, ... in order.</summary>
         static void Bind(GameObject go)
         {
             foreach (Component c in go.m_comps.ToArray())
@@ -135,6 +198,18 @@ namespace UnityEngine
                 foreach (FieldInfo f in Fields(c.GetType()))
                 {
                     Type ft = f.FieldType;
+                    if (ft.IsArray && (ft.GetElementType() == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft.GetElementType())))
+                    {
+                        if (f.GetValue(c) is Array cur0 && cur0.Length > 0) continue;
+                        var items = new List<object>();
+                        for (GameObject hit0; (hit0 = FindBelow(go, f.Name + items.Count)) != null; )
+                            items.Add(ft.GetElementType() == typeof(GameObject) ? hit0 : ft.GetElementType() == typeof(Transform) ? hit0.m_tr : (object)hit0.GetComponent(ft.GetElementType()));
+                        if (items.Count == 0) continue;
+                        Array arr = Array.CreateInstance(ft.GetElementType(), items.Count);
+                        for (int i = 0; i < items.Count; i++) arr.SetValue(items[i], i);
+                        f.SetValue(c, arr);
+                        continue;
+                    }
                     if (ft != typeof(GameObject) && !typeof(Component).IsAssignableFrom(ft)) continue;
                     if (f.GetValue(c) is Object cur && cur != null) continue;
                     GameObject hit = FindBelow(go, f.Name);
