@@ -136,8 +136,9 @@ namespace UnityEngine
                     if (eqs < 0) continue;
                     string field = pair.Substring(0, eqs).Trim();
                     FieldInfo f = Fields(c.GetType()).FirstOrDefault(x => x.Name == field);
-                    if (f == null) { Debug.LogError(where + ": " + c.GetType().Name + " has no field " + field); continue; }
-                    try { f.SetValue(c, Value(f.FieldType, pair.Substring(eqs + 1).Trim(), c.gameObject, root, f.GetValue(c))); }
+                    PropertyInfo pi = f == null ? c.GetType().GetProperty(field) : null; // an engine property, e.g. Transform{localPosition=0|0|5}, BoxCollider{size=4|1|4}
+                    if (f == null && (pi == null || !pi.CanWrite)) { Debug.LogError(where + ": " + c.GetType().Name + " has no field " + field); continue; }
+                    try { if (f == null) pi.SetValue(c, Value(pi.PropertyType, pair.Substring(eqs + 1).Trim(), c.gameObject, root, null)); else f.SetValue(c, Value(f.FieldType, pair.Substring(eqs + 1).Trim(), c.gameObject, root, f.GetValue(c))); }
                     catch (Exception e) { Debug.LogError(where + ": " + field + ": " + e.Message); }
                 }
             return root;
@@ -155,13 +156,14 @@ namespace UnityEngine
             }
             return parts.Where(p => p.Length > 0).ToArray();
         }
-        /// <summary>An inspector value: text, number, bool or enum; an array split on '|'; an object or component by descendant name;
+        /// <summary>An inspector value: text, number, bool or enum; a Vector3 as x|y|z; an array split on '|'; an object or component by descendant name;
         /// for an event list (a button's onClick) `Type.method`, run on the nearest component of that type.</summary>
         static object Value(Type type, string text, GameObject go, GameObject root, object current)
         {
             if (type == typeof(string)) return text;
             if (type.IsEnum) return Enum.Parse(type, text, true);
             if (type.IsPrimitive) return Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+            if (type == typeof(Vector3)) { float[] v = text.Split('|').Select(x => float.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray(); return new Vector3(v[0], v[1], v[2]); }
             if (type.IsArray)
             {
                 string[] items = text.Length == 0 ? new string[0] : text.Split('|');
