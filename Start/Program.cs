@@ -3,9 +3,10 @@ using Quatator.Heroes.Network;
 using UnityEngine;
 
 /// <summary>
-/// Does the bootstrap scene's part: the UI root with its camera and layers, and the AppManager
+/// Does the bootstrap scene's part: the UI root with its camera and layers (and the HUD root, which holds
+/// the battle's bars from its loading on), and the AppManager
 /// object with its procedures and the audio component with its sources on the component parent,
-/// then runs the engine loop on the console.
+/// then runs the engine loop on the console; and the levels' parts as they load.
 /// Usage: Start [--server host:loginPort] [--assets host:assetPort] (prefilled into SelectIP).
 /// </summary>
 public static class Program
@@ -45,7 +46,28 @@ public static class Program
         manager.modules = Child(root, "Modules");
         manager.worldLayer = Child(root, "WorldLayer");
         manager.fadeLayer = Child(root, "FadeLayer");
+        Child(root, "HUDRoot").AddComponent<HUDRoot>();
+        Application.levelLoaded -= LevelLoaded;
+        Application.levelLoaded += LevelLoaded;
         return manager;
+    }
+
+    /// <summary>
+    /// Does a level's part: "Room" (the battle) holds the rig that follows the hero with the main camera
+    /// above and behind it, and the floating-text manager.
+    /// </summary>
+    static void LevelLoaded(string level)
+    {
+        if (level != "Room") return;
+        LocalCameraManager follow = new GameObject("CameraFollow").AddComponent<LocalCameraManager>();
+        follow.PivotTransform = Child(follow.gameObject, "Pivot").transform;
+        GameObject camera = Child(follow.PivotTransform.gameObject, "Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        camera.transform.localPosition = new Vector3(0, 14, -8);
+        camera.transform.LookAt(follow.PivotTransform.position);
+        follow.CameraTransform = camera.transform;
+        new GameObject("HudManager").AddComponent<HudManagerComponent>();
     }
 
     static GameObject Child(GameObject parent, string name)

@@ -160,10 +160,10 @@ public class BattleDispatcher : MonoBehaviour
     }
 
     /// <summary>
-    /// Takes a pooled object for the unit, puts it under the room's objects on its camp's layer at
-    /// its position, registers its properties (a hero's with the basic data of its summoner
-    /// skills) and gives it its blood bar. The properties find the object by name, so it must be
-    /// in the scene first.
+    /// Takes a pooled object for the unit (a hero's from the pool of its player's skin), puts it
+    /// under the room's objects on its camp's layer at its position, registers its properties (a
+    /// hero's with the basic data of its summoner skills) and gives it its blood bar. The
+    /// properties find the object by name, so it must be in the scene first.
     /// </summary>
     private T spawn<T>(string name, string resourceid, string camp, GameObjectProperty original, GameObjectProperty property, HeroGameData hero, int layerA, int layerB) where T : GameObjectComponent
     {
@@ -178,7 +178,9 @@ public class BattleDispatcher : MonoBehaviour
             GenexLogger.LogError("The config of '" + name + "' not found: " + resourceid);
             return null;
         }
-        GameObject obj = Game.assetsComponent.getCache<T>(name, config.mains, hero != null ? hero.selectedSkin : null, config, original, property);
+        PlayerInfoInGame player = hero != null ? RoomModel.Instance.GetPlayer(name) : null;
+        string skin = player != null ? player.selectedSkin : hero != null ? hero.selectedSkin : null;
+        GameObject obj = Game.assetsComponent.getCache<T>(name, config.mains, skin, config, original, property);
         if (obj == null)
         {
             GenexLogger.LogError("No pooled object for '" + name + "': " + resourceid);

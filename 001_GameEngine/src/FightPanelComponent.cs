@@ -15,6 +15,7 @@ public class FightPanelComponent : UIViewController
 
     public OperatePanelComponent operateComponent;
     public RockerComponent rockerComponent;
+    public HeroButtonsPanelComponent heroButtonsComponent;
 
     private MiniMapComponent miniMap;
 
@@ -102,6 +103,10 @@ public class FightPanelComponent : UIViewController
 
     private void initHeadIconArea()
     {
+        if (heroButtonsComponent != null)
+        {
+            heroButtonsComponent.init();
+        }
     }
 
     private void initMiniUIArea()

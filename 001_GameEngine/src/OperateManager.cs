@@ -261,6 +261,10 @@ public class OperateManager : MonoBehaviour
         clickmove.init();
         registMoveDelegate(clickmove);
         moves.Add(clickmove);
+        KeyBoardMoveOPerate keyboard = new KeyBoardMoveOPerate();
+        keyboard.init();
+        registMoveDelegate(keyboard);
+        moves.Add(keyboard);
     }
 
     #region 注册回调

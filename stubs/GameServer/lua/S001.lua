@@ -1,4 +1,4 @@
--- Summoner skill S001 (heal): cast at once on the caster.
+-- Summoner skill S001 (heal, the default one): cast at once on the caster; the server sends the blood it restores.
 S001 = {common = false}
 function S001.isSelfControl() return false end
 function S001.init(alias) end
