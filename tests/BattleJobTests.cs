@@ -1,48 +1,78 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Protobuf;
 using UnityEngine;
 using Xunit;
 
-// The battle jobs (J22-J25) from the program's start, through a room's loading, into the fight.
+// The battle jobs (J22-J25) from the program's start, through a room's loading, into the fight; then the
+// paths of the battle messages the jobs rest on. A second player (the foe, camp B) is a protocol client.
 [Collection("engine")]
-public class BattleJobTests
+public class BattleJobTests : IDisposable
 {
-    const string V = Client.V, Fight = Client.V + "FightView/";
+    const string Fight = Client.V + "FightView/", Ops = Fight + "BottomRightTs/operateComponent/";
     static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
     static void Do(string command) { Client.Do(command); }
+    static string Skill(string slot) { return Ops + slot + "/SkillButton(Clone)/"; }
+    static GameObjectComponent Unit(string name) { return RoomModel.Instance.getComponent(name); }
+    static float Flat(Vector3 a, float x, float z) { return Vector2.Distance(new Vector2(a.x, a.z), new Vector2(x, z)); }
+
+    // A fresh process has no network listeners yet, but LobbyManager never removes its own (the game quits
+    // instead), so an earlier client's would handle every message again: the tables are emptied before and after.
+    public BattleJobTests() { ClearListeners(); }
+    public void Dispose() { ClearListeners(); }
+    static void ClearListeners()
+    {
+        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
+            ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+    }
 
     static Account[] Accounts() { return new[] { new Account { id = "known", password = "pw", nickname = "Kay", icon = "0" }, new Account { id = "foe", password = "pw", nickname = "Foe", icon = "0" } }; }
 
-    // TEMPORARY until the rooms path is on main: the server puts the player in a room and pushes #6, #27 and #26
-    // itself, with the same Room/Player/FillLoading/StartGame code the rooms part calls.
-    static GameServer.Room ToBattle(Client c, string user)
+    // A tap on the screen where a world point shows.
+    static void TapAt(Vector3 world)
     {
-        c.ToLobby(user);
+        Vector3 v = Camera.main.WorldToViewportPoint(world);
+        Do("tap " + (v.x * Screen.width).ToString(CultureInfo.InvariantCulture) + " " + (v.y * Screen.height).ToString(CultureInfo.InvariantCulture));
+    }
+
+    // What the server holds of a unit, read under its lock.
+    static T Held<T>(Client c, Func<T> read) { lock (c.server) return read(); }
+
+    // TEMPORARY until the rooms path is on main: the server puts the players in a room and pushes #6, #27 and #26
+    // itself, with the same Room/Player/FillLoading/StartGame code the rooms part calls; the client's loading view
+    // (rooms part) is stood in for by the room manager it makes.
+    static GameServer.Room ToBattle(Client c, ProtoClient foe = null)
+    {
+        c.ToLobby("known");
         GameServer s = c.server;
         BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
         GameServer.Room room = new GameServer.Room { id = "room1" };
-        GameServer.Player p;
+        Constant.startResponse = null;
         lock (s)
         {
-            p = ((Dictionary<string, GameServer.Player>)typeof(GameServer).GetField("players", all).GetValue(s))[user];
-            p.room = room;
-            room.players.Add(p);
-            p.data = new PBUserGameData { Name = user, NickName = user, Floor = 1, SelectedCamp = "CAMPA", SelectedHero = "Hero01", ControledHeroObjName = user, IsGameOwner = 1 };
-            p.data.SelectedSkills.AddRange(new[] { "S001", "S002", "S001" });
+            Dictionary<string, GameServer.Player> players = (Dictionary<string, GameServer.Player>)typeof(GameServer).GetField("players", all).GetValue(s);
             PBRoomInfo info = new PBRoomInfo { RoomID = room.id, MapID = room.mapId };
-            info.PlayerInGame.Add(p.data);
-            PBHeroGameData hero = new PBHeroGameData { HeroID = "Hero01", ControledPlayerId = user };
-            hero.SelectedSkills.AddRange(p.data.SelectedSkills);
-            info.HeroInfoInGame.Add(hero);
-            s.Send(p, 6, new PBRoomInfoResponse { Cmd = 6, RoomInfo = info });
+            foreach (string id in foe == null ? new[] { "known" } : new[] { "known", "foe" })
+            {
+                GameServer.Player p = players[id];
+                p.room = room;
+                room.players.Add(p);
+                p.data = new PBUserGameData { Name = id, NickName = id, Floor = 1, SelectedCamp = id == "foe" ? "CAMPB" : "CAMPA", SelectedHero = "Hero01", SelectedSkin = "", ControledHeroObjName = id, IsGameOwner = 1 };
+                p.data.SelectedSkills.AddRange(new[] { "S001", "S002", "S001" });
+                info.PlayerInGame.Add(p.data);
+                PBHeroGameData hero = new PBHeroGameData { HeroID = "Hero01", SelectedSkin = "", ControledPlayerId = id };
+                hero.SelectedSkills.AddRange(p.data.SelectedSkills);
+                info.HeroInfoInGame.Add(hero);
+            }
+            s.Send(room.players, 6, new PBRoomInfoResponse { Cmd = 6, RoomInfo = info });
             PBStartLoadingResponse loading = new PBStartLoadingResponse { Cmd = 27, Mapid = room.mapId };
-            loading.Data.Add(p.data);
-            loading.HeroResIds.Add(new PBResCache { ResId = "Hero01", Skin = "", Num = 1 });
+            loading.Data.AddRange(room.players.Select(p => p.data));
+            loading.HeroResIds.Add(new PBResCache { ResId = "Hero01", Skin = "", Num = room.players.Count });
             typeof(GameServer).GetMethod("FillLoading", all).Invoke(s, new object[] { room, loading });
-            s.Send(p, 27, loading);
+            s.Send(room.players, 27, loading);
         }
         Assert.True(Pump(() => Constant.startResponse != null && Constant.Phase_Next == "LOADING"));
         RoomManager manager = new GameObject("RoomManager").AddComponent<RoomManager>();
@@ -50,49 +80,127 @@ public class BattleJobTests
         Assert.True(Pump(() => RoomManager.Instance.Progress >= 1));
         lock (s)
         {
-            s.Send(p, 26, new PBGameStartResponse { Cmd = 26 });
+            s.Send(room.players, 26, new PBGameStartResponse { Cmd = 26 });
             typeof(GameServer).GetMethod("StartGame", all).Invoke(s, new object[] { room });
         }
-        Assert.True(Pump(() => EngineLoop.Find(Fight + "BottomRightTs/operateComponent/attackBtn") != null && OperateManager.getOperateManager() != null));
+        Assert.True(Pump(() => EngineLoop.Find(Ops + "attackBtn") != null && EngineLoop.Find("RedSelected") != null && Camera.main != null
+            && Flat(EngineLoop.Find("CameraFollow").transform.position, 0, -10) < 0.01f));
+        SettingDialog.m_sDictOperation[SettingDialog.OperationData.Operation_Click] = true;
         return room;
     }
 
     [Fact]
-    public void J22TheMapAndTheUnitsAppearWithBarsAndMinimapItemsAndTheCameraFollows()
+    public void J22TheMapAndUnitsAppearWithBarsAndMinimapItemsAndTheCameraFollowsTheHero()
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
-            GameServer.Room room = ToBattle(c, "known");
-            Pump(() => false, 100);
-            HeroComponent hero = (HeroComponent)RoomModel.Instance.getComponent("known");
-            System.IO.File.AppendAllText("/tmp/tree.txt", "before " + hero.transform.position + " cam " + Camera.main.transform.position + "\n");
+            GameServer.Room room = ToBattle(c);
+            Assert.NotNull(EngineLoop.Find("Objs/Map/Walls/WallNorth"));
+            Assert.IsType<HeroComponent>(Unit("known"));
+            Assert.IsType<GameSoliderComponent>(Unit("soldierB1"));
+            Assert.IsType<GameDefenseTowerComponent>(Unit("towerB1"));
+            Assert.IsType<GameBaseCommponent>(Unit("baseB"));
+            foreach (string name in new[] { "known", "soldierB1", "towerB1", "baseA", "baseB" })
+            {
+                GameServer.Unit held = Held(c, () => room.units[name]);
+                Assert.Equal("Objs", Unit(name).transform.parent.name);
+                Assert.True(Flat(Unit(name).transform.position, held.x, held.z) < 0.01f);
+                Assert.Equal(held.hp, Unit(name).property.hp);
+                Assert.NotNull(EngineLoop.Find("UIRoot/HUDRoot/" + name + (name == "known" ? "_blood" : "blood")));
+                if (!name.StartsWith("base")) Assert.True(Pump(() => EngineLoop.Find(Fight + "TopRightTs/MiniMapView(Clone)/mapTransform/MiniMapItem_" + name) != null));
+            }
+            Transform follow = EngineLoop.Find("CameraFollow").transform;
+            Assert.True(Pump(() => Flat(follow.position, 0, -10) < 0.1f));
             Do("key W 1");
-            System.IO.File.AppendAllText("/tmp/tree.txt", "after W " + hero.transform.position + " server " + room.units["known"].x + "," + room.units["known"].z + "\n");
-            Pump(() => false, 30);
-            System.IO.File.AppendAllText("/tmp/tree.txt", "later " + hero.transform.position + " cam " + Camera.main.transform.position + "\n");
-            Vector3 at = Camera.main.WorldToViewportPoint(RoomModel.Instance.getComponent("soldierB1").transform.position);
-            Do("tap " + (at.x * Screen.width) + " " + (at.y * Screen.height));
-            System.IO.File.AppendAllText("/tmp/tree.txt", "tap at " + at + " selected " + OperateManager.getOperateManager().getSelectObject() + "\n");
-            Do("click " + Fight + "BottomRightTs/operateComponent/attackBtn");
-            Pump(() => false, 30);
-            System.IO.File.AppendAllText("/tmp/tree.txt", "soldier hp " + RoomModel.Instance.getProperty("soldierB1").hp + " server " + room.units["soldierB1"].hp + "\n");
-            string ops = Fight + "BottomRightTs/operateComponent/";
-            Pump(() => false, 40);
-            System.IO.File.AppendAllText("/tmp/tree.txt", "levelUp1 " + (EngineLoop.Find(ops + "skillTransform1/SkillButton(Clone)/levelUpBtn") != null) + "\n");
-            Do("click " + ops + "skillTransform1/SkillButton(Clone)/levelUpBtn");
-            Pump(() => false, 10);
-            System.IO.File.AppendAllText("/tmp/tree.txt", "skill1 level " + RoomModel.Instance.getSkillStatus("Hero01_Skill1").level + " server " + room.units["known"].skills["Hero01_Skill1"] + "\n");
-            Do("click " + ops + "skillTransform1/SkillButton(Clone)");
-            Pump(() => false, 10);
-            System.IO.File.AppendAllText("/tmp/tree.txt", "soldier hp " + RoomModel.Instance.getProperty("soldierB1").hp + " cd " + RoomModel.Instance.getSkillStatus("Hero01_Skill1").cd + " text " + Client.Text(ops + "skillTransform1/SkillButton(Clone)/countText") + "\n");
-            Do("click " + ops + "skillTransform1/SkillButton(Clone)");
-            Pump(() => false, 3);
-            Do("click " + ops + "attackBtn");
-            Pump(() => false, 40);
-            Do("click " + ops + "attackBtn");
-            Pump(() => false, 40);
-            System.IO.File.AppendAllText("/tmp/tree.txt", "soldier dead " + ((GameObjectComponent)GameObject.Find("soldierB1").GetComponent<GameSoliderComponent>()).IsAlive + " hero level " + RoomModel.Instance.getProperty("known").level + " gold " + RoomModel.Instance.getProperty("known").gold + "\n");
-            System.IO.File.WriteAllText("/tmp/tree2.txt", EngineLoop.Execute("tree"));
+            HeroComponent hero = (HeroComponent)Unit("known");
+            Assert.True(Pump(() => !hero.isMoving() && Flat(follow.position, hero.transform.position.x, hero.transform.position.z) < 0.1f));
+            Assert.True(hero.transform.position.z > -8);
+        }
+    }
+
+    [Fact]
+    public void J23KeysAndTapsMoveTheHeroWhereTheServerSays()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            GameServer.Room room = ToBattle(c);
+            HeroComponent hero = (HeroComponent)Unit("known");
+            Do("key D 1");
+            Assert.True(Pump(() => !hero.isMoving()));
+            GameServer.Unit held = Held(c, () => room.units["known"]);
+            Assert.True(hero.transform.position.x > 2);
+            Assert.True(Flat(hero.transform.position, held.x, held.z) < 1f);
+            Assert.Empty(held.path);
+
+            Vector3 target = hero.transform.position + new Vector3(-3, 0, 2);
+            TapAt(target);
+            Assert.True(Pump(() => Held(c, () => held.path.Count) > 0));
+            Assert.True(Pump(() => !hero.isMoving() && Flat(hero.transform.position, target.x, target.z) < 1f));
+        }
+    }
+
+    [Fact]
+    public void J24TappingAUnitOrAHeroButtonSelectsIt()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            ToBattle(c);
+            GameObjectComponent soldier = Unit("soldierB1");
+            TapAt(soldier.transform.position);
+            Assert.Same(soldier, OperateManager.getOperateManager().getSelectObject());
+            Transform red = EngineLoop.Find("RedSelected").transform;
+            Assert.True(Pump(() => Flat(red.position, 0, -6) < 0.01f && red.localScale.x > 0));
+            Assert.Equal("300/300", Client.Text(Client.V + "FightView/TopLeftTs/OtherHeroHeadView/bloodText"));
+
+            Do("click " + Fight + "heroButtonsComponent/downPoints0/HeroButton(Clone)");
+            Assert.Same(Unit("known"), OperateManager.getOperateManager().getSelectObject());
+            Assert.Equal(Vector3.zero, red.localScale);
+            Assert.True(EngineLoop.Find("BlueSelected").transform.localScale.x > 0);
+        }
+    }
+
+    [Fact]
+    public void J25AttackSkillsLevelUpAndSummonerSkills()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            GameServer.Room room = ToBattle(c);
+            HeroComponent hero = (HeroComponent)Unit("known");
+            GameObjectComponent soldier = Unit("soldierB1");
+            Do("key W 1");
+            Assert.True(Pump(() => !hero.isMoving()));
+            TapAt(soldier.transform.position);
+            Do("click " + Ops + "attackBtn");
+            Assert.True(Pump(() => soldier.property.hp == 240 && Held(c, () => room.units["soldierB1"].hp) == 240));
+
+            // One skill point at level 1: the first two skills offer it, the third (from level 3) does not.
+            Assert.True(Pump(() => EngineLoop.Find(Skill("skillTransform1") + "levelUpBtn") != null));
+            Assert.NotNull(EngineLoop.Find(Skill("skillTransform2") + "levelUpBtn"));
+            Assert.Null(EngineLoop.Find(Skill("skillTransform3") + "levelUpBtn"));
+            Do("click " + Skill("skillTransform1") + "levelUpBtn");
+            Assert.True(Pump(() => RoomModel.Instance.getSkillStatus("Hero01_Skill1").level == 1 && EngineLoop.Find(Skill("skillTransform1") + "levelUpBtn") == null));
+            Assert.Equal(1, Held(c, () => room.units["known"].skills["Hero01_Skill1"]));
+            Assert.Null(EngineLoop.Find(Skill("skillTransform2") + "levelUpBtn"));
+
+            // The skill: its Lua hit shows the blood it took, the button counts its cooldown down.
+            Do("click " + Skill("skillTransform1"));
+            Assert.True(Pump(() => soldier.property.hp == 120 && Client.Text(Skill("skillTransform1") + "countText") == "5"));
+            Assert.Equal(180, hero.property.mp);
+            Assert.Contains(UnityEngine.Object.FindObjectsOfType<UILabel>(), l => l.text == "120" && l.transform.parent.GetComponent<HudTextComponent>() != null);
+            Do("click " + Skill("skillTransform1"));
+            Assert.Equal(Utility.LocalString("200046"), Client.Text(Fight + "pushCenterMsgObj/TipObject(Clone)"));
+
+            // The kill: gold and experience to the hero, a level and a new skill point.
+            Do("click " + Ops + "attackBtn");
+            Assert.True(Pump(() => soldier.property.hp == 60));
+            Do("click " + Ops + "attackBtn");
+            Assert.True(Pump(() => !soldier.IsAlive && hero.property.level == 2 && hero.property.gold == 20));
+            Assert.True(Pump(() => EngineLoop.Find(Skill("skillTransform2") + "levelUpBtn") != null));
+
+            // The summoner skill in the second slot (haste) raises the speed the server walks the hero at.
+            Do("click " + Skill("userSkill1"));
+            Assert.True(Pump(() => hero.property.mov == 6));
+            Assert.Equal(6, Held(c, () => room.units["known"].mov));
         }
     }
 }

@@ -530,6 +530,7 @@ public class CacheManagerComponent : MonoBehaviour
 
         GenexLogger.LogError("------------End Add Commom Resource--------------");
         this.isCaching = false;
+        current = 0;
         // finished must be incremented exactly once per dequeued Cache to match the count made in
         // markProgress.
         finished++;
@@ -846,6 +847,9 @@ public class CacheManagerComponent : MonoBehaviour
         }
         sourceObj = null;
         this.isPreloading = false;
+        // The step's own fraction is done with it, as initRoomObjects does; left standing, it
+        // counted once more and reported the whole load before the room objects were made.
+        current = 0;
         // One increment per Preload, even when the prefab is missing, so progress still reaches
         // its total.
         finished++;
