@@ -46,7 +46,6 @@ public class BattleJobTests : IDisposable
     // (rooms part) is stood in for by the room manager it makes.
     static GameServer.Room ToBattle(Client c, ProtoClient foe = null)
     {
-        c.ToLobby("known");
         GameServer s = c.server;
         BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
         GameServer.Room room = new GameServer.Room { id = "room1" };
@@ -94,6 +93,7 @@ public class BattleJobTests : IDisposable
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
+            c.ToLobby("known");
             GameServer.Room room = ToBattle(c);
             Assert.NotNull(EngineLoop.Find("Objs/Map/Walls/WallNorth"));
             Assert.IsType<HeroComponent>(Unit("known"));
@@ -123,6 +123,7 @@ public class BattleJobTests : IDisposable
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
+            c.ToLobby("known");
             GameServer.Room room = ToBattle(c);
             HeroComponent hero = (HeroComponent)Unit("known");
             Do("key D 1");
@@ -144,6 +145,7 @@ public class BattleJobTests : IDisposable
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
+            c.ToLobby("known");
             ToBattle(c);
             GameObjectComponent soldier = Unit("soldierB1");
             TapAt(soldier.transform.position);
@@ -164,6 +166,7 @@ public class BattleJobTests : IDisposable
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
+            c.ToLobby("known");
             GameServer.Room room = ToBattle(c);
             HeroComponent hero = (HeroComponent)Unit("known");
             GameObjectComponent soldier = Unit("soldierB1");
@@ -201,6 +204,101 @@ public class BattleJobTests : IDisposable
             Do("click " + Skill("userSkill1"));
             Assert.True(Pump(() => hero.property.mov == 6));
             Assert.Equal(6, Held(c, () => room.units["known"].mov));
+        }
+    }
+
+    static PBPoint3D P(float x, float z) { return new PBPoint3D { X = x, Y = 0, Z = z }; }
+
+    // The foe walks its hero up to the known hero (the server takes the point it reports on its path).
+    static void FoeWalksTo(ProtoClient foe, float z)
+    {
+        PBMoveRequest move = new PBMoveRequest { Cmd = 153, FName = "foe", P = P(0, 10) };
+        move.Targets.Add(P(0, z));
+        foe.Send(153, move);
+        Assert.NotNull(foe.Wait<PBMoveResponse>(154, m => m.FName == "foe"));
+    }
+
+    [Fact]
+    public void OrdersForUnitsNotOwnedOrNotHeldAreIgnored()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            c.ToLobby("known");
+            using (ProtoClient foe = new ProtoClient(c.server, "foe"))
+            {
+                GameServer.Room room = ToBattle(c, foe);
+                Assert.IsType<RemoteHeroComponent>(Unit("foe"));
+                // The foe orders the other side's hero: the server answers nothing.
+                PBMoveRequest theirs = new PBMoveRequest { Cmd = 153, FName = "known", P = P(0, -10) };
+                theirs.Targets.Add(P(5, -10));
+                foe.Send(153, theirs);
+                // A move for a unit the client does not hold is dropped; the next one still moves its unit.
+                lock (c.server) c.server.Send(room.players[0], 154, new PBMoveResponse { Cmd = 154, FName = "ghost", P = P(0, 0), Speed = 4 });
+                FoeWalksTo(foe, 4);
+                Assert.True(Pump(() => Flat(Unit("foe").transform.position, 0, 4) < 0.5f));
+                Assert.Empty(foe.All<PBMoveResponse>(154).Where(m => m.FName != "foe"));
+                Assert.True(Flat(Unit("known").transform.position, 0, -10) < 0.01f);
+                Assert.Null(GameObject.Find("ghost"));
+            }
+        }
+    }
+
+    [Fact]
+    public void AHeroKilledDiesThenRevivesAtHomeWithFullBlood()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            c.ToLobby("known");
+            using (ProtoClient foe = new ProtoClient(c.server, "foe"))
+            {
+                GameServer.Room room = ToBattle(c, foe);
+                HeroComponent hero = (HeroComponent)Unit("known");
+                Do("key D 0.5");
+                Assert.True(Pump(() => !hero.isMoving()));
+                FoeWalksTo(foe, -8);
+                for (int i = 0; i < 9; i++)
+                    foe.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "foe", SkillId = "Hero01_Attack", TName = "known", P = P(0, -8) });
+                Assert.True(Pump(() => !hero.IsAlive));
+                Assert.Equal(0, hero.property.hp);
+                Assert.True(Held(c, () => room.units["known"].dead));
+                Assert.True(Pump(() => Unit("foe").property.gold == 100));
+                Transform bar = EngineLoop.Find("UIRoot/HUDRoot/known_blood").transform;
+                Assert.True(Pump(() => bar.localScale == Vector3.zero));
+
+                Assert.True(Pump(() => hero.IsAlive, 6000));
+                Assert.Equal(500, hero.property.hp);
+                Assert.True(Flat(hero.transform.position, 0, -10) < 0.01f);
+                Assert.True(Pump(() => bar.localScale == Vector3.one));
+                Assert.False(Held(c, () => room.units["known"].dead));
+            }
+        }
+    }
+
+    [Fact]
+    public void ASkillOnCooldownIsRefused()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            c.ToLobby("known");
+            using (ProtoClient foe = new ProtoClient(c.server, "foe"))
+            {
+                GameServer.Room room = ToBattle(c, foe);
+                HeroComponent hero = (HeroComponent)Unit("known");
+                foe.Send(158, new PBSkillLevelUpRequest { Cmd = 158, FName = "foe", Skillid = "Hero01_Skill1" });
+                Assert.NotNull(foe.Wait<PBSkillLevelUpResponse>(159));
+                Assert.True(Pump(() => RoomModel.Instance.getSkillStatus("foe", "Hero01_Skill1").level == 1));
+                FoeWalksTo(foe, -7);
+                foe.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "foe", SkillId = "Hero01_Skill1", P = P(0, -7) });
+                foe.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "foe", SkillId = "Hero01_Skill1", P = P(0, -7) });
+                PBCastSkillCancelResponse refused = foe.Wait<PBCastSkillCancelResponse>(162);
+                Assert.Equal("Hero01_Skill1", refused.SkillId);
+                Assert.True(refused.Cd > 4000);
+                Assert.True(Pump(() => hero.property.hp == 380));
+                Pump(() => false, 20);
+                Assert.Equal(380, hero.property.hp);
+                Assert.Equal(380, Held(c, () => room.units["known"].hp));
+                Assert.Single(foe.All<PBCastSkillPreResponse>(161));
+            }
         }
     }
 }
