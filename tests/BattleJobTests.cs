@@ -185,6 +185,14 @@ public class BattleJobTests : IDisposable
             Assert.Equal(1, Held(c, () => room.units["known"].skills["Hero01_Skill1"]));
             Assert.Null(EngineLoop.Find(Skill("skillTransform2") + "levelUpBtn"));
 
+            // Held, the skill's button shows what the skill does (as the press command holds it).
+            GameObject button = EngineLoop.Find(Skill("skillTransform1"));
+            button.SendMessage("OnPress", true);
+            Assert.True(Pump(() => Client.Text(Client.Modules + "Module/SkillInfoWindow/contentGroupTrans/skillNameLbl") == Utility.LocalString("900212") + "I"));
+            button.SendMessage("OnPress", false);
+            Do("click " + Skill("skillTransform1"));
+            Assert.True(Pump(() => EngineLoop.Find(Client.Modules + "Module/SkillInfoWindow") == null));
+
             // The skill: its Lua hit shows the blood it took, the button counts its cooldown down.
             Do("click " + Skill("skillTransform1"));
             Assert.True(Pump(() => soldier.property.hp == 120 && Client.Text(Skill("skillTransform1") + "countText") == "5"));
