@@ -309,4 +309,31 @@ public class BattleJobTests : IDisposable
             }
         }
     }
+
+    [Fact]
+    public void TheFallOfABaseEndsTheGameWithItsEnemysWin()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            c.ToLobby("known");
+            using (ProtoClient foe = new ProtoClient(c.server, "foe"))
+            {
+                GameServer.Room room = ToBattle(c, foe);
+                FoeWalksTo(foe, -21);
+                for (int i = 0; i < 42; i++)
+                    foe.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "foe", SkillId = "Hero01_Attack", TName = "baseA", P = P(0, -21) });
+                Assert.Equal("CAMPB", foe.Wait<PBEndWithWinnerResponse>(149).Camp);
+                Assert.True(Pump(() => RoomManager.Instance.isGameFinished && !RoomManager.Instance.isGamePlaying));
+                Assert.False(Unit("baseA").IsAlive);
+                Assert.True(Held(c, () => room.finished && room.winner == "CAMPB"));
+                // The game is over: the server answers no more orders, not even with a refusal.
+                int casts = foe.All<PBCastSkillPreResponse>(161).Count;
+                foe.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "foe", SkillId = "Hero01_Attack", TName = "baseA", P = P(0, -21) });
+                Pump(() => false, 30);
+                Assert.Equal(casts, foe.All<PBCastSkillPreResponse>(161).Count);
+                Assert.Empty(foe.All<PBCastSkillCancelResponse>(162));
+                Assert.Single(foe.All<PBEndWithWinnerResponse>(149));
+            }
+        }
+    }
 }
