@@ -147,6 +147,9 @@ public partial class GameServer
 
     static PBPlayerInfo Info(Account a)
     {
-        return new PBPlayerInfo { Name = a.id, NickName = a.nickname, Icon = a.icon, Level = 1, Exp = 0, NextLevelExp = 100, Gold = 0 };
+        PBPlayerInfo info = new PBPlayerInfo { Name = a.id, NickName = a.nickname, Icon = a.icon, Level = 1, Exp = 0, NextLevelExp = 100, Gold = a.gold, Coupon = a.coupon };
+        info.BoughtHeros.AddRange(a.heroes);
+        info.BoughtSkins.AddRange(a.skins);
+        return info;
     }
 }
