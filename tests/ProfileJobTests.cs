@@ -43,4 +43,32 @@ public class ProfileJobTests
             Assert.True(Shown(tile + "have"));
         }
     }
+
+    static long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); } }
+    static GameRecord Game(int type, bool win, long playTime, int kill) { return new GameRecord { gameId = "g" + kill, type = type, win = win, playTime = playTime, map = "Map01", hero = "Hero01", kill = kill, deaths = 1, assists = 2, gold = 300 }; }
+
+    [Fact]
+    public void J36SummonerTabShowsTotalsRecordsNewestFirstAndHeroesUsed()
+    {
+        Account kay = Kay();
+        const long day = 24L * 3600 * 1000;
+        kay.games.AddRange(new[] { Game(2, false, Now - 31 * day, 3), Game(2, true, Now, 7), Game(1, false, Now - 30 * day, 2) });
+        using (Client c = new Client("kay", "pw", kay))
+        {
+            c.ToLobby("kay");
+            Do("click " + Tabs + "0000000003");
+            string info = Content + "NewSummonerMainView(Clone)/parent/NewSummonerInfoView(Clone)/", records = info + "simpleRecordGrid/";
+            Assert.True(Pump(() => Shown(records + "0000000003")));
+            Assert.Equal("Kay", Text(info + "playerNameLbl"));
+            Assert.Equal(new[] { "7", "2", "3" }, new[] { 1, 2, 3 }.Select(i => Text(records + i.ToString().PadLeft(10, '0') + "/killValueLbl")));
+            Assert.Equal(Utility.LocalString("100005"), Text(records + "0000000001/gameResultLbl"));
+            Assert.True(Pump(() => Text(info + "gameMatchValue1Lbl") == "2"));
+            Assert.Equal("50%", Text(info + "gameMatchValue2Lbl"));
+            Assert.Equal("0%", Text(info + "gameRankValue2Lbl"));
+            Assert.Equal(Utility.LocalString("900201"), Text(info + "recentHeroes0/heroNameLbl"));
+            Assert.Equal(Utility.LocalString("100504") + ":3", Text(info + "recentHeroes0/useTimesLbl"));
+            Assert.Equal("", Text(info + "recentHeroes1/heroNameLbl") ?? "");
+            Assert.False(Shown(info + "Close"));
+        }
+    }
 }

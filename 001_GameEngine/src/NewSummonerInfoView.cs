@@ -176,8 +176,7 @@ public class NewSummonerInfoView : MonoBehaviour
     }
     private int CompareFightList(FightSimpleInfoProperty a, FightSimpleInfoProperty b)
     {
-        // Casting the difference to int keeps the sign only while the gap fits in an int.
-        return (int)(b.PlayTime - a.PlayTime);
+        return b.PlayTime.CompareTo(a.PlayTime);
     }
 
     //record fight message during PVE,match,rank
