@@ -71,4 +71,50 @@ public class ProfileJobTests
             Assert.False(Shown(info + "Close"));
         }
     }
+
+    // The label of a ranking row: the grid's row-th child, at a path below it (Item/Ranking/Label ...).
+    static string Row(string grid, int row, string path)
+    {
+        return EngineLoop.Find(grid).transform.GetChild(row).Find("Item/" + path).GetComponent<UILabel>().text;
+    }
+
+    [Fact]
+    public void J39RankTabShowsPvPAndMatchRankingsWithOwnRows()
+    {
+        Account kay = Kay(), bob = new Account { id = "bob", password = "pw", nickname = "Bob", icon = "1" }, ann = new Account { id = "ann", password = "pw", nickname = "Ann" };
+        kay.games.AddRange(new[] { Game(1, true, Now, 1), Game(1, false, Now, 2), Game(2, true, Now, 3) });
+        bob.games.AddRange(new[] { Game(1, true, Now, 4), Game(1, true, Now, 5), Game(1, true, Now, 6) });
+        using (Client c = new Client("kay", "pw", kay, bob, ann))
+        {
+            c.ToLobby("kay");
+            Directory.CreateDirectory(Path.Combine(c.dir, "image"));
+            File.WriteAllBytes(Path.Combine(c.dir, "image", "icon1.png"), new byte[] { 0 });
+            Do("click " + Tabs + "0000000005");
+            string panel = Content + "PvPUIPanel(Clone)/", pvp = panel + "m_uiPvPScrollView/m_uiPvPGrid", match = panel + "m_uiMatchScrollView/m_uiMatchGrid";
+            Assert.True(Pump(() => Shown(panel + "m_uiPvPSelfScrollView/m_uiPvPSelfGrid/PvPRankingItem")));
+            Assert.Equal(2, EngineLoop.Find(pvp).transform.childCount);
+            Assert.Equal(new[] { "1", "Bob", "3", "100%", "30" }, new[] { "Ranking/Label", "RoleName/LbName", "Matches/Label", "WinRate/Label", "Points/Label" }.Select(l => Row(pvp, 0, l)));
+            Assert.Equal("Kay", Row(pvp, 1, "RoleName/LbName"));
+            Assert.Equal(new[] { "2", "2", "50%", "10" }, new[] { "Ranking/Label", "Matches/Label", "WinRate/Label", "Points/Label" }.Select(l => Row(panel + "m_uiPvPSelfScrollView/m_uiPvPSelfGrid", 0, l)));
+            Assert.Equal(1, EngineLoop.Find(match).transform.childCount);
+            Assert.Equal("1", Row(panel + "m_uiMatchSelfScrollView/m_uiMatchSelfGrid", 0, "Matches/Label"));
+            Assert.True(Pump(() => EngineLoop.Find(pvp).transform.GetChild(0).Find("Item/RoleName/GoPortrait").GetComponent<UITexture>().mainTexture != null));
+        }
+    }
+
+    [Fact]
+    public void J39RankingWithNoGamesPlayedShowsOwnRowsEmpty()
+    {
+        using (Client c = new Client("kay", "pw", Kay()))
+        {
+            c.ToLobby("kay");
+            Do("click " + Tabs + "0000000005");
+            string panel = Content + "PvPUIPanel(Clone)/", self = panel + "m_uiPvPSelfScrollView/m_uiPvPSelfGrid";
+            Assert.True(Pump(() => Shown(self + "/PvPRankingItem")));
+            Assert.Equal(new[] { "-------", "Kay", "-------", "-------" }, new[] { "Ranking/Label", "RoleName/LbName", "WinRate/Label", "Points/Label" }.Select(l => Row(self, 0, l)));
+            Assert.Equal(0, EngineLoop.Find(panel + "m_uiPvPScrollView/m_uiPvPGrid").transform.childCount);
+            Assert.Equal(0, EngineLoop.Find(panel + "m_uiMatchScrollView/m_uiMatchGrid").transform.childCount);
+            Assert.False(Shown("UIRoot/Modules/Dialog/WaitingDialog"));
+        }
+    }
 }

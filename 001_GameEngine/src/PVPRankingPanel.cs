@@ -66,11 +66,11 @@ public class PVPRankingPanel : UIModule
             m_uiMatchSelfGrid.ClearAllChild();
         }
 
-        List<PBRanking> listPVPRanking = ProxyPVPRanking.GetInstance.ListMatchrankingData;
-        List<PBRanking> listMatchRanking = ProxyPVPRanking.GetInstance.ListPvPrankingData;
+        List<PBRanking> listPVPRanking = ProxyPVPRanking.GetInstance.ListPvPrankingData;
+        List<PBRanking> listMatchRanking = ProxyPVPRanking.GetInstance.ListMatchrankingData;
 
-        PBRanking pvpSelfData = ProxyPVPRanking.GetInstance.SelfMatchData;
-        PBRanking matchSelfData = ProxyPVPRanking.GetInstance.SelfPvPData;
+        PBRanking pvpSelfData = ProxyPVPRanking.GetInstance.SelfPvPData;
+        PBRanking matchSelfData = ProxyPVPRanking.GetInstance.SelfMatchData;
 
         // The same prefab is instantiated for every self row and list row.
         GameObject goObj = Resources.Load(m_strItemPath) as GameObject;
@@ -558,13 +558,11 @@ public class PVPRankingPanel : UIModule
 
         if (bIsHave)
         {
-            // After a fresh load the texture is retained under an "image/" prefix. An entry that
-            // is already cached is retained by its bare image name.
             if (!Game.autoTextureComponent.Contains(listIconConfig[nIndex].image))
             {
                 yield return StartCoroutine(Game.autoTextureComponent.LoadTexture(Game.assetsComponent.iconList[nIndex].image));
 
-                tex.mainTexture = Game.autoTextureComponent.Retain("image/" + listIconConfig[nIndex].image);
+                tex.mainTexture = Game.autoTextureComponent.Retain(listIconConfig[nIndex].image);
             }
             else
             {
