@@ -150,6 +150,11 @@ public class UIProgressBar : MonoBehaviour
 			try { EventDelegate.Execute(onChange); } finally { current = prev; }
 		}
 	}
+
+	/// <summary>A value typed by the engine's `type` command (e.g. `type path 0.3`), standing for a drag of the thumb to that point.</summary>
+	void OnTypedText(string text) { if (float.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float v)) value = v; }
+
+	public override string Describe() { return mValue.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture); }
 }
 
 public class UISlider : UIProgressBar { }
