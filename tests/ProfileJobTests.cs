@@ -45,14 +45,14 @@ public class ProfileJobTests
     }
 
     static long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); } }
-    static GameRecord Game(int type, bool win, long playTime, int kill) { return new GameRecord { gameId = "g" + kill, type = type, win = win, playTime = playTime, map = "Map01", hero = "Hero01", kill = kill, deaths = 1, assists = 2, gold = 300 }; }
+    static GameRecord Played(int type, bool win, long playTime, int kill) { return new GameRecord { gameId = "g" + kill, type = type, win = win, playTime = playTime, map = "Map01", hero = "Hero01", kill = kill, deaths = 1, assists = 2, gold = 300 }; }
 
     [Fact]
     public void J36SummonerTabShowsTotalsRecordsNewestFirstAndHeroesUsed()
     {
         Account kay = Kay();
         const long day = 24L * 3600 * 1000;
-        kay.games.AddRange(new[] { Game(2, false, Now - 31 * day, 3), Game(2, true, Now, 7), Game(1, false, Now - 30 * day, 2) });
+        kay.games.AddRange(new[] { Played(2, false, Now - 31 * day, 3), Played(2, true, Now, 7), Played(1, false, Now - 30 * day, 2) });
         using (Client c = new Client("kay", "pw", kay))
         {
             c.ToLobby("kay");
@@ -82,8 +82,8 @@ public class ProfileJobTests
     public void J39RankTabShowsPvPAndMatchRankingsWithOwnRows()
     {
         Account kay = Kay(), bob = new Account { id = "bob", password = "pw", nickname = "Bob", icon = "1" }, ann = new Account { id = "ann", password = "pw", nickname = "Ann" };
-        kay.games.AddRange(new[] { Game(1, true, Now, 1), Game(1, false, Now, 2), Game(2, true, Now, 3) });
-        bob.games.AddRange(new[] { Game(1, true, Now, 4), Game(1, true, Now, 5), Game(1, true, Now, 6) });
+        kay.games.AddRange(new[] { Played(1, true, Now, 1), Played(1, false, Now, 2), Played(2, true, Now, 3) });
+        bob.games.AddRange(new[] { Played(1, true, Now, 4), Played(1, true, Now, 5), Played(1, true, Now, 6) });
         using (Client c = new Client("kay", "pw", kay, bob, ann))
         {
             c.ToLobby("kay");
@@ -115,6 +115,36 @@ public class ProfileJobTests
             Assert.Equal(0, EngineLoop.Find(panel + "m_uiPvPScrollView/m_uiPvPGrid").transform.childCount);
             Assert.Equal(0, EngineLoop.Find(panel + "m_uiMatchScrollView/m_uiMatchGrid").transform.childCount);
             Assert.False(Shown("UIRoot/Modules/Dialog/WaitingDialog"));
+        }
+    }
+
+    [Fact]
+    public void J40SettingsKeepTheVolumesAcrossAQuitAndTheChecksInTheDialog()
+    {
+        const string dialog = Client.Modules + "Module/SettingDialog/";
+        using (Client c = new Client("kay", "pw", Kay()))
+        {
+            c.ToLobby("kay");
+            Do("click " + Lobby + "SettingButton");
+            Assert.True(Pump(() => Shown(dialog + "yinyueSlider") && EngineLoop.Find(dialog + "yinyueSlider").GetComponent<UISlider>().value == 0.5f));
+            Do("type " + dialog + "yinyueSlider 0.3");
+            Do("click " + dialog + "ScreenBottomButton");
+            Assert.True(Shown(dialog + "ScreenBottomButton/check"));
+            Assert.True(SettingDialog.GetOperationSetting(SettingDialog.OperationData.Operation_Type_ScreenBottom));
+            Assert.False(SettingDialog.GetOperationSetting(SettingDialog.OperationData.Operation_Type_ScreenRight));
+            Do("click " + dialog.TrimEnd('/'));
+            Assert.True(Pump(() => !Shown(dialog)));
+            Do("click " + Lobby + "SettingButton");
+            Assert.True(Pump(() => Shown(dialog + "ScreenBottomButton/check")));
+            Assert.False(Shown(dialog + "ScreenRightButton/check"));
+            Do("quit");
+            Assert.Contains("0.3", File.ReadAllText(Path.Combine(c.dir, "setting.config")));
+
+            EngineLoop.Reset();
+            c.ToLobby("kay");
+            Do("click " + Lobby + "SettingButton");
+            Assert.True(Pump(() => Shown(dialog + "yinyueSlider") && EngineLoop.Find(dialog + "yinyueSlider").GetComponent<UISlider>().value == 0.3f));
+            Assert.Equal(0.5f, EngineLoop.Find(dialog + "yinxiaoSlider").GetComponent<UISlider>().value);
         }
     }
 }
