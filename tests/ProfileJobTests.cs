@@ -147,4 +147,28 @@ public class ProfileJobTests
             Assert.Equal(0.5f, EngineLoop.Find(dialog + "yinxiaoSlider").GetComponent<UISlider>().value);
         }
     }
+
+    [Fact]
+    public void J42HomePageAdsOpenTheHeroShopAndTheTutorialVideoWhichMutesTheMusic()
+    {
+        const string video = Client.Modules + "Module/TutorialVideoPanel/";
+        using (Client c = new Client("kay", "pw", Kay()))
+        {
+            c.ToLobby("kay");
+            string ads = Content + "NewMainPageContent(Clone)/ADScrollView/ADGridParent/";
+            Assert.True(Pump(() => Shown(ads + "0000000002")));
+            Do("click " + ads + "0000000001");
+            Assert.True(Pump(() => Text(Buy + "GoldGroup/Gold") == "450"));
+            Do("click " + Buy + "close");
+            Assert.True(Pump(() => !Shown(Buy)));
+            AudioSource music = Game.audioComponent.menuAudioSource;
+            Assert.Equal(0.5f, music.volume);
+            Do("click " + ads + "0000000002");
+            Assert.True(Pump(() => Shown(video + "closeButton") && music.volume == 0f));
+            Pump(() => false, 10);
+            Do("click " + video + "closeButton");
+            Assert.True(Pump(() => !Shown(video)));
+            Assert.Equal(0.5f, music.volume);
+        }
+    }
 }
