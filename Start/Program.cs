@@ -3,9 +3,9 @@ using Quatator.Heroes.Network;
 using UnityEngine;
 
 /// <summary>
-/// Does the bootstrap scene's part: the UI root with its camera and layers, and the AppManager
+/// Does the bootstrap scene's part: the UI root with its camera and layers, the AppManager
 /// object with its procedures and the audio component with its sources on the component parent,
-/// then runs the engine loop on the console.
+/// and the Exit object (Escape asks to quit), then runs the engine loop on the console.
 /// Usage: Start [--server host:loginPort] [--assets host:assetPort] (prefilled into SelectIP).
 /// </summary>
 public static class Program
@@ -28,6 +28,7 @@ public static class Program
         GameObject camera = Child(root, "Camera");
         GameObject app = new GameObject("AppManager");
         AppManager manager = app.AddComponent<AppManager>();
+        new GameObject("Exit").AddComponent<Exit>();
         ComponentInitProcedure componentInit = app.AddComponent<ComponentInitProcedure>();
         componentInit.componentParent = Child(app, "Components");
         AudioComponent audio = componentInit.componentParent.AddComponent<AudioComponent>();
