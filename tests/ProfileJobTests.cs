@@ -171,4 +171,43 @@ public class ProfileJobTests
             Assert.Equal(0.5f, music.volume);
         }
     }
+
+    [Fact]
+    public void J46EscapeAsksToQuitNoStaysYesQuits()
+    {
+        const string confirm = Client.Modules + "Dialog/ConfirmDialog/";
+        using (Client c = new Client("kay", "pw", Kay()))
+        {
+            c.ToLobby("kay");
+            Do("key Escape 0.1");
+            Assert.True(Pump(() => Text(confirm + "messageLabel") == Utility.LocalString("110219")));
+            Assert.Equal(Utility.LocalString("No"), Text(confirm + "leftButton/leftButtonLabel"));
+            Do("click " + confirm + "leftButton");
+            Assert.True(Pump(() => !Shown(confirm)));
+            Assert.False(EngineLoop.quitRequested);
+            Do("key Escape 0.1");
+            Assert.True(Pump(() => Shown(confirm + "rightButton")));
+            Do("click " + confirm + "rightButton");
+            Assert.True(EngineLoop.quitRequested);
+        }
+    }
+
+    [Fact]
+    public void J46PushCallbacksBindNotifyAndUnbind()
+    {
+        using (Client c = new Client("kay", "pw", Kay()))
+        {
+            c.ToLobby("kay");
+            Do("message AppManager OnBaiduCloudBind {\"errorCode\":0,\"appId\":\"a\",\"userId\":\"u1\",\"channelId\":\"c1\",\"requestId\":\"r\"}");
+            Assert.Equal("c1", AppManager.ChannelId);
+            Assert.Equal("u1", AppManager.UserId);
+            Do("message AppManager OnBaiduCloudBind {\"errorCode\":1,\"userId\":\"u2\",\"channelId\":\"c2\"}");
+            Assert.Equal("c1", AppManager.ChannelId);
+            Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"room1\"}");
+            Assert.True(AppManager.sharedAppManager.HasOfflineMatchParams);
+            Do("message AppManager OnBaiduCloudUnbind {}");
+            Assert.Null(AppManager.ChannelId);
+            Assert.False(AppManager.sharedAppManager.HasOfflineMatchParams);
+        }
+    }
 }

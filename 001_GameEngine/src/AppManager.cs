@@ -195,6 +195,7 @@ public class AppManager : MonoBehaviour
 			for (int index = procedures.Length - 1; index >= 0; index--) {
 				procedures [index].Shutdown ();
 			}
+			TalkingDataGA.OnEnd();
 			_instance = null;
 		}
 	}
@@ -266,11 +267,6 @@ public class AppManager : MonoBehaviour
     void startTalkingData()
     {
         TalkingDataGA.OnStart("YOUR_TALKINGDATA_APP_ID", "gw_android");
-    }
-    
-    void OnDestory()
-    {
-        TalkingDataGA.OnEnd();
     }
 
 } // class AppManager
