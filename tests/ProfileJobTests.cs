@@ -44,6 +44,32 @@ public class ProfileJobTests
         }
     }
 
+    // Short of gold the client refuses at once; short of coupons on the server (spent since the login), the server refuses with result 2.
+    [Fact]
+    public void J35BuyingWithoutEnoughGoldOrCouponsIsRefused()
+    {
+        using (Client c = new Client("kay", "pw", Kay(gold: 100)))
+        {
+            c.ToLobby("kay");
+            Do("click " + Tabs + "0000000004");
+            string tile = Content + "Shopview(Clone)/scrollView/grid/ShopItem";
+            Assert.True(Pump(() => Shown(tile)));
+            Do("click " + tile);
+            Assert.True(Pump(() => Text(Buy + "GoldGroup/Gold") == "450" && !Shown(Client.Modules + "Module/WaitingDialog")));
+            Do("click " + Buy + "GoldGroup/uiBuyJB");
+            Assert.Equal(Utility.LocalString("110187"), Text(Prompt + "promptContentLabel"));
+            Do("click " + Prompt + "okButton");
+            Account kay = c.server.accounts[0];
+            lock (c.server) kay.coupon = 5;
+            Do("click " + Buy + "RMBGroup/uiBuyDJ");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110188")));
+            Assert.Equal(Utility.LocalString("100705"), Text(Buy + "allDingW"));
+            Assert.Equal(new[] { 100, 5 }, new[] { kay.gold, kay.coupon });
+            Assert.Empty(kay.heroes);
+            Assert.Equal("20", Text(Lobby + "gemLbl"));
+        }
+    }
+
     static long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); } }
     static GameRecord Played(int type, bool win, long playTime, int kill) { return new GameRecord { gameId = "g" + kill, type = type, win = win, playTime = playTime, map = "Map01", hero = "Hero01", kill = kill, deaths = 1, assists = 2, gold = 300 }; }
 
