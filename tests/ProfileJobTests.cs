@@ -236,4 +236,31 @@ public class ProfileJobTests
             Assert.False(AppManager.sharedAppManager.HasOfflineMatchParams);
         }
     }
+
+    // The text of a key in the shipped i18n file of a language.
+    static string Shipped(string language, string key)
+    {
+        return (string)LitJson.JsonMapper.ToObject(File.ReadAllText(Path.Combine(Application.dataPath, "Data", "config", "i18n_" + language + ".config")))[key]["value"];
+    }
+
+    [Theory]
+    [InlineData("en-US", "en_US")]
+    [InlineData("zh-CN", "zh_CN")]
+    public void J44TheSystemCultureChoosesTheLanguageOfTheLabels(string culture, string language)
+    {
+        System.Globalization.CultureInfo old = System.Globalization.CultureInfo.CurrentUICulture;
+        System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo(culture);
+        try
+        {
+            using (Client c = new Client("kay", "pw", Kay()))
+            {
+                c.ToLobby("kay");
+                Assert.Equal(language, Game.languageComponent.language);
+                Assert.Equal(Shipped(language, "100211"), Text(Tabs + "0000000003/captionLbl"));
+                Assert.True(File.Exists(Path.Combine(c.dir, "config", "i18n_" + language + ".config")));
+                Assert.False(File.Exists(Path.Combine(c.dir, "config", "i18n_" + (language == "en_US" ? "zh_CN" : "en_US") + ".config")));
+            }
+        }
+        finally { System.Globalization.CultureInfo.CurrentUICulture = old; }
+    }
 }
