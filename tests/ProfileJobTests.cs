@@ -104,6 +104,29 @@ public class ProfileJobTests : IDisposable
         }
     }
 
+    [Fact]
+    public void J37SummonerSkillsSubTabListsTheNonDefaultSkillsAndShowsTheChosenOne()
+    {
+        using (Client c = new Client("kay", "pw", Kay()))
+        {
+            c.ToLobby("kay");
+            Do("click " + Tabs + "0000000003");
+            string main = Content + "NewSummonerMainView(Clone)/", view = main + "parent/NewSummonerSkillView(Clone)/";
+            Assert.True(Pump(() => Shown(main + "parent/NewSummonerInfoView(Clone)")));
+            Do("click " + main + "tabs2");
+            List<UserSkillInfoConfig> skills = DataCache.GetJsonAssetDict<UserSkillInfoConfig>().Values.Where(s => !s.skill.isDefault).OrderBy(s => s.levelLimit).ToList();
+            Assert.NotEmpty(skills);
+            Assert.True(Pump(() => Shown(view + "skillListGrid/0000000001")));
+            Assert.Equal(skills.Count, EngineLoop.Find(view + "skillListGrid").transform.childCount);
+            UserSkillInfoConfig last = skills.Last();
+            Do("click " + view + "skillListGrid/" + skills.Count.ToString().PadLeft(10, '0'));
+            Assert.Equal(Utility.LocalString(last.skill.showName), Text(view + "detailSkillNameLbl"));
+            Assert.Equal(Utility.LocalString("100563") + last.levelLimit + Utility.LocalString("100503"), Text(view + "detailSkillLevelLimitLbl"));
+            Assert.Equal(Utility.LocalString(Game.assetsComponent.getSkillBasicData(last.skill.basic)[0].instruction), Text(view + "detailDescriptionLbl"));
+            Assert.False(Shown(main + "parent/NewSummonerInfoView(Clone)"));
+        }
+    }
+
     // The label of a ranking row: the grid's row-th child, at a path below it (Item/Ranking/Label ...).
     static string Row(string grid, int row, string path)
     {
