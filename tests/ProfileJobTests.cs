@@ -38,6 +38,10 @@ public class ProfileJobTests : IDisposable
             Do("click " + tile.TrimEnd('/'));
             Assert.True(Pump(() => Text(Buy + "GoldGroup/Gold") == "450"));
             Assert.Equal(Utility.LocalString("100705"), Text(Buy + "allDingW"));
+            Do("click " + Buy + "uiSkill3");
+            HeroInfoConfig hero = Game.assetsComponent.getHeroInfoConfigForID("Hero01");
+            Assert.True(Pump(() => Text(Buy + "SkillName") == Utility.LocalString(Game.assetsComponent.getZDSkillBasicForName(hero.skills[3].basic)[0].skillname)));
+            Assert.True(Shown(Buy + "uiSkill3/uiSkillBJ3"));
             Do("click " + Buy + "GoldGroup/uiBuyJB");
             Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110189")));
             Assert.Equal(Utility.LocalString("100707"), Text(Buy + "allDingW"));
