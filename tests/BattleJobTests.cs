@@ -84,7 +84,6 @@ public class BattleJobTests : IDisposable
         }
         Assert.True(Pump(() => EngineLoop.Find(Ops + "attackBtn") != null && EngineLoop.Find("RedSelected") != null && Camera.main != null
             && Flat(EngineLoop.Find("CameraFollow").transform.position, 0, -10) < 0.01f));
-        SettingDialog.m_sDictOperation[SettingDialog.OperationData.Operation_Click] = true;
         return room;
     }
 
@@ -124,6 +123,14 @@ public class BattleJobTests : IDisposable
         using (Client c = new Client("known", "pw", Accounts()))
         {
             c.ToLobby("known");
+            // Moving by a tap is a setting: checked in the lobby's settings.
+            const string dialog = Client.Modules + "Module/SettingDialog/";
+            Do("click " + Client.V + "LobbyView/SettingButton");
+            Assert.True(Pump(() => EngineLoop.Find(dialog + "ClickButton") != null));
+            Pump(() => false, 2);
+            if (EngineLoop.Find(dialog + "ClickButton/check") == null) Do("click " + dialog + "ClickButton");
+            Do("click " + dialog.TrimEnd('/'));
+            Assert.True(Pump(() => EngineLoop.Find(dialog) == null));
             GameServer.Room room = ToBattle(c);
             HeroComponent hero = (HeroComponent)Unit("known");
             Do("key D 1");
