@@ -42,7 +42,7 @@ class Client : IDisposable
     public Client(string user, string password, params Account[] accounts)
     {
         EngineLoop.Reset();
-        foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
+        ForgetLogin();
         dir = Directory.CreateTempSubdirectory().FullName;
         Application.SetPersistentDataPath(dir);
         if (user != null)
@@ -96,9 +96,16 @@ class Client : IDisposable
         Assert.True(Pump(() => EngineLoop.Find(V + "LobbyView/playerNameLbl") != null && Constant.Phase_Current == "LOBBY"));
     }
 
+    // The login model (a static) as a fresh process has it, also for the tests that log in without this helper.
+    static void ForgetLogin()
+    {
+        foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
+    }
+
     public void Dispose()
     {
         EngineLoop.Reset();
+        ForgetLogin();
         server.Stop();
     }
 }

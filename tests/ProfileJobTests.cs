@@ -7,14 +7,8 @@ using Xunit;
 
 // The shop and profile jobs (J35-J46), driven like a user from the start against the stand-in server.
 [Collection("engine")]
-public class ProfileJobTests : IDisposable
+public class ProfileJobTests
 {
-    // Each test logs in; the login model (a static) is left as a fresh process has it, for the tests that log in without the Client helper.
-    public void Dispose()
-    {
-        foreach (System.Reflection.FieldInfo f in typeof(LoginModel).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
-    }
-
     const string V = Client.V, Prompt = Client.Prompt, Lobby = V + "LobbyView/", Tabs = Lobby + "tabView/_tabItemParentObject/", Content = Lobby + "tabView/_tabContentParentObject/";
     const string Buy = Client.Modules + "Module/BuyView/";
     static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
