@@ -41,9 +41,9 @@ public class BattleJobTests : IDisposable
     // What the server holds of a unit, read under its lock.
     static T Held<T>(Client c, Func<T> read) { lock (c.server) return read(); }
 
-    // TEMPORARY until the rooms path is on main: the server puts the players in a room and pushes #6, #27 and #26
-    // itself, with the same Room/Player/FillLoading/StartGame code the rooms part calls; the client's loading view
-    // (rooms part) is stood in for by the room manager it makes.
+    // TEMPORARY until the rooms path is on main: the server puts the players in a room and pushes #27 (the room
+    // info ahead of it) and #26 itself, with the same Room/Player/FillLoading/StartGame code the rooms part calls;
+    // the client's loading view (rooms part) is stood in for by the room manager it makes.
     static GameServer.Room ToBattle(Client c, ProtoClient foe = null)
     {
         GameServer s = c.server;
@@ -53,7 +53,6 @@ public class BattleJobTests : IDisposable
         lock (s)
         {
             Dictionary<string, GameServer.Player> players = (Dictionary<string, GameServer.Player>)typeof(GameServer).GetField("players", all).GetValue(s);
-            PBRoomInfo info = new PBRoomInfo { RoomID = room.id, MapID = room.mapId };
             foreach (string id in foe == null ? new[] { "known" } : new[] { "known", "foe" })
             {
                 GameServer.Player p = players[id];
@@ -61,12 +60,7 @@ public class BattleJobTests : IDisposable
                 room.players.Add(p);
                 p.data = new PBUserGameData { Name = id, NickName = id, Floor = 1, SelectedCamp = id == "foe" ? "CAMPB" : "CAMPA", SelectedHero = "Hero01", SelectedSkin = "", ControledHeroObjName = id, IsGameOwner = 1 };
                 p.data.SelectedSkills.AddRange(new[] { "S001", "S002", "S001" });
-                info.PlayerInGame.Add(p.data);
-                PBHeroGameData hero = new PBHeroGameData { HeroID = "Hero01", SelectedSkin = "", ControledPlayerId = id };
-                hero.SelectedSkills.AddRange(p.data.SelectedSkills);
-                info.HeroInfoInGame.Add(hero);
             }
-            s.Send(room.players, 6, new PBRoomInfoResponse { Cmd = 6, RoomInfo = info });
             PBStartLoadingResponse loading = new PBStartLoadingResponse { Cmd = 27, Mapid = room.mapId };
             loading.Data.AddRange(room.players.Select(p => p.data));
             loading.HeroResIds.Add(new PBResCache { ResId = "Hero01", Skin = "", Num = room.players.Count });

@@ -87,7 +87,8 @@ public partial class GameServer
     }
 
     /// <summary>Builds the room's units (each player's hero at its camp's start point, the map's bases, towers and
-    /// soldiers) and puts them, their resources and the scripts into the start-loading reply.</summary>
+    /// soldiers) and puts them, their resources and the scripts into the start-loading reply; the room info with
+    /// the heroes' final picks goes ahead of it.</summary>
     partial void FillLoading(Room room, PBStartLoadingResponse loading)
     {
         room.gameId = room.gameId ?? room.id + "-" + DateTime.UtcNow.Ticks;
@@ -114,6 +115,18 @@ public partial class GameServer
             foreach (JsonData u in list.IsArray ? list.Cast<JsonData>() : new[] { list })
                 NewUnit(room, (string)u["name"], (string)u["resourceid"], kind[1], kind[0].EndsWith("a") ? "CAMPA" : "CAMPB", u["position"]);
         }
+        // The battle's screens read each hero's final pick (hero, skin, summoner skills) from the room info only,
+        // so it goes to the players again, ahead of the loading reply.
+        PBRoomInfo info = new PBRoomInfo { RoomID = room.id, RoomName = room.id, MapID = room.mapId };
+        foreach (Player p in room.players)
+        {
+            info.PlayerInGame.Add(p.data);
+            PBHeroGameData hero = new PBHeroGameData { HeroID = p.data.SelectedHero, SelectedSkin = p.data.SelectedSkin, ControledPlayerId = p.data.Name, SelectedInborn = p.data.SelectedInborn };
+            hero.SelectedSkills.AddRange(p.data.SelectedSkills);
+            info.HeroInfoInGame.Add(hero);
+        }
+        info.LuaScripts.AddRange(LuaScripts());
+        Send(room.players, 6, new PBRoomInfoResponse { Cmd = 6, RoomInfo = info });
         loading.Mapid = room.mapId;
         // The rooms part lists the players' heroes (with their skins); the map's units are listed here.
         foreach (var res in room.units.Values.Where(u => u.kind != "hero").GroupBy(u => u.resId))
