@@ -130,7 +130,7 @@ public partial class GameServer
             HeartbeatStep = heartbeatStep,
             ViewFileUrl = "http://127.0.0.1:" + assetPort + "/view/",
             ViewFileListUrl = "http://127.0.0.1:" + assetPort + "/view/list.jsp",
-            PrizeDay = 0,
+            PrizeDay = PrizeDay(a),
         };
         Send(player, 95, res);
         loggedIn?.Invoke(player);
