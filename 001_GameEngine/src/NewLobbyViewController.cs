@@ -26,6 +26,8 @@ public class NewLobbyViewController : UIViewController
 
     public UIButton SettingButton;
     public UIScrollView m_uiMsgView;
+    private const string MSG_ITEM_ADD_FRIEND = "Prefabs/UI/New/Lobby/Message/AddFriendMessage";
+    private const string MSG_ITEM_INVITE = "Prefabs/UI/New/Lobby/Message/InviteFriendMessage";
 
     // Use this for initialization
     void Start()
@@ -38,6 +40,14 @@ public class NewLobbyViewController : UIViewController
         // OnChangeIcon.
         LobbyResponseHandler.addListener(229, OnChangeIcon);
         m_uiMsgView.transform.GetComponent<UIPanel>().depth = 2;
+        // The message box shows the friend requests and room invitations MessageModel holds, one item
+        // each, until they are answered or removed.
+        MessageModel.Instance.onMessageReceive += OnMessageReceive;
+        MessageModel.Instance.onMessageRemoved += OnMessageRemoved;
+        foreach (NativeMessage msg in MessageModel.Instance.Message)
+        {
+            OnMessageReceive(msg);
+        }
         ProxyDailyBonus.GetInstance.Open();
         
     }
@@ -47,9 +57,29 @@ public class NewLobbyViewController : UIViewController
         LobbyResponseHandler.removeListener(229, OnChangeIcon);
         EventDelegate.Remove(SettingButton.onClick, OnOpenSettingDialog);
         NativeResponseHandler.removeListener("Refresh_User_Data", OnRefreshUserDataResponse);
+        MessageModel.Instance.onMessageReceive -= OnMessageReceive;
+        MessageModel.Instance.onMessageRemoved -= OnMessageRemoved;
         
         ProxyFloatingMessageModule.Hide();
         ProxyFloatingMessageModule.Close();
+    }
+
+    void OnMessageReceive(NativeMessage msg)
+    {
+        string item = msg is NativeAddFriendData ? MSG_ITEM_ADD_FRIEND : MSG_ITEM_INVITE;
+        GameObject go = NGUITools.AddChild(m_uiMsgView.gameObject, Resources.Load(item) as GameObject);
+        go.GetComponent<DetailBaseMessageControl>().UpdateView(msg);
+    }
+
+    void OnMessageRemoved(NativeMessage msg)
+    {
+        foreach (DetailBaseMessageControl item in m_uiMsgView.GetComponentsInChildren<DetailBaseMessageControl>(true))
+        {
+            if (item.message == msg)
+            {
+                Destroy(item.gameObject);
+            }
+        }
     }
 
     void OnRefreshUserDataResponse(NativeMessage message)
@@ -124,6 +154,7 @@ public class NewLobbyViewController : UIViewController
         UpdatePlayerInformationLevel1();
         UpdatePlayerInformationLevel2();
         ProxyFloatingMessageModule.Show();
+        CouponPackageModel.Instance.EnterLobby();
         if (Constant.isNeedReconnect)
         {
             // Cleared before opening so the reconnect dialog appears only once per flagged
@@ -152,6 +183,8 @@ public class NewLobbyViewController : UIViewController
     {
         ProxyManMachineModule.Close();
         ProxyNewRecordModule.Close();
+        ProxyFloatingMessageModule.Hide();
+        CouponPackageModel.Instance.LeaveLobby();
     }
 
     private void TAB_EVENT_Content_Init(string tabAlias, GameObject itemObj)
