@@ -21,6 +21,20 @@ public class AddFriendMessageControl : DetailBaseMessageControl
 		EventDelegate.Remove(this.no.onClick, new EventDelegate.Callback(this.No));
 	}
 
+	/// <summary>
+	/// Takes the request's ids, which the reply sends back, and shows who asks.
+	/// </summary>
+	public override void OnRefresh()
+	{
+		NativeAddFriendData data = base.message as NativeAddFriendData;
+		if (data != null)
+		{
+			id = data.invite_id;
+			uid = data.inviter_uid;
+			neiRong.text = data.inviter_nickname;
+		}
+	}
+
 	private void Yes()
 	{
 		// Reply 1 accepts, 0 declines.

@@ -513,8 +513,8 @@ public class LobbyManager : GameComponent
     {
         CommondFriendListResponse response = data as CommondFriendListResponse;
         NativeResponseHandler.dealCommond(new NativeGetFriendListData { CMD = "CMD_Get_FriendList", Friends = response.Friends });
-        // The interface is notified before the null check, so it may receive a null list. The
-        // model keeps its previous list in that case.
+        // The interface is notified before the null check; the list is null only for a body that did
+        // not unpack, and the model keeps its previous list in that case.
         if (null != response.Friends)
         {
             PlayerModel.Instance.Friends = response.Friends;

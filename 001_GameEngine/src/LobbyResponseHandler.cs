@@ -61,6 +61,7 @@ public class LobbyResponseHandler : ResponseHandler
         initCmdListener(45);
         initCmdListener(47);
         initCmdListener(2);
+        initCmdListener(4); // pick-phase chat (PBGameChatResponse)
         initCmdListener(CommondData.USER_CHAT_ROOM_BC);
         initCmdListener(136);
         initCmdListener(CommondData.GAME_SURRENDER_END);
@@ -372,6 +373,11 @@ public class ResponseHandler
             data = new CommondLobbyChatResponse();
         }
         else if (message.Cmd == CommondData.USER_CHAT_ROOM_BC)
+        {
+            data = new CommondLobbyChatResponse();
+        }
+        // Pick-phase chat: PBGameChatResponse has PBLobbyChatResponse's fields and numbers.
+        else if (message.Cmd == 4)
         {
             data = new CommondLobbyChatResponse();
         }

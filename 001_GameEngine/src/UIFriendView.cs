@@ -313,7 +313,7 @@ public class UIFriendView : UIModule
 			go = grid.transform.GetChild (i).gameObject; 
 			FriendData data = go.GetComponent<FriendData> ();
 			bool find = false;
-			// This dereferences friendData unguarded, although the block above checks it for null.
+			// friendData.Friends is an empty list, not null, when no friend is left, so every row goes.
 			for (int j=0; j<friendData.Friends.Count; j++) {
 				if (string.Compare (data.getUserData ().uid, friendData.Friends [j].uid) == 0) {
 					find = true;
