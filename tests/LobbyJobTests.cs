@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Protobuf;
+using UnityEngine;
+using Xunit;
+
+// The lobby and social jobs (J05-J13) from the start, driven like a user, with a second player over the protocol.
+[Collection("engine")]
+public class LobbyJobTests
+{
+    const string V = Client.V, Prompt = Client.Prompt, Lobby = V + "LobbyView/", Tabs = Lobby + "tabView/_tabItemParentObject/",
+        Content = Lobby + "tabView/_tabContentParentObject/", Friends = Content + "FriendView(Clone)/Root/", Module = Client.Modules + "Module/",
+        Dialog = Client.Modules + "Dialog/", Msg = Lobby + "m_uiMsgView/", Confirm = Dialog + "ConfirmDialog/leftButton";
+    static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
+    static string Text(string path) { return Client.Text(path); }
+    static void Do(string command) { Client.Do(command); }
+    static bool Shown(string path) { return EngineLoop.Find(path) != null; }
+    // As a user does: waits until the object is on screen (and has started), then clicks it.
+    static bool Enabled(string path) { return Shown(path) && EngineLoop.Find(path).GetComponent<UIButton>().isEnabled; }
+    static void Click(string path) { Assert.True(Pump(() => Shown(path))); Pump(() => false, 2); Do("click " + path); }
+
+    // Tess logs in today for the first time (yesterday too: day 2); Bob and Ann are other players.
+    static Account[] Accounts()
+    {
+        return new[]
+        {
+            new Account { id = "tess", password = "pw", nickname = "Tess", icon = "1", prizeDate = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), prizeDays = 1 },
+            new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0" },
+            new Account { id = "ann", password = "pw", nickname = "Ann", icon = "0" },
+        };
+    }
+
+    // A fresh process's lobby state: no messages, chats or daily bonus left by an earlier test, and no
+    // command listeners of an earlier test's LobbyManager (its DoShutdown removes none).
+    static Client Start(Account[] accounts, Action<GameServer> setup = null)
+    {
+        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
+            ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        foreach (NativeMessage m in MessageModel.Instance.Message.ToList()) MessageModel.Instance.RemoveMessage(m.GetMessageHashCode());
+        UIFriendView.m_DictChat.Clear(); UIFriendView.m_DictChatNum.Clear(); FriendData.all.Clear();
+        new ProxyDailyBonus();
+        Client c = new Client("tess", "pw", accounts);
+        if (setup != null) setup(c.server);
+        c.ToLobby("tess");
+        return c;
+    }
+
+    static Account Acc(Client c, string id) { lock (c.server) return c.server.accounts.First(a => a.id == id); }
+
+    static void OpenSocial()
+    {
+        Click(Tabs + "0000000006");
+        Assert.True(Pump(() => Shown(Friends + "onLineNum") && Text(Friends + "onLineNum") != ""));
+    }
+
+    [Fact]
+    public void J05TabsSwitchContentAndLoginPushRefreshesHeader()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].coupon = 30;
+        using (Client c = Start(accounts))
+        {
+            Assert.True(Pump(() => Text(Lobby + "gemLbl") == "30"));
+            Assert.True(Shown(Content + "NewMainPageContent(Clone)"));
+            OpenSocial();
+            Assert.True(Pump(() => !Shown(Content + "NewMainPageContent(Clone)")));
+            Click(Tabs + "0000000001");
+            Assert.True(Pump(() => Shown(Content + "NewMainPageContent(Clone)/ADScrollView")));
+            Assert.True(Pump(() => !Shown(Content + "FriendView(Clone)")));
+        }
+    }
+
+    [Fact]
+    public void J06HeadIconPickedFromTheHeaderIsSaved()
+    {
+        using (Client c = Start(Accounts()))
+        {
+            Click(Lobby + "playerHeaderTex");
+            Assert.True(Pump(() => Shown(Module + "HeadView/view/table/HeadItem")));
+            Assert.Equal(Utility.LocalString("110463"), Text(Module + "HeadView/m_uiTitleLabel"));
+            Click(Module + "HeadView/view/table/HeadItem");
+            Click(Module + "HeadView/Yes");
+            Assert.True(Pump(() => !Shown(Module + "HeadView")));
+            Assert.True(Pump(() => PlayerModel.Instance.playerData.Icon == "0"));
+            Assert.Equal("0", Acc(c, "tess").icon);
+        }
+    }
+
+    [Fact]
+    public void J07DailyBonusShowsTheLoginStreakOnTheDaysFirstLogin()
+    {
+        using (Client c = Start(Accounts()))
+        {
+            Assert.True(Pump(() => Text(Module + "DailyBonus/dayNumLbl") == "2"));
+            Click(Module + "DailyBonus/closeButton");
+            Assert.True(Pump(() => !Shown(Module + "DailyBonus")));
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Acc(c, "tess").prizeDate);
+        }
+    }
+
+    [Fact]
+    public void J08CouponPackagePushedBeforeTheLobbyOpensIsShownThere()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].coupon = 5;
+        accounts[0].packages.Add(50);
+        using (Client c = Start(accounts))
+        {
+            Assert.True(Pump(() => Text(Dialog + "PackageInfoDialog/couponValueLbl") == "x 50"));
+            Assert.Equal(Utility.LocalString("110224"), Text(Dialog + "PackageInfoDialog/topMsgLbl"));
+            Assert.True(Pump(() => Text(Lobby + "gemLbl") == "55"));
+            Click(Dialog + "PackageInfoDialog/closeEventListener");
+            Assert.True(Pump(() => !Shown(Dialog + "PackageInfoDialog")));
+            Assert.Equal(55, Acc(c, "tess").coupon);
+            Assert.Empty(Acc(c, "tess").packages);
+        }
+    }
+
+    [Fact]
+    public void J09PromotionsAdOpensTheServersAnnouncements()
+    {
+        using (Client c = Start(Accounts(), s => s.announcements[0].Title = "Patch notes"))
+        {
+            string ad = Content + "NewMainPageContent(Clone)/ADScrollView/ADGridParent/0000000002", item = Module + "AnnouncementContainer/contentScrollView/contentTable/0000000001/";
+            Assert.True(Pump(() => Shown(ad)));
+            Click(ad);
+            Assert.True(Pump(() => Text(item + "titleLbl") == "Patch notes"));
+            Click(Module + "AnnouncementContainer/closeListener");
+            Assert.True(Pump(() => !Shown(Module + "AnnouncementContainer")));
+        }
+    }
+
+    [Fact]
+    public void J10SubtitlesRollInTheLobbyAndHideWhenItIsLeft()
+    {
+        using (Client c = Start(Accounts(), s => s.subtitles[0].Content = "Server restart at noon"))
+        {
+            string strip = Module + "FloatingMessage/RollingSubtitles/messageWidgetGroup/showLabel";
+            Assert.True(Pump(() => Text(strip) == "Server restart at noon"));
+            Game.viewComponent.JumpAsync("NicknameRegisterView", null, null);
+            Assert.True(Pump(() => !Shown(Lobby) && !Shown(strip)));
+            Game.viewComponent.JumpAsync("LobbyView", null, null);
+            Assert.True(Pump(() => Shown(strip)));
+        }
+    }
+
+    [Fact]
+    public void J11FriendRequestInTheMessageBoxIsAccepted()
+    {
+        using (Client c = Start(Accounts()))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            bob.Send(38, new PBAddFriendRequest { Cmd = 38, Uid = "tess" });
+            Assert.True(Pump(() => Text(Msg + "AddFriendMessage/neiRong") == "Bob"));
+            Click(Msg + "AddFriendMessage/yes");
+            Assert.NotNull(bob.Wait<PBReplyPBAddFriendResponse>(41, r => r.Result == 1 && r.FriendInfo.Uid == "tess"));
+            Assert.True(Pump(() => !Shown(Msg + "AddFriendMessage")));
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "Bob" + Utility.LocalString("110363")));
+            Assert.Contains("bob", Acc(c, "tess").friends);
+            Assert.Contains("tess", Acc(c, "bob").friends);
+        }
+    }
+
+    [Fact]
+    public void J12FriendsListedFoundAddedAndDeleted()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        using (ProtoClient ann = new ProtoClient(c.server, "ann"))
+        {
+            OpenSocial();
+            Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem/state") == Utility.LocalString("200221")));
+            Assert.Equal("Bob", Text(Friends + "friendList/grid/FriendItem/name"));
+            Click(Friends + "OpenFind");
+            Do("type " + Friends + "findFriend/FindInput Ann");
+            Click(Friends + "findFriend/findButtonYes");
+            PBNoticeAddFriendResponse ask = ann.Wait<PBNoticeAddFriendResponse>(39);
+            Assert.Equal("Tess", ask.InviterNickname);
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110372")));
+            Click(Prompt + "okButton");
+            ann.Send(40, new PBReplyPBAddFriendRequest { Cmd = 40, InviteId = ask.InviteId, InviterUid = ask.InviterUid, Result = 1 });
+            Assert.True(Pump(() => EngineLoop.Find(Friends + "friendList/grid").transform.childCount == 2));
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "Ann" + Utility.LocalString("110363")));
+            Click(Prompt + "okButton");
+
+            Click(Friends + "friendList/grid/FriendItem");
+            Assert.True(Pump(() => Enabled(Friends + "DeleteFriendButton")));
+            Click(Friends + "DeleteFriendButton");
+            Click(Confirm);
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110369")));
+            Assert.True(Pump(() => EngineLoop.Find(Friends + "friendList/grid").transform.childCount == 1));
+            Assert.Equal("Ann", Text(Friends + "friendList/grid/FriendItem/name"));
+            Assert.Equal(new[] { "ann" }, Acc(c, "tess").friends);
+            Assert.Empty(Acc(c, "bob").friends);
+        }
+    }
+
+    [Fact]
+    public void J13PrivateAndLobbyChatReachTheOtherPlayerAndComeBack()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            OpenSocial();
+            Assert.True(Pump(() => Shown(Friends + "friendList/grid/FriendItem")));
+            Click(Friends + "friendList/grid/FriendItem");
+            Do("type " + Friends + "ChatInPut hi");
+            Assert.True(Pump(() => Enabled(Friends + "Send")));
+            Click(Friends + "Send");
+            PBLobbyChatResponse got = bob.Wait<PBLobbyChatResponse>(2);
+            Assert.Equal(new object[] { 1, "tess", "Tess", "hi" }, new object[] { got.Type, got.FUid, got.FNickName, got.ChatMsg });
+            bob.Send(1, new PBLobbyChatRequest { Cmd = 1, Type = 1, TUid = "tess", ChatMsg = "yo" });
+            Assert.True(Pump(() => Text(Friends + "chatList/textLabel") == "[FFFFFF]Tess:hi\n[FFF0BF]Bob:yo"));
+
+            Do("type " + Friends + "LobbyChatInPut hello all");
+            Click(Friends + "LobbySend");
+            Assert.NotNull(bob.Wait<PBLobbyChatResponse>(2, m => m.Type == 2 && m.ChatMsg == "hello all"));
+            Assert.True(Pump(() => Text(Friends + "LobbyChatList/textLabel") == "[FFFFFF][url=tess][u]Tess[/u][/url] :hello all"));
+        }
+    }
+}
