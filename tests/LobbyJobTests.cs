@@ -219,11 +219,108 @@ public class LobbyJobTests
             Assert.Equal(new object[] { 1, "tess", "Tess", "hi" }, new object[] { got.Type, got.FUid, got.FNickName, got.ChatMsg });
             bob.Send(1, new PBLobbyChatRequest { Cmd = 1, Type = 1, TUid = "tess", ChatMsg = "yo" });
             Assert.True(Pump(() => Text(Friends + "chatList/textLabel") == "[FFFFFF]Tess:hi\n[FFF0BF]Bob:yo"));
+            Assert.True(Pump(() => Text(Tabs + "0000000006/ShowSprite/Num") == "1"));
 
             Do("type " + Friends + "LobbyChatInPut hello all");
             Click(Friends + "LobbySend");
             Assert.NotNull(bob.Wait<PBLobbyChatResponse>(2, m => m.Type == 2 && m.ChatMsg == "hello all"));
             Assert.True(Pump(() => Text(Friends + "LobbyChatList/textLabel") == "[FFFFFF][url=tess][u]Tess[/u][/url] :hello all"));
+        }
+    }
+
+    // Find: a friend's own name asks nothing; an unknown name says so; neither sends a friend request.
+    [Fact]
+    public void FindAFriendsNameOrAnUnknownNameSendsNoRequest()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            OpenSocial();
+            Assert.True(Pump(() => Shown(Friends + "friendList/grid/FriendItem")));
+            Click(Friends + "OpenFind");
+            Do("type " + Friends + "findFriend/FindInput Bob");
+            Click(Friends + "findFriend/findButtonYes");
+            Assert.True(Pump(() => Shown(Dialog + "WaitingDialog")));
+            Assert.True(Shown(Friends + "findFriend"));
+            Do("type " + Friends + "findFriend/FindInput Zed");
+            Click(Friends + "findFriend/findButtonYes");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110371")));
+            Assert.Empty(bob.All<PBNoticeAddFriendResponse>(39));
+        }
+    }
+
+    [Fact]
+    public void RefusedFriendRequestTellsTheInviterAndMakesNoFriends()
+    {
+        using (Client c = Start(Accounts()))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            bob.Send(38, new PBAddFriendRequest { Cmd = 38, Uid = "tess" });
+            Click(Msg + "AddFriendMessage/no");
+            PBReplyPBAddFriendResponse reply = bob.Wait<PBReplyPBAddFriendResponse>(41);
+            Assert.Equal(new object[] { 0, "Tess" }, new object[] { reply.Result, reply.InviterNickname });
+            Assert.True(Pump(() => !Shown(Msg + "AddFriendMessage")));
+            Assert.Empty(Acc(c, "tess").friends);
+            Assert.Empty(Acc(c, "bob").friends);
+        }
+    }
+
+    // A name picked in the lobby chat goes on the black list: that player's requests and chat stop reaching us.
+    [Fact]
+    public void BlackListedFromLobbyChatNoLongerReachesUs()
+    {
+        using (Client c = Start(Accounts()))
+        using (ProtoClient ann = new ProtoClient(c.server, "ann"))
+        {
+            OpenSocial();
+            ann.Send(1, new PBLobbyChatRequest { Cmd = 1, Type = 2, ChatMsg = "hi all" });
+            Assert.True(Pump(() => Text(Friends + "LobbyChatList/textLabel") == "[FFF0BF][url=ann][u]Ann[/u][/url] :hi all"));
+            Do("click " + Friends + "LobbyChatList/textLabel 1 0");
+            Click(Module + "FriendOptions/black");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110367")));
+            Assert.Equal(new[] { "ann" }, Acc(c, "tess").blacks);
+            ann.Send(38, new PBAddFriendRequest { Cmd = 38, Uid = "tess" });
+            ann.Send(1, new PBLobbyChatRequest { Cmd = 1, Type = 2, ChatMsg = "still there?" });
+            Assert.NotNull(ann.Wait<PBLobbyChatResponse>(2, m => m.ChatMsg == "still there?"));
+            Pump(() => false, 100);
+            Assert.False(Shown(Msg + "AddFriendMessage"));
+            Assert.Equal("[FFF0BF][url=ann][u]Ann[/u][/url] :hi all", Text(Friends + "LobbyChatList/textLabel"));
+        }
+    }
+
+    // The list arrives empty when the last friend has removed us: the row goes (the list used to arrive as null).
+    [Fact]
+    public void LastFriendRemovingUsEmptiesTheList()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            OpenSocial();
+            Click(Friends + "friendList/grid/FriendItem");
+            bob.Send(42, new PBDeleteFriendRequest { Cmd = 42, FriendUid = "tess" });
+            Assert.Equal(1, bob.Wait<PBdeleteFriendResponse>(43).Result);
+            Assert.True(Pump(() => !Shown(Friends + "friendList/grid/FriendItem")));
+            Assert.Equal("(0/0" + Utility.LocalString("110238") + ")", Text(Friends + "onLineNum"));
+            Assert.Empty(PlayerModel.Instance.Friends);
+        }
+    }
+
+    [Fact]
+    public void DailyBonusOnlyOnTheDaysFirstLogin()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].prizeDate = DateTime.Now.ToString("yyyy-MM-dd");
+        using (Client c = Start(accounts))
+        {
+            Pump(() => false, 100);
+            Assert.False(Shown(Module + "DailyBonus"));
+            Assert.Equal(1, Acc(c, "tess").prizeDays);
         }
     }
 }
