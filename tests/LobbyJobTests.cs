@@ -34,7 +34,7 @@ public class LobbyJobTests
 
     // A fresh process's lobby state: no messages, chats or daily bonus left by an earlier test, and no
     // command listeners of an earlier test's LobbyManager (its DoShutdown removes none).
-    static Client Start(Account[] accounts, Action<GameServer> setup = null)
+    static Client Start(Account[] accounts, Action<GameServer> setup = null, bool toLobby = true)
     {
         foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
             ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
@@ -43,7 +43,7 @@ public class LobbyJobTests
         new ProxyDailyBonus();
         Client c = new Client("tess", "pw", accounts);
         if (setup != null) setup(c.server);
-        c.ToLobby("tess");
+        if (toLobby) c.ToLobby("tess");
         return c;
     }
 
@@ -321,6 +321,24 @@ public class LobbyJobTests
             Pump(() => false, 100);
             Assert.False(Shown(Module + "DailyBonus"));
             Assert.Equal(1, Acc(c, "tess").prizeDays);
+        }
+    }
+
+    // Reaching the lobby: a nickname another player holds is refused and the account stays unnamed.
+    [Fact]
+    public void NicknameTakenIsRefused()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].nickname = null;
+        using (Client c = Start(accounts, null, false))
+        {
+            c.ToGateway("tess");
+            Assert.True(Pump(() => Shown(V + "NicknameRegisterView/nameInput")));
+            Do("type " + V + "NicknameRegisterView/nameInput Bob");
+            Click(V + "NicknameRegisterView/confirmButton");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString(Utility.LocalString("110207"))));
+            Assert.True(Shown(V + "NicknameRegisterView"));
+            Assert.Null(Acc(c, "tess").nickname);
         }
     }
 }
