@@ -55,20 +55,22 @@ public class LobbyJobTests
         Assert.True(Pump(() => Shown(Friends + "onLineNum") && Text(Friends + "onLineNum") != ""));
     }
 
+    // Each tab opens its content in place of the last (StartGame's content belongs to the rooms area), settings its dialog.
     [Fact]
-    public void J05TabsSwitchContentAndLoginPushRefreshesHeader()
+    public void J05TabsOpenTheirContentAndSettingsItsDialog()
     {
         Account[] accounts = Accounts();
         accounts[0].coupon = 30;
         using (Client c = Start(accounts))
         {
             Assert.True(Pump(() => Text(Lobby + "gemLbl") == "30"));
-            Assert.True(Shown(Content + "NewMainPageContent(Clone)"));
-            OpenSocial();
-            Assert.True(Pump(() => !Shown(Content + "NewMainPageContent(Clone)")));
-            Click(Tabs + "0000000001");
-            Assert.True(Pump(() => Shown(Content + "NewMainPageContent(Clone)/ADScrollView")));
-            Assert.True(Pump(() => !Shown(Content + "FriendView(Clone)")));
+            foreach (string[] tab in new[] { new[] { "3", "NewSummonerMainView" }, new[] { "4", "Shopview" }, new[] { "5", "PvPUIPanel" }, new[] { "6", "FriendView" }, new[] { "1", "NewMainPageContent" } })
+            {
+                Click(Tabs + "000000000" + tab[0]);
+                Assert.True(Pump(() => Shown(Content + tab[1] + "(Clone)") && EngineLoop.Find(Content).transform.childCount == 1));
+            }
+            Click(Lobby + "SettingButton");
+            Assert.True(Pump(() => Shown(Module + "SettingDialog")));
         }
     }
 
@@ -123,7 +125,7 @@ public class LobbyJobTests
     {
         using (Client c = Start(Accounts(), s => s.announcements[0].Title = "Patch notes"))
         {
-            string ad = Content + "NewMainPageContent(Clone)/ADScrollView/ADGridParent/0000000002", item = Module + "AnnouncementContainer/contentScrollView/contentTable/0000000001/";
+            string ad = Content + "NewMainPageContent(Clone)/ADScrollView/ADGridParent/0000000003", item = Module + "AnnouncementContainer/contentScrollView/contentTable/0000000001/";
             Assert.True(Pump(() => Shown(ad)));
             Click(ad);
             Assert.True(Pump(() => Text(item + "titleLbl") == "Patch notes"));
@@ -197,6 +199,26 @@ public class LobbyJobTests
             Assert.Equal("Ann", Text(Friends + "friendList/grid/FriendItem/name"));
             Assert.Equal(new[] { "ann" }, Acc(c, "tess").friends);
             Assert.Empty(Acc(c, "bob").friends);
+        }
+    }
+
+    [Fact]
+    public void J12FriendsProfileOpensInPlaceOfTheList()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        {
+            string profile = Content + "FriendView(Clone)/ZiLiaoNode/FriendZiLiao/";
+            OpenSocial();
+            Click(Friends + "friendList/grid/FriendItem");
+            Assert.True(Pump(() => Enabled(Friends + "LookPeoperty")));
+            Click(Friends + "LookPeoperty");
+            Assert.True(Pump(() => Text(profile + "playerNameLbl") == "Bob"));
+            Assert.False(Shown(Friends));
+            Click(profile + "Close");
+            Assert.True(Pump(() => Shown(Friends) && !Shown(profile)));
         }
     }
 

@@ -11,8 +11,7 @@ public partial class Account
     public List<string> friends = new List<string>();
     /// <summary>Players this one has put on the black list: their friend requests and chat do not reach it.</summary>
     public List<string> blacks = new List<string>();
-    /// <summary>The coupon balance, and coupon packages not yet handed over (pushed at the next login).</summary>
-    public int coupon;
+    /// <summary>Coupon packages not yet handed over: pushed at the next login and added to the balance (coupon).</summary>
     public List<int> packages = new List<int>();
     /// <summary>The day of the last login (yyyy-MM-dd) and how many days in a row the player has logged in.</summary>
     public string prizeDate;
@@ -69,6 +68,7 @@ public partial class GameServer
         Send(player, 106, rolling);
         foreach (KeyValuePair<string, string[]> invite in friendInvites.Where(i => i.Value[1] == a.id))
             Send(player, 39, new PBNoticeAddFriendResponse { Cmd = 39, InviteId = invite.Key, InviterUid = invite.Value[0], InviterNickname = Find(invite.Value[0]).nickname });
+        if (a.packages.Count == 0) return;
         foreach (int coupon in a.packages)
         {
             a.coupon += coupon;
@@ -76,8 +76,9 @@ public partial class GameServer
         }
         a.packages.Clear();
         Save();
-        // The login reply carries no coupon balance: the header gets it here.
-        Send(player, 209, new RefreshPBUserGameData { Cmd = 209, UserInfo = new PBPlayerGameData { Uid = a.id, Icon = a.icon, NickName = a.nickname, Level = 1, Coupon = a.coupon, GameStat = 1 } });
+        // The new balance goes to the header.
+        PBPlayerInfo info = Info(a);
+        Send(player, 209, new RefreshPBUserGameData { Cmd = 209, UserInfo = new PBPlayerGameData { Uid = a.id, Icon = a.icon, NickName = a.nickname, Level = info.Level, Exp = info.Exp, Gold = a.gold, Coupon = a.coupon, GameStat = 1 } });
     }
 
     PBUserGameData Friend(Account f)
