@@ -175,6 +175,7 @@ public class BattleHeroLoadingCardCell : MonoBehaviour
 		}
 
 		firstSkillTex.mainTexture = firstSkillIcon;
+		secondSkillTex.mainTexture = secondSkillIcon;
 	}
 
 	private void RefreshPlayerSection()
@@ -201,6 +202,11 @@ public class BattleHeroLoadingCardCell : MonoBehaviour
 		if(firstSkillTex.mainTexture != null)
 		{
 			AutoTextureManager.ReleaseUITexture(firstSkillTex);
+		}
+
+		if(secondSkillTex.mainTexture != null)
+		{
+			AutoTextureManager.ReleaseUITexture(secondSkillTex);
 		}
 	}
 	

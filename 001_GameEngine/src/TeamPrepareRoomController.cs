@@ -139,6 +139,7 @@ public partial class TeamPrepareRoomController : UIViewController
 		Constant.SetCurrentPhase("INROOM");
 		InitRoomOwnerMark();
 		InitRoomItem();
+		InitRoomMode();
 		RefreshRoomInstruction();
 		InitStartGameAuthority();
 		// Runs after InitStartGameAuthority so the owner flag it reads is already set for this
