@@ -171,7 +171,7 @@ namespace UnityEngine
             }
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
-                GameObject hit = go.name == text ? go : FindBelow(go, text) ?? FindBelow(root, text);
+                GameObject hit = go.name == text ? go : root.name == text ? root : FindBelow(go, text) ?? FindBelow(root, text);
                 if (hit == null) throw new ArgumentException("no object named " + text);
                 return type == typeof(GameObject) ? hit : (object)hit.GetComponent(type);
             }
