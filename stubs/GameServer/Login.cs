@@ -102,7 +102,7 @@ public partial class GameServer
         if (configs[x].Keys.Contains("keyList")) ids.AddRange(configs[x]["keyList"].Cast<JsonData>().Select(k => (string)k));
         MemoryStream ms = new MemoryStream();
         using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
-            foreach (string folder in new[] { "config", "basic", "bundle" })
+            foreach (string folder in new[] { "config", "basic", "bundle", "image" })
                 if (Directory.Exists(Path.Combine(dataDir, folder)))
                     foreach (string f in Directory.GetFiles(Path.Combine(dataDir, folder)).Where(f => ids.Any(Path.GetFileName(f).StartsWith)).OrderBy(f => f))
                         using (Stream z = zip.CreateEntry(folder + "/" + Path.GetFileName(f)).Open())

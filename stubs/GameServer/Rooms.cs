@@ -39,7 +39,8 @@ public partial class GameServer
     public double matchDelay = 3;
     public int banSeconds = 15, pickSeconds = 30, adjustSeconds = 5, robotSeconds = 5;
 
-    readonly Dictionary<string, Room> rooms = new Dictionary<string, Room>();
+    /// <summary>The rooms by id, from creation until their last player has gone.</summary>
+    public readonly Dictionary<string, Room> rooms = new Dictionary<string, Room>();
     int roomCount;
     List<string> heroIds, userSkills, talents;
     readonly Dictionary<string, List<string>> heroSkins = new Dictionary<string, List<string>>();
@@ -54,8 +55,8 @@ public partial class GameServer
         On(194, CreateRoom);
         On(118, (p, m) => LeaveRoom(p, true));
         On(197, Invite);
-        On(200, (p, m) => JoinRoom(p, Read<PBAcceptInviteRequest>(m.Content).RoomId));
-        On(127, (p, m) => JoinRoom(p, Read<PBAcceptOfflineMatchRequest>(m.Content).MatchingRoomId));
+        On(200, (p, m) => JoinRoom(p, Read<PBAcceptInviteRequest>(m.Content).RoomId, true));
+        On(127, (p, m) => JoinRoom(p, Read<PBAcceptOfflineMatchRequest>(m.Content).MatchingRoomId, false));
         On(203, RejectInvite);
         On(202, Kick);
         On(205, Authorize);
@@ -154,11 +155,12 @@ public partial class GameServer
         room.players.Add(player);
     }
 
-    // Accepting an invitation (#200) or an offline match (#127): into a team room that has a free place.
-    void JoinRoom(Player player, string roomId)
+    // Accepting an invitation (#200) or an offline match (#127, its push named the room): into a team room that has a free place.
+    void JoinRoom(Player player, string roomId, bool invitation)
     {
         Room room;
         if (roomId == null || !rooms.TryGetValue(roomId, out room) || room.players.Contains(player)) return;
+        if (invitation && !room.invited.ContainsKey(player.id)) return;
         if (room.players.Count >= room.capacity || (room.phase != "prepare" && room.phase != "matching"))
         {
             Send(player, 201, new PBAcceptInviteRoomFullResponse { Cmd = 201, RoomId = roomId, Acceptor = player.id });

@@ -1,0 +1,210 @@
+using System;
+using System.Linq;
+using Protobuf;
+using UnityEngine;
+using Xunit;
+
+// The jobs from the lobby's StartGame tab to the battle's start (team room, matching, pick phase, robot rooms,
+// loading), driven like a user against the stand-in server; a second player is a protocol client.
+[Collection("engine")]
+public class RoomJobTests
+{
+    const string V = Client.V, Lobby = V + "LobbyView/", Room = V + "TeamPrepareRoomView/", Pick = V + "TeamRoomBeginningView/",
+        Content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/", Module = Client.Modules + "Module/";
+    static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
+    static string Text(string path) { return Client.Text(path); }
+    static void Do(string command) { Client.Do(command); }
+    static bool Shown(string path) { return EngineLoop.Find(path) != null; }
+
+    static Account[] Accounts()
+    {
+        return new[]
+        {
+            new Account { id = "test", password = "pw", nickname = "Tess", icon = "0", friends = { "bob" } },
+            new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0", friends = { "test", "carol" } },
+            new Account { id = "carol", password = "pw", nickname = "Carol", icon = "0", friends = { "bob" } },
+        };
+    }
+
+    // A new client in the lobby with short waits on the server.
+    static Client ToLobby()
+    {
+        Client c = new Client("test", "pw", Accounts());
+        c.server.matchDelay = 0.3;
+        c.server.adjustSeconds = 1;
+        c.server.robotSeconds = 1;
+        c.ToLobby("test");
+        return c;
+    }
+
+    // From the lobby, the StartGame tab's mode button (0 ranked, 1 matching, 2 PVE, 3 robot rooms).
+    static void ChooseMode(int button)
+    {
+        Do("click " + Lobby + "tabView/_tabItemParentObject/0000000002");
+        Assert.True(Pump(() => Shown(Content + "modeButtons" + button)));
+        Pump(() => false, 2);
+        Do("click " + Content + "modeButtons" + button);
+    }
+
+    static GameServer.Room ServerRoom(Client c, string player)
+    {
+        lock (c.server) return c.server.rooms.Values.FirstOrDefault(r => r.players.Any(p => p.id == player));
+    }
+
+    // A protocol player creates a team room (#194) and returns its id.
+    static string CreateRoom(ProtoClient p, int size, int type)
+    {
+        p.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = size, Type = type });
+        return p.Wait<PBJoinGameResponse>(113).GameName;
+    }
+
+    [Fact]
+    public void J14TeamRoomInviteAcceptKickLeave()
+    {
+        using (Client c = ToLobby())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            ChooseMode(1);
+            Assert.True(Pump(() => Text(Room + "teamListGrid/1/nameLbl") == "Tess"));
+            Do("click " + Room + "inviteButton");
+            Assert.True(Pump(() => Shown(Module + "InviteFriendSelection/leftScrollView/leftGrid/bob")));
+            Do("click " + Module + "InviteFriendSelection/leftScrollView/leftGrid/bob");
+            Do("click " + Module + "InviteFriendSelection/confirmButton");
+            PBInviteFriendResponse invite = bob.Wait<PBInviteFriendResponse>(199);
+            Assert.Equal("Tess", invite.Inviter);
+            Assert.True(Pump(() => Text(Room + "inviteStatusLabel").Contains(Utility.LocalString("110208"))));
+
+            bob.Send(200, new PBAcceptInviteRequest { Cmd = 200, RoomId = invite.RoomId });
+            Assert.True(Pump(() => Text(Room + "teamListGrid/2/nameLbl") == "Bob"));
+            Assert.Contains(Utility.LocalString("110209"), Text(Room + "inviteStatusLabel"));
+            Assert.Equal(new[] { "test", "bob" }, ServerRoom(c, "test").players.Select(p => p.id));
+
+            Do("click " + Room + "teamListGrid/2/kickButton");
+            Assert.NotNull(bob.Wait<PBLeaveGameResponse>(119, l => l.FName == "bob"));
+            Assert.True(Pump(() => !Shown(Room + "teamListGrid/2")));
+            Assert.Equal(new[] { "test" }, ServerRoom(c, "test").players.Select(p => p.id));
+
+            Do("click " + Room + "exitButton");
+            Assert.True(Pump(() => Shown(Lobby + "playerNameLbl") && !Shown(Room)));
+            Assert.Null(ServerRoom(c, "test"));
+        }
+    }
+
+    [Fact]
+    public void J15MatchingShowsTheTimerCancelsAndFindsAMatch()
+    {
+        using (Client c = ToLobby())
+        {
+            c.server.matchDelay = 600;
+            ChooseMode(1);
+            Assert.True(Pump(() => Shown(Room + "startGameButton")));
+            Do("click " + Room + "startGameButton");
+            Assert.True(Pump(() => Shown(Lobby + "tabView/_tabItemParentObject/0000000002/TimeRoot/time") && Shown(Content + "cancelMatchButton")));
+            Assert.StartsWith(Utility.LocalString("110131") + ":10:00", Text(Lobby + "tabView/_tabItemParentObject/0000000002/TimeRoot/time1"));
+            Assert.Equal("matching", ServerRoom(c, "test").phase);
+
+            Do("click " + Content + "cancelMatchButton");
+            Assert.True(Pump(() => Shown(Room + "startGameButton")));
+            Assert.Equal("prepare", ServerRoom(c, "test").phase);
+
+            c.server.matchDelay = 0.3;
+            Do("click " + Room + "startGameButton");
+            Assert.True(Pump(() => Shown(Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)")));
+            Assert.Equal("select", ServerRoom(c, "test").phase);
+        }
+    }
+
+    [Fact]
+    public void J15OfflineMatchNotificationJoinsThatRoom()
+    {
+        using (Client c = ToLobby())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            string room = CreateRoom(bob, 6, 2);
+            Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"" + room + "\",\"gatewayIp\":\"127.0.0.1\",\"gatewayPort\":" + c.server.gatewayPort + "}");
+            Assert.True(Pump(() => Text(Room + "teamListGrid/2/nameLbl") == "Tess"));
+            Assert.Equal("Bob", Text(Room + "teamListGrid/1/nameLbl"));
+            Assert.NotNull(bob.Wait<PBEnterGameResponse>(114, e => e.Data.Name == "test"));
+            Assert.Equal(room, ServerRoom(c, "test").id);
+        }
+    }
+
+    [Fact]
+    public void J19RankedPickBansPicksTalentThenSkins()
+    {
+        using (Client c = ToLobby())
+        {
+            c.server.adjustSeconds = 600;
+            ChooseMode(0);
+            Assert.True(Pump(() => Shown(Room + "startGameButton")));
+            Do("click " + Room + "startGameButton");
+            string hero = Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)";
+            Assert.True(Pump(() => Shown(Pick + "banHeroButton") && Shown(Pick + "Ban1") && Shown(hero)));
+            Do("click " + hero);
+            Do("click " + Pick + "banHeroButton");
+            Assert.True(Pump(() => Shown(Pick + "selectHeroButton") && Shown(Pick + "Ban1/banLeftCampScrollView/banLeftCampGrid/HeroHeadItem(Clone)")));
+            Assert.Equal(new[] { "Hero01" }, ServerRoom(c, "test").banA);
+
+            Assert.True(Pump(() => Shown(hero)));
+            Do("click " + hero);
+            Assert.True(Pump(() => RoomModel.Instance.selfData.selectedHero == "Hero01"));
+            Do("click " + Pick + "talentCell");
+            string talents = Module + "TalentSelectPanelContainer/talentGrid/";
+            Assert.True(Pump(() => Shown(talents + "0000000002")));
+            Assert.Equal(Utility.LocalString("900511"), Text(talents + "0000000002/talentTitleLbl"));
+            Do("click " + talents + "0000000002");
+            Do("click " + Module + "TalentSelectPanelContainer/confirmButton");
+            Assert.True(Pump(() => ServerRoom(c, "test").players[0].data.SelectedInborn == "T002"));
+
+            Do("click " + Pick + "selectHeroButton");
+            string skins = Pick + "selectSkinGroup/heroSkinGrid/";
+            Assert.True(Pump(() => Shown(skins + "0000000002")));
+            Assert.Equal(Utility.LocalString("110191"), Text(skins + "0000000001/skinStatusLbl"));
+            Assert.Equal(Utility.LocalString("110192"), Text(skins + "0000000002/skinStatusLbl"));
+            Assert.Equal("adjust", ServerRoom(c, "test").phase);
+        }
+    }
+
+    [Fact]
+    public void J20RobotTableCountsDownIntoThePickPhase()
+    {
+        using (Client c = ToLobby())
+        {
+            ChooseMode(3);
+            string tables = Module + "Man-Machine/itemView/itemGrid/";
+            Assert.True(Pump(() => Shown(tables + "1") && Shown(Module + "Man-Machine/buttonScrollView/buttonTable/00")));
+            Do("click " + tables + "1");
+            Assert.True(Pump(() => Shown(Client.Modules + "Toppest/BeginTime")));
+            Assert.True(Pump(() => Shown(Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)")));
+            Assert.False(Shown(Module + "Man-Machine"));
+            GameServer.Room room = ServerRoom(c, "test");
+            Assert.Equal(new object[] { 3, "select" }, new object[] { room.type, room.phase });
+        }
+    }
+
+    [Fact]
+    public void J21LoadingShowsTheCardsThenTheGameStarts()
+    {
+        using (Client c = ToLobby())
+        {
+            ChooseMode(1);
+            Assert.True(Pump(() => Shown(Room + "startGameButton")));
+            Do("click " + Room + "startGameButton");
+            string hero = Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)";
+            Assert.True(Pump(() => Shown(hero)));
+            Do("click " + hero);
+            Assert.True(Pump(() => RoomModel.Instance.selfData.selectedHero == "Hero01"));
+            Do("click " + Pick + "selectHeroButton");
+            string card = V + "RoomLoadingView/blueCampTrans/HeroLoadingPreviewCell(Clone)/";
+            bool seen = false;
+            Assert.True(Pump(() =>
+            {
+                seen |= Text(card + "playerNameLabel") == "Tess" && Text(card + "heroTitleLabel") == Utility.LocalString("900202") && Text(card + "loadProgressLabel") == "100%";
+                return Application.loadedLevelName == "Room" && Constant.Phase_Next == "PLAYING";
+            }));
+            Assert.True(seen);
+            Assert.Equal("playing", ServerRoom(c, "test").phase);
+            Assert.Equal(100f, ServerRoom(c, "test").players[0].loading);
+        }
+    }
+}
