@@ -8,7 +8,7 @@ using Xunit;
 // The jobs from the lobby's StartGame tab to the battle's start (team room, matching, pick phase, robot rooms,
 // loading), driven like a user against the stand-in server; a second player is a protocol client.
 [Collection("engine")]
-public class RoomJobTests
+public class RoomJobTests : IDisposable
 {
     const string V = Client.V, Lobby = V + "LobbyView/", Room = V + "TeamPrepareRoomView/", Pick = V + "TeamRoomBeginningView/",
         Content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/", Module = Client.Modules + "Module/";
@@ -32,9 +32,21 @@ public class RoomJobTests
     // (they fill again on the first add).
     static Client NewClient(string user)
     {
+        ClearListeners();
+        return new Client(user, "pw", Accounts());
+    }
+
+    static void ClearListeners()
+    {
         foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
             ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-        return new Client(user, "pw", Accounts());
+    }
+
+    // Leaves no client state behind for the tests that follow (the login model's server list, the listeners).
+    public void Dispose()
+    {
+        ClearListeners();
+        foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
     }
 
     // A new client in the lobby with short waits on the server.
