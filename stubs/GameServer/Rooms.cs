@@ -93,11 +93,11 @@ public partial class GameServer
         userSkills = keys("userskill");
         talents = keys("talents");
         int table = 0;
+        PBMapIdRobotRoomsEntry entry = new PBMapIdRobotRoomsEntry { MapId = "Map01" };
+        robotRooms.RoomMap.Add(entry);
         for (int r = 1; r <= 2; r++)
         {
-            PBMapIdRobotRoomsEntry entry = new PBMapIdRobotRoomsEntry { MapId = "Map01" };
             entry.Rooms.Add(new PBRobotRoom { RoomId = r, RoomName = "Robots" + r, RoomtextID = 900600 + r, NumberLimit = 3 });
-            robotRooms.RoomMap.Add(entry);
             robotTables[r] = new List<PBRobotTable>();
             // One against the computer, two with a robot partner, three players.
             foreach (int[] t in new[] { new[] { 1, 0 }, new[] { 2, 1 }, new[] { 3, 0 } })
