@@ -121,7 +121,7 @@ public partial class GameServer
             SelectedInborn = talents.FirstOrDefault() ?? "",
         };
         d.FreeHeros.AddRange(heroIds);
-        // Slot 0 is the player's own, slots 1 and 2 are the two summoner skills the screens show.
+        // Slots 1 and 2 are the two summoner skills the screens show and #16 changes; slot 0 is not shown.
         d.SelectedSkills.AddRange(new[] { userSkills[0], userSkills[0], userSkills[Math.Min(1, userSkills.Count - 1)] });
         foreach (string t in talents) d.InbornList.Add(new PBStringIntEntry { Key = t, Value = 1 });
         return d;
@@ -303,7 +303,6 @@ public partial class GameServer
         {
             p.ready = false;
             p.loading = 0;
-            p.data.IsGameOwner = p == room.players[0] ? 1 : 0;
             info.PlayerInGame.Add(p.data);
             PBHeroGameData hero = new PBHeroGameData { HeroID = "", SelectedSkin = "", ControledPlayerId = p.id, SelectedInborn = p.data.SelectedInborn };
             hero.SelectedSkills.AddRange(p.data.SelectedSkills);
@@ -416,7 +415,7 @@ public partial class GameServer
     void SelectSkin(Player player, PBMessage msg)
     {
         PBSelectSkinRequest req = Read<PBSelectSkinRequest>(msg.Content);
-        if (!Picking(player) || player.room.phase != "adjust") return;
+        if (player.room == null || player.room.phase != "adjust") return;
         string hero = player.data.SelectedHero;
         if (req.SkinId != hero && !(heroSkins.ContainsKey(hero) && heroSkins[hero].Contains(req.SkinId))) return;
         player.data.SelectedSkin = req.SkinId == hero ? "" : req.SkinId;
