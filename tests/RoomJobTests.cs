@@ -102,6 +102,8 @@ public class RoomJobTests : IDisposable
             Assert.Contains(Utility.LocalString("110209"), Text(Room + "inviteStatusLabel"));
             Assert.Equal(new[] { "test", "bob" }, ServerRoom(c, "test").players.Select(p => p.id));
 
+            Do("click " + Room + "teamListGrid/2/m_goAuthorize");
+            Assert.NotNull(bob.Wait<PBAuthorizeResponse>(206, r => r.BeAuthorized == "bob"));
             Do("click " + Room + "teamListGrid/2/kickButton");
             Assert.NotNull(bob.Wait<PBLeaveGameResponse>(119, l => l.FName == "bob"));
             Assert.True(Pump(() => !Shown(Room + "teamListGrid/2")));
@@ -121,6 +123,9 @@ public class RoomJobTests : IDisposable
             c.server.matchDelay = 600;
             ChooseMode(1);
             Assert.True(Pump(() => Text(Room + "teamListGrid/1/nameLbl") == "Tess"));
+            Assert.Equal(Utility.LocalString("110222"), Text(Room + "roomInstruction"));
+            Do("click " + Room + "roomModes0");
+            Assert.Equal(Utility.LocalString("110221"), Text(Room + "roomInstruction"));
             Do("click " + Room + "startGameButton");
             Assert.True(Pump(() => Shown(Lobby + "tabView/_tabItemParentObject/0000000002/TimeRoot/time") && Shown(Content + "cancelMatchButton")));
             Assert.StartsWith(Utility.LocalString("110131") + ":10:00", Text(Lobby + "tabView/_tabItemParentObject/0000000002/TimeRoot/time1"));
