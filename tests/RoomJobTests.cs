@@ -21,7 +21,7 @@ public class RoomJobTests : IDisposable
     {
         return new[]
         {
-            new Account { id = "test", password = "pw", nickname = "Tess", icon = "0", friends = { "bob" } },
+            new Account { id = "test", password = "pw", nickname = "Tess", icon = "0", friends = { "bob" }, skins = { "Hero01_S1" } },
             new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0", friends = { "test", "carol" } },
             new Account { id = "carol", password = "pw", nickname = "Carol", icon = "0", friends = { "bob" } },
         };
@@ -42,11 +42,10 @@ public class RoomJobTests : IDisposable
             ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
     }
 
-    // Leaves no client state behind for the tests that follow (the login model's server list, the listeners).
+    // Leaves no listeners of these clients behind for the tests that follow.
     public void Dispose()
     {
         ClearListeners();
-        foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
     }
 
     // A new client in the lobby with short waits on the server.
@@ -183,13 +182,20 @@ public class RoomJobTests : IDisposable
             Do("click " + talents + "0000000002");
             Do("click " + Module + "TalentSelectPanelContainer/confirmButton");
             Assert.True(Pump(() => ServerRoom(c, "test").players[0].data.SelectedInborn == "T002"));
+            Do("click " + Pick + "skillCell1");
+            string skills = Module + "SkillSelectPanelContainer/";
+            Assert.True(Pump(() => Shown(skills + "skillScrollView/skillGrid/0000000001")));
+            Do("click " + skills + "skillScrollView/skillGrid/0000000001");
+            Do("click " + skills + "confirmButton");
+            Assert.True(Pump(() => ServerRoom(c, "test").players[0].data.SelectedSkills[1] == "S002"));
 
             Do("click " + Pick + "selectHeroButton");
             string skins = Pick + "selectSkinGroup/heroSkinGrid/";
             Assert.True(Pump(() => Shown(skins + "0000000002")));
-            Assert.Equal(Utility.LocalString("110191"), Text(skins + "0000000001/skinStatusLbl"));
-            Assert.Equal(Utility.LocalString("110192"), Text(skins + "0000000002/skinStatusLbl"));
+            Assert.Equal(Utility.LocalString("110191"), Text(skins + "0000000002/skinStatusLbl"));
             Assert.Equal("adjust", ServerRoom(c, "test").phase);
+            Do("click " + skins + "0000000002");
+            Assert.True(Pump(() => ServerRoom(c, "test").players[0].data.SelectedSkin == "Hero01_S1"));
         }
     }
 

@@ -111,7 +111,7 @@ public partial class GameServer
 
     // ---- team room ----
 
-    /// <summary>The player's entry in a room: picks come from the shipped heroes, summoner skills and talents.</summary>
+    /// <summary>The player's entry in a room: the player's heroes and every shipped hero free, the shipped summoner skills and talents.</summary>
     PBUserGameData Entry(Player p, int floor, bool owner)
     {
         PBUserGameData d = new PBUserGameData
@@ -120,6 +120,7 @@ public partial class GameServer
             Floor = floor, SelectedCamp = "CAMPA", SelectedHero = "", SelectedSkin = "", ControledHeroObjName = p.id, GameStat = 1,
             SelectedInborn = talents.FirstOrDefault() ?? "",
         };
+        d.Heros.AddRange(p.account.heroes);
         d.FreeHeros.AddRange(heroIds);
         // Slots 1 and 2 are the two summoner skills the screens show and #16 changes; slot 0 is not shown.
         d.SelectedSkills.AddRange(new[] { userSkills[0], userSkills[0], userSkills[Math.Min(1, userSkills.Count - 1)] });
@@ -411,13 +412,13 @@ public partial class GameServer
         Send(player.room.players, 21, new PBSelectInbornResponse { Cmd = 21, FName = player.id, InbornId = req.InbornId, Data = player.data });
     }
 
-    /// <summary>A skin of the picked hero, or the hero's own look (its id).</summary>
+    /// <summary>A skin of the picked hero that the player owns, or the hero's own look (its id).</summary>
     void SelectSkin(Player player, PBMessage msg)
     {
         PBSelectSkinRequest req = Read<PBSelectSkinRequest>(msg.Content);
         if (player.room == null || player.room.phase != "adjust") return;
         string hero = player.data.SelectedHero;
-        if (req.SkinId != hero && !(heroSkins.ContainsKey(hero) && heroSkins[hero].Contains(req.SkinId))) return;
+        if (req.SkinId != hero && !(heroSkins.ContainsKey(hero) && heroSkins[hero].Contains(req.SkinId) && player.account.skins.Contains(req.SkinId))) return;
         player.data.SelectedSkin = req.SkinId == hero ? "" : req.SkinId;
         Send(player.room.players, 19, new PBSelectSkinResponse { Cmd = 19, FName = player.id, SkinId = req.SkinId, Data = player.data });
     }
