@@ -74,7 +74,8 @@ public partial class GameServer
         On(181, JoinRobotTable);
         On(183, (p, m) => LeaveRobotTable(p, true));
         On(178, LeaveRobotRoom);
-        left += p => { LeaveRobotTable(p, false); LeaveRoom(p, false); };
+        // A lost connection in a running game is the battle part's.
+        left += p => { LeaveRobotTable(p, false); if (p.room == null || p.room.phase != "playing") LeaveRoom(p, false); };
     }
 
     // The heroes (with their skins), summoner skills and talents of the shipped data, and two robot rooms of three tables.
@@ -176,7 +177,8 @@ public partial class GameServer
         else Send(player, 113, JoinReply(room));
     }
 
-    /// <summary>#118 or a lost connection: the others see the player go; the owner going closes the room for all.</summary>
+    /// <summary>#118, a new room or a lost connection: in the team room the others see the player go, and the owner
+    /// going closes the room for all; later the room's pick, loading or game goes on without the player.</summary>
     void LeaveRoom(Player player, bool answer)
     {
         Room room = player.room;
@@ -186,18 +188,13 @@ public partial class GameServer
             return;
         }
         bool owner = player.data.IsGameOwner != 0;
-        if (room.phase == "playing") return;
-        if (room.phase != "prepare" && room.phase != "matching")
-        {
-            // In the pick phase and loading the room goes on without the player (the game is the battle part's).
-            room.players.Remove(player);
-            player.room = null;
-            if (room.players.Count == 0) rooms.Remove(room.id);
-            else if (room.phase == "loading") CheckLoaded(room);
-            return;
-        }
         if (answer) Send(player, 119, new PBLeaveGameResponse { Cmd = 119, FName = player.id });
         Remove(player);
+        if (room.phase != "prepare" && room.phase != "matching")
+        {
+            if (room.phase == "loading" && room.players.Count > 0) CheckLoaded(room);
+            return;
+        }
         if (owner)
         {
             foreach (Player p in room.players.ToList()) { Send(p, 119, new PBLeaveGameResponse { Cmd = 119, FName = p.id }); Remove(p); }
