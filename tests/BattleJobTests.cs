@@ -41,44 +41,70 @@ public class BattleJobTests : IDisposable
     // What the server holds of a unit, read under its lock.
     static T Held<T>(Client c, Func<T> read) { lock (c.server) return read(); }
 
-    // TEMPORARY until the rooms path is on main: the server puts the players in a room and pushes #27 (the room
-    // info ahead of it) and #26 itself, with the same Room/Player/FillLoading/StartGame code the rooms part calls;
-    // the client's loading view (rooms part) is stood in for by the room manager it makes.
-    static GameServer.Room ToBattle(Client c, ProtoClient foe = null)
+    const string Lobby = Client.V + "LobbyView/", TeamRoom = Client.V + "TeamPrepareRoomView/", Pick = Client.V + "TeamRoomBeginningView/",
+        Skills = Client.Modules + "Module/SkillSelectPanelContainer/";
+
+    // The pick phase: the hero, the summoner skill of the first cell (the one the battle's second summoner button
+    // shows), then the hero locked in.
+    static void PickHero()
     {
-        GameServer s = c.server;
-        BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
-        GameServer.Room room = new GameServer.Room { id = "room1" };
-        Constant.startResponse = null;
-        lock (s)
-        {
-            Dictionary<string, GameServer.Player> players = (Dictionary<string, GameServer.Player>)typeof(GameServer).GetField("players", all).GetValue(s);
-            foreach (string id in foe == null ? new[] { "known" } : new[] { "known", "foe" })
-            {
-                GameServer.Player p = players[id];
-                p.room = room;
-                room.players.Add(p);
-                p.data = new PBUserGameData { Name = id, NickName = id, Floor = 1, SelectedCamp = id == "foe" ? "CAMPB" : "CAMPA", SelectedHero = "Hero01", SelectedSkin = "", ControledHeroObjName = id, IsGameOwner = 1 };
-                p.data.SelectedSkills.AddRange(new[] { "S001", "S002", "S001" });
-            }
-            PBStartLoadingResponse loading = new PBStartLoadingResponse { Cmd = 27, Mapid = room.mapId };
-            loading.Data.AddRange(room.players.Select(p => p.data));
-            loading.HeroResIds.Add(new PBResCache { ResId = "Hero01", Skin = "", Num = room.players.Count });
-            typeof(GameServer).GetMethod("FillLoading", all).Invoke(s, new object[] { room, loading });
-            s.Send(room.players, 27, loading);
-        }
-        Assert.True(Pump(() => Constant.startResponse != null && Constant.Phase_Next == "LOADING"));
-        RoomManager manager = new GameObject("RoomManager").AddComponent<RoomManager>();
-        manager.StartCoroutine(manager.init());
-        Assert.True(Pump(() => RoomManager.Instance.Progress >= 1));
-        lock (s)
-        {
-            s.Send(room.players, 26, new PBGameStartResponse { Cmd = 26 });
-            typeof(GameServer).GetMethod("StartGame", all).Invoke(s, new object[] { room });
-        }
+        string hero = Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)";
+        Assert.True(Pump(() => EngineLoop.Find(hero) != null));
+        Do("click " + hero);
+        Assert.True(Pump(() => RoomModel.Instance.selfData.selectedHero == "Hero01"));
+        Do("click " + Pick + "skillCell1");
+        Assert.True(Pump(() => EngineLoop.Find(Skills + "skillScrollView/skillGrid/0000000001") != null));
+        Pump(() => false, 2);
+        Do("click " + Skills + "skillScrollView/skillGrid/0000000001");
+        Do("click " + Skills + "confirmButton");
+        Assert.True(Pump(() => RoomModel.Instance.selfData.selectedSkills[1] == "S002"));
+        Do("click " + Pick + "selectHeroButton");
+    }
+
+    // The game starts once everyone has loaded: the fight screen up, the camera on the hero.
+    static GameServer.Room InTheFight(Client c)
+    {
         Assert.True(Pump(() => EngineLoop.Find(Ops + "attackBtn") != null && EngineLoop.Find("RedSelected") != null && Camera.main != null
             && Flat(EngineLoop.Find("CameraFollow").transform.position, 0, -10) < 0.01f));
-        return room;
+        lock (c.server) return c.server.rooms.Values.First(r => r.players.Any(p => p.id == "known"));
+    }
+
+    // From the lobby into a battle as a user gets there: the StartGame tab's matching, the pick phase, the loading.
+    static GameServer.Room ToBattle(Client c)
+    {
+        c.server.matchDelay = 0.3;
+        c.server.adjustSeconds = 1;
+        string content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/";
+        Do("click " + Lobby + "tabView/_tabItemParentObject/0000000002");
+        Assert.True(Pump(() => EngineLoop.Find(content + "modeButtons1") != null));
+        Pump(() => false, 2);
+        Do("click " + content + "modeButtons1");
+        Assert.True(Pump(() => EngineLoop.Find(TeamRoom + "startGameButton") != null));
+        Do("click " + TeamRoom + "startGameButton");
+        PickHero();
+        return InTheFight(c);
+    }
+
+    // Into a battle against the foe (a protocol client): the player joins the foe's team room through the match
+    // notification and the foe starts the matching; the rooms part matches players within one camp, so the foe is
+    // put in camp B for the fight.
+    static GameServer.Room ToBattleWithFoe(Client c, ProtoClient foe)
+    {
+        c.server.matchDelay = 0.3;
+        c.server.adjustSeconds = 1;
+        foe.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 4, Type = 2 });
+        string id = foe.Wait<PBJoinGameResponse>(113).GameName;
+        Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"" + id + "\",\"gatewayIp\":\"127.0.0.1\",\"gatewayPort\":" + c.server.gatewayPort + "}");
+        Assert.True(Pump(() => Client.Text(TeamRoom + "teamListGrid/2/nameLbl") == "Kay"));
+        lock (c.server) c.server.rooms[id].players.First(p => p.id == "foe").data.SelectedCamp = "CAMPB";
+        foe.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = id });
+        Assert.NotNull(foe.Wait<PBChangeSelHeroPanelResponse>(12));
+        foe.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
+        foe.Send(22, new PBUserReadyRequest { Cmd = 22 });
+        PickHero();
+        Assert.NotNull(foe.Wait<PBStartLoadingResponse>(27));
+        foe.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
+        return InTheFight(c);
     }
 
     [Fact]
@@ -235,14 +261,14 @@ public class BattleJobTests : IDisposable
             c.ToLobby("known");
             using (ProtoClient foe = new ProtoClient(c.server, "foe"))
             {
-                GameServer.Room room = ToBattle(c, foe);
+                GameServer.Room room = ToBattleWithFoe(c, foe);
                 Assert.IsType<RemoteHeroComponent>(Unit("foe"));
                 // The foe orders the other side's hero: the server answers nothing.
                 PBMoveRequest theirs = new PBMoveRequest { Cmd = 153, FName = "known", P = P(0, -10) };
                 theirs.Targets.Add(P(5, -10));
                 foe.Send(153, theirs);
                 // A move for a unit the client does not hold is dropped; the next one still moves its unit.
-                lock (c.server) c.server.Send(room.players[0], 154, new PBMoveResponse { Cmd = 154, FName = "ghost", P = P(0, 0), Speed = 4 });
+                lock (c.server) c.server.Send(room.players.First(p => p.id == "known"), 154, new PBMoveResponse { Cmd = 154, FName = "ghost", P = P(0, 0), Speed = 4 });
                 FoeWalksTo(foe, 4);
                 Assert.True(Pump(() => Flat(Unit("foe").transform.position, 0, 4) < 0.5f));
                 Assert.Empty(foe.All<PBMoveResponse>(154).Where(m => m.FName != "foe"));
@@ -260,7 +286,7 @@ public class BattleJobTests : IDisposable
             c.ToLobby("known");
             using (ProtoClient foe = new ProtoClient(c.server, "foe"))
             {
-                GameServer.Room room = ToBattle(c, foe);
+                GameServer.Room room = ToBattleWithFoe(c, foe);
                 HeroComponent hero = (HeroComponent)Unit("known");
                 Do("key D 0.5");
                 Assert.True(Pump(() => !hero.isMoving()));
@@ -291,7 +317,7 @@ public class BattleJobTests : IDisposable
             c.ToLobby("known");
             using (ProtoClient foe = new ProtoClient(c.server, "foe"))
             {
-                GameServer.Room room = ToBattle(c, foe);
+                GameServer.Room room = ToBattleWithFoe(c, foe);
                 HeroComponent hero = (HeroComponent)Unit("known");
                 foe.Send(158, new PBSkillLevelUpRequest { Cmd = 158, FName = "foe", Skillid = "Hero01_Skill1" });
                 Assert.NotNull(foe.Wait<PBSkillLevelUpResponse>(159));
@@ -319,7 +345,7 @@ public class BattleJobTests : IDisposable
             c.ToLobby("known");
             using (ProtoClient foe = new ProtoClient(c.server, "foe"))
             {
-                GameServer.Room room = ToBattle(c, foe);
+                GameServer.Room room = ToBattleWithFoe(c, foe);
                 FoeWalksTo(foe, -21);
                 for (int i = 0; i < 42; i++)
                     foe.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "foe", SkillId = "Hero01_Attack", TName = "baseA", P = P(0, -21) });
