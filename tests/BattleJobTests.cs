@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -12,7 +11,8 @@ using Xunit;
 [Collection("engine")]
 public class BattleJobTests : IDisposable
 {
-    const string Fight = Client.V + "FightView/", Ops = Fight + "BottomRightTs/operateComponent/";
+    const string Lobby = Client.V + "LobbyView/", TeamRoom = Client.V + "TeamPrepareRoomView/", Pick = Client.V + "TeamRoomBeginningView/",
+        Skills = Client.Modules + "Module/SkillSelectPanelContainer/", Fight = Client.V + "FightView/", Ops = Fight + "BottomRightTs/operateComponent/";
     static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
     static void Do(string command) { Client.Do(command); }
     static string Skill(string slot) { return Ops + slot + "/SkillButton(Clone)/"; }
@@ -40,9 +40,6 @@ public class BattleJobTests : IDisposable
 
     // What the server holds of a unit, read under its lock.
     static T Held<T>(Client c, Func<T> read) { lock (c.server) return read(); }
-
-    const string Lobby = Client.V + "LobbyView/", TeamRoom = Client.V + "TeamPrepareRoomView/", Pick = Client.V + "TeamRoomBeginningView/",
-        Skills = Client.Modules + "Module/SkillSelectPanelContainer/";
 
     // The pick phase: the hero, the summoner skill of the first cell (the one the battle's second summoner button
     // shows), then the hero locked in.
