@@ -36,10 +36,10 @@ public partial class GameDieUI : UIModule
 		int allHurt = GetAllHurt ();
 		
 		
-		// The killer panel is filled only when the killer is a player in this room; it is never
-		// activated here.
+		// The killer panel is filled and shown only when the killer is a player in this room.
 		if (RoomModel.Instance.getRoomInfo().playInfoInGame.ContainsKey (DieRecord.dieData.killer)) {
 			InitData (hero1, DieRecord.dieData.killer, true, allHurt);
+			hero1.gameObject.SetActive (true);
 		}
 		if (DieRecord.dieData.assists.Count > 0) {
 			InitData (hero2, DieRecord.dieData.assists [0], true, allHurt);		

@@ -84,6 +84,7 @@ public class OperatePanelComponent : MonoBehaviour
         RoomResponseHandler.addListener(150, onCommondHeroLevelUp);
         RoomResponseHandler.addListener(166, onCommondDie);
         RoomResponseHandler.addListener(168, onCommondRevive);
+        RoomResponseHandler.addListener(CommondData.GAME_WIN, onCommondGameWin);
     }
 
 
@@ -95,6 +96,7 @@ public class OperatePanelComponent : MonoBehaviour
         RoomResponseHandler.removeListener(150, onCommondHeroLevelUp);
         RoomResponseHandler.removeListener(166, onCommondDie);
         RoomResponseHandler.removeListener(168, onCommondRevive);
+        RoomResponseHandler.removeListener(CommondData.GAME_WIN, onCommondGameWin);
     }
 
 
@@ -310,6 +312,9 @@ public class OperatePanelComponent : MonoBehaviour
             {
                 entry.setDieBtnState();
             }
+            // The death recap reads the death kept here.
+            DieRecord.dieData = command;
+            ProxyDieUIModule.Open();
         }
     }
     /// <summary>
@@ -325,7 +330,18 @@ public class OperatePanelComponent : MonoBehaviour
             {
                 entry.setReviveBtnState();
             }
+            ProxyDieUIModule.Close();
         }
+    }
+
+    /// <summary>
+    /// Listens for the end of the game (#149): the result panel shows a win when the winning camp
+    /// is the local player's.
+    /// </summary>
+    private void onCommondGameWin(CommondData data)
+    {
+        CommondGameWinResponse command = data as CommondGameWinResponse;
+        ProxyGameResultModule.Open(Utility.IsFriendSide(command.Camp), null);
     }
 
 

@@ -21,7 +21,7 @@ public class ProxyHeroPropertyModule
 		if (module.cachedGameObject != null)
 		{
 			// The opened module is renamed so it is found under that name.
-			module.name = "GameStateModule";
+			module.name = "HeroPropertyModule";
 		}
     }
 

@@ -48,7 +48,19 @@ public class RightToolBar : MonoBehaviour {
     }
 
 
+	/// <summary>
+	/// Unmuting joins the room's voice channel (talking starts once the SDK reports the join);
+	/// muting leaves it. The two sprites show which state is on.
+	/// </summary>
 	public void onPopSpeechDialog(){
+		isMute = !isMute;
+		if (isMute)
+			Talk.ExitChannel();
+		else
+			talk.joinChannel();
+		languageOff.enabled = isMute;
+		languageOn.enabled = !isMute;
+		Game.audioComponent.playButtonClickSound();
 	}
 
 
