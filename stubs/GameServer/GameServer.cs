@@ -91,6 +91,7 @@ public partial class GameServer
     partial void InitBattle();
     partial void InitReplay();
     partial void InitShop();
+    partial void InitPanels();
 
     public void Start()
     {
@@ -104,7 +105,7 @@ public partial class GameServer
             accounts = accountsFile != null && File.Exists(accountsFile)
                 ? JsonMapper.ToObject<List<Account>>(File.ReadAllText(accountsFile))
                 : new List<Account> { new Account { id = "test", password = "test" } };
-        InitLogin(); InitLobby(); InitRooms(); InitBattle(); InitReplay(); InitShop();
+        InitLogin(); InitLobby(); InitRooms(); InitBattle(); InitReplay(); InitShop(); InitPanels();
         Serve(httpPort, HandleLogin);
         Serve(assetPort, HandleAsset);
         gateway = new TcpListener(IPAddress.Loopback, gatewayPort);
