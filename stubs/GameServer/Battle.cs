@@ -154,6 +154,7 @@ public partial class GameServer
         room.playing = false;
         room.winner = winner;
         Send(room.players, 149, new PBEndWithWinnerResponse { Cmd = 149, Camp = winner });
+        GameEnded(room);
     }
 
     /// <summary>The player's own unit of that name in a running game, or null.</summary>
@@ -311,6 +312,7 @@ public partial class GameServer
         PBPropertyBroadcastResponse values = Values(killer);
         values.OriginalProperties.Add(new PBStringPBGameObjectPropertyEntry { Key = killer.name, Value = Original(killer) });
         Send(room.players, 167, values);
+        Died(room, u, killer);
         if (u.kind == "hero")
         {
             After(u.stats.revive / 1000, () =>

@@ -21,9 +21,8 @@ public partial class GameServer
 {
     public partial class Room
     {
-        /// <summary>The winning camp once the game has ended (null while it runs), and when it ended.</summary>
-        public string winCamp;
-        public DateTime started = DateTime.UtcNow, ended;
+        /// <summary>When the game started and ended.</summary>
+        public DateTime started, ended;
         /// <summary>The surrender vote running in a camp (camp -> vote).</summary>
         public readonly Dictionary<string, Vote> votes = new Dictionary<string, Vote>();
         /// <summary>Counts the items bought in the game, so each gets a unique name.</summary>
@@ -34,8 +33,8 @@ public partial class GameServer
     {
         /// <summary>The items the player's hero carries in the current game, each with a unique name (#144).</summary>
         public readonly List<PBGameObjectProperty.PBEqument> equments = new List<PBGameObjectProperty.PBEqument>();
-        /// <summary>The rewards of the player's last game (gold, then experience).</summary>
-        public int rewardGold, rewardXp;
+        /// <summary>The player's figures in the current game (sent in #167 as they change, and in #8), and the rewards of its end.</summary>
+        public int kills, deaths, lastHits, totalGold, rewardGold, rewardXp;
     }
 
     /// <summary>A camp's surrender vote: who started it, who voted so far and how (1 yes, 0 no).</summary>
@@ -60,17 +59,24 @@ public partial class GameServer
         On(210, (p, m) => { p.account.device = Encoding.UTF8.GetString(Read<PBMobileInfoRequest>(m.Content).Content ?? new byte[0]); Save(); });
         // Leaving an ended game; before the end, leaving stays with the rooms part.
         handlers.TryGetValue(118, out Action<Player, PBMessage> leave);
-        On(118, (p, m) => { if (p.room != null && p.room.winCamp != null) LeaveEndedGame(p); else if (leave != null) leave(p, m); });
+        On(118, (p, m) => { if (p.room != null && p.room.finished) LeaveEndedGame(p); else if (leave != null) leave(p, m); });
+        // The game starts with the last player's loading (the rooms part, then the battle part): its clock and figures start then.
+        handlers.TryGetValue(24, out Action<Player, PBMessage> loading);
+        On(24, (p, m) =>
+        {
+            bool was = p.room != null && p.room.playing;
+            if (loading != null) loading(p, m);
+            if (was || p.room == null || !p.room.playing) return;
+            p.room.started = DateTime.UtcNow;
+            foreach (Player x in p.room.players) { x.kills = x.deaths = x.lastHits = x.totalGold = 0; x.equments.Clear(); }
+        });
     }
 
-    /// <summary>The hero property of the player in a running game (the battle part keeps it), or null.</summary>
-    partial void HeroOf(Player player, ref PBGameObjectProperty hero);
-
-    PBGameObjectProperty Hero(Player player)
+    /// <summary>The player's hero in a running game (the battle part's unit), or null.</summary>
+    Unit Hero(Player player)
     {
-        PBGameObjectProperty hero = null;
-        if (player.room != null && player.room.phase == "playing") HeroOf(player, ref hero);
-        return hero;
+        Room room = player.room;
+        return room == null || !room.playing ? null : room.units.Values.FirstOrDefault(u => u.player == player && u.kind == "hero");
     }
 
     // ---- item shop ----
@@ -84,6 +90,11 @@ public partial class GameServer
         return File.Exists(basic) ? JsonMapper.ToObject(File.ReadAllText(basic)) : null;
     }
 
+    static float Gold(JsonData item, string key)
+    {
+        return float.Parse(item[key].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+    }
+
     static List<string> Components(JsonData item)
     {
         return item.Keys.Contains("components") ? item["components"].Cast<JsonData>().Select(c => (string)c).ToList() : new List<string>();
@@ -92,19 +103,19 @@ public partial class GameServer
     /// <summary>Buys an item for its gold and that of each part the hero does not carry; the parts it carries go into it.</summary>
     void Buy(Player player, string id)
     {
-        PBGameObjectProperty hero = Hero(player);
+        Unit hero = Hero(player);
         JsonData item = Item(id);
         if (hero == null || item == null) return;
         List<PBGameObjectProperty.PBEqument> used = new List<PBGameObjectProperty.PBEqument>();
-        int cost = (int)(double)item["gold"];
+        float cost = Gold(item, "gold");
         foreach (string part in Components(item))
         {
             PBGameObjectProperty.PBEqument owned = player.equments.FirstOrDefault(e => e.EqumentId == part && !used.Contains(e));
             if (owned != null) used.Add(owned);
-            else if (Item(part) != null) cost += (int)(double)Item(part)["gold"];
+            else if (Item(part) != null) cost += Gold(Item(part), "gold");
         }
-        if (hero.Gold < cost) return;
-        hero.Gold -= cost;
+        if (hero.gold < cost) return;
+        hero.gold -= cost;
         foreach (PBGameObjectProperty.PBEqument e in used) player.equments.Remove(e);
         player.equments.Add(new PBGameObjectProperty.PBEqument { Name = id + "_" + ++player.room.items, EqumentId = id, Acc = 1 });
         ItemsChanged(player, hero);
@@ -113,30 +124,57 @@ public partial class GameServer
     /// <summary>Sells a carried item (by its unique name) for its selling gold and that of its parts.</summary>
     void Sell(Player player, string name)
     {
-        PBGameObjectProperty hero = Hero(player);
+        Unit hero = Hero(player);
         PBGameObjectProperty.PBEqument owned = player.equments.FirstOrDefault(e => e.Name == name);
         if (hero == null || owned == null) return;
         JsonData item = Item(owned.EqumentId);
-        float gold = (float)(double)item["selling_gold"];
+        float gold = Gold(item, "selling_gold");
         foreach (string part in Components(item))
-        {
-            JsonData p = Item(part);
-            gold += p != null ? (float)(double)p["selling_gold"] : (float)(double)item["selling_gold"];
-        }
-        hero.Gold += gold;
+            gold += Gold(Item(part) ?? item, "selling_gold");
+        hero.gold += gold;
         player.equments.Remove(owned);
         ItemsChanged(player, hero);
     }
 
     /// <summary>The room hears the hero's items (#144) and its gold (#167).</summary>
-    void ItemsChanged(Player player, PBGameObjectProperty hero)
+    void ItemsChanged(Player player, Unit hero)
     {
-        PBPlayerEqumentsResponse items = new PBPlayerEqumentsResponse { Cmd = 144, FName = player.id };
+        PBPlayerEqumentsResponse items = new PBPlayerEqumentsResponse { Cmd = 144, FName = hero.name };
         items.Equments.AddRange(player.equments);
         Send(player.room.players, 144, items);
-        PBPropertyBroadcastResponse gold = new PBPropertyBroadcastResponse { Cmd = 167 };
-        gold.Properties.Add(new PBStringPBGameObjectPropertyEntry { Key = player.id, Value = new PBGameObjectProperty { Gold = hero.Gold } });
-        Send(player.room.players, 167, gold);
+        Send(player.room.players, 167, Values(hero));
+    }
+
+    // ---- figures ----
+
+    /// <summary>The battle part calls these when a unit died and when its game ended.</summary>
+    partial void Died(Room room, Unit dead, Unit killer);
+    partial void GameEnded(Room room);
+
+    /// <summary>Called by the battle part after a unit died: the killing player's kills (or last hits) and gold, the dead
+    /// hero's deaths; the room hears them (#167).</summary>
+    partial void Died(Room room, Unit dead, Unit killer)
+    {
+        PBPropertyBroadcastResponse values = new PBPropertyBroadcastResponse { Cmd = 167 };
+        if (killer.player != null)
+        {
+            if (dead.kind == "hero") killer.player.kills++; else killer.player.lastHits++;
+            killer.player.totalGold += (int)dead.stats.deadGold;
+            values.Properties.Add(Figures(killer));
+        }
+        if (dead.player != null)
+        {
+            dead.player.deaths++;
+            values.Properties.Add(Figures(dead));
+        }
+        if (values.Properties.Count > 0) Send(room.players, 167, values);
+    }
+
+    static PBStringPBGameObjectPropertyEntry Figures(Unit hero)
+    {
+        Player p = hero.player;
+        return new PBStringPBGameObjectPropertyEntry { Key = hero.name, Value = new PBGameObjectProperty { Name = hero.name, KillCount = p.kills, DeadCount = p.deaths,
+            AssistsCount = 0, LastHitCount = p.lastHits, TotalGold = p.totalGold, Level = hero.level, Gold = hero.gold } };
     }
 
     // ---- surrender ----
@@ -185,25 +223,19 @@ public partial class GameServer
 
     // ---- the end ----
 
-    /// <summary>Ends a running game: #149 with the winning camp to the room, the rewards to each account and a record of the game.</summary>
-    public void EndGame(Room room, string winCamp)
+    /// <summary>Called by the battle part when its game ended (#149 sent): the rewards to each account, and a record of the game.</summary>
+    partial void GameEnded(Room room)
     {
-        if (room.winCamp != null) return;
-        room.winCamp = winCamp;
-        room.phase = "ended";
         room.ended = DateTime.UtcNow;
         room.votes.Clear();
-        Send(room.players, 149, new PBEndWithWinnerResponse { Cmd = 149, Camp = winCamp });
         foreach (Player p in room.players)
         {
-            bool win = p.data.SelectedCamp == winCamp;
-            PBGameObjectProperty hero = null;
-            HeroOf(p, ref hero);
+            bool win = p.data.SelectedCamp == room.winner;
             p.rewardGold = win ? winGold : loseGold;
             p.rewardXp = win ? winXp : loseXp;
             p.account.gold += p.rewardGold;
-            p.account.games.Add(new GameRecord { gameId = room.id, type = room.type, win = win, playTime = new DateTimeOffset(room.started).ToUnixTimeMilliseconds(),
-                map = room.mapId, hero = p.data.SelectedHero, kill = hero?.KillCount ?? 0, deaths = hero?.DeadCount ?? 0, assists = hero?.AssistsCount ?? 0, gold = p.rewardGold });
+            p.account.games.Add(new GameRecord { gameId = room.gameId, type = room.type, win = win, playTime = new DateTimeOffset(room.started).ToUnixTimeMilliseconds(),
+                map = room.mapId, hero = p.data.SelectedHero, kill = p.kills, deaths = p.deaths, gold = p.rewardGold });
         }
         Save();
     }
@@ -212,15 +244,14 @@ public partial class GameServer
     void Statistics(Player player)
     {
         Room room = player.room;
-        if (room == null || room.winCamp == null) return;
+        if (room == null || !room.finished) return;
         PBChangeStatisticalPanelResponse res = new PBChangeStatisticalPanelResponse { Cmd = 8, GameTime = (int)(room.ended - room.started).TotalMilliseconds,
-            MapId = room.mapId, GameType = Mode(room), GameId = room.id, WinCamp = room.winCamp };
+            MapId = room.mapId, GameType = Mode(room), GameId = room.gameId, WinCamp = room.winner };
         foreach (Player p in room.players)
         {
             res.Data.Add(p.data);
-            PBGameObjectProperty hero = null;
-            HeroOf(p, ref hero);
-            res.StatisticalInfo.Add(new PBStringPBGameObjectPropertyEntry { Key = p.id, Value = hero ?? new PBGameObjectProperty { Name = p.id } });
+            Unit hero = room.units.Values.FirstOrDefault(u => u.player == p && u.kind == "hero");
+            if (hero != null) res.StatisticalInfo.Add(Figures(hero));
         }
         PBChangeStatisticalPanelResponse.PBRewardInfo reward = new PBChangeStatisticalPanelResponse.PBRewardInfo { Uid = player.data.Uid, Level = 0 };
         reward.RewardGold.Add(player.rewardGold);

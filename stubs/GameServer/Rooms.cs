@@ -118,7 +118,7 @@ public partial class GameServer
         {
             Uid = p.id, Name = p.id, NickName = p.account.nickname, Icon = p.account.icon, Level = 1, IsGameOwner = owner ? 1 : 0,
             Floor = floor, SelectedCamp = "CAMPA", SelectedHero = "", SelectedSkin = "", ControledHeroObjName = p.id, GameStat = 1,
-            SelectedInborn = talents.FirstOrDefault() ?? "",
+            SelectedInborn = talents.FirstOrDefault() ?? "", VoichannelRoomId = p.room.id,
         };
         d.FreeHeros.AddRange(heroIds);
         // Slot 0 is the player's own, slots 1 and 2 are the two summoner skills the screens show.

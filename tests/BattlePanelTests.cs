@@ -1,0 +1,220 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Protobuf;
+using UnityEngine;
+using Xunit;
+
+// The battle's panels and the end of a game (J26-J32) from the program's start, through the StartGame tab's
+// matching and the pick phase, into the fight (a second player, when a job needs one, is a protocol client in the
+// same room); then the error paths of the shop and the surrender vote.
+[Collection("engine")]
+public class BattlePanelTests
+{
+    const string V = Client.V, Lobby = V + "LobbyView/", Fight = V + "FightView/", Module = Client.Modules + "Module/",
+        Head = Fight + "TopLeftTs/HeroHeadView/", Bar = Fight + "rightToolBar/", Shop = Module + "EquipShopNewContainer/",
+        Tabs = Shop + "tabViewScrollView/tabView/", Pick = V + "TeamRoomBeginningView/";
+    static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
+    static string Text(string path) { return Client.Text(path); }
+    static void Do(string command) { Client.Do(command); }
+    static bool Shown(string path) { return EngineLoop.Find(path) != null; }
+
+    static Account[] Accounts()
+    {
+        return new[] { new Account { id = "test", password = "pw", nickname = "Tess", icon = "0" }, new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0" } };
+    }
+
+    // A fresh process has no listeners left from an earlier run's components (LobbyManager never removes its own) and
+    // no units of an earlier game: the static tables are emptied before each start.
+    static Client Start()
+    {
+        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler), typeof(NativeResponseHandler), typeof(PushMessageSystemHandler) })
+        {
+            System.Collections.IDictionary d = (System.Collections.IDictionary)t.GetField("listeners", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            foreach (object k in d.Keys.Cast<object>().ToList()) d[k] = null;
+        }
+        RoomModel.Instance.ClearGameData();
+        return new Client("test", "pw", Accounts());
+    }
+
+    static GameServer.Room ServerRoom(Client c)
+    {
+        lock (c.server) return c.server.rooms.Values.FirstOrDefault(r => r.players.Any(p => p.id == "test"));
+    }
+
+    static GameServer.Player Player(Client c, string id)
+    {
+        lock (c.server) return ServerRoom(c).players.First(p => p.id == id);
+    }
+
+    // TEMPORARY: the rooms part gives the summoner skill S001 in both slots the operate panel builds, which it cannot
+    // take twice; the second slot gets S002 until the rooms and battle parts agree on the slots.
+    static void TwoSummonerSkills(Client c)
+    {
+        lock (c.server) Player(c, "test").data.SelectedSkills[0] = "S002";
+    }
+
+    // The player picks Hero01 and locks it in; the game starts once everyone has loaded.
+    static GameServer.Room PickAndFight(Client c)
+    {
+        string hero = Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)";
+        Assert.True(Pump(() => Shown(hero)));
+        Do("click " + hero);
+        Assert.True(Pump(() => RoomModel.Instance.selfData.selectedHero == "Hero01"));
+        Do("click " + Pick + "selectHeroButton");
+        bool ok = Pump(() => Shown(Head + "goldText") && Shown(Bar + "countBtn"));
+        if (!ok) System.IO.File.WriteAllText("/tmp/panels_tree.txt", EngineLoop.Execute("tree"));
+        Assert.True(ok);
+        return ServerRoom(c);
+    }
+
+    // From the start into a battle of one: the StartGame tab's matching, the pick phase, loading, the fight.
+    static GameServer.Room ToBattle(Client c)
+    {
+        c.server.matchDelay = 0.3;
+        c.server.adjustSeconds = 1;
+        var log = new System.IO.StreamWriter("/tmp/panels_log" + DateTime.Now.Ticks + ".txt") { AutoFlush = true }; Console.SetOut(log);
+        c.ToLobby("test");
+        string content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/", room = V + "TeamPrepareRoomView/";
+        Do("click " + Lobby + "tabView/_tabItemParentObject/0000000002");
+        Assert.True(Pump(() => Shown(content + "modeButtons1")));
+        Pump(() => false, 2);
+        Do("click " + content + "modeButtons1");
+        Assert.True(Pump(() => Shown(room + "startGameButton")));
+        TwoSummonerSkills(c);
+        Do("click " + room + "startGameButton");
+        return PickAndFight(c);
+    }
+
+    // From the start into a battle with Bob (a protocol client) in that camp: Bob's team room, joined through the
+    // match notification, Bob starts the matching, both pick Hero01 and load.
+    static GameServer.Room ToBattleWithBob(Client c, ProtoClient bob, string camp)
+    {
+        c.server.matchDelay = 0.3;
+        c.server.adjustSeconds = 1;
+        c.ToLobby("test");
+        bob.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 4, Type = 2 });
+        string id = bob.Wait<PBJoinGameResponse>(113).GameName;
+        Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"" + id + "\",\"gatewayIp\":\"127.0.0.1\",\"gatewayPort\":" + c.server.gatewayPort + "}");
+        Assert.True(Pump(() => Text(V + "TeamPrepareRoomView/teamListGrid/2/nameLbl") == "Tess"));
+        TwoSummonerSkills(c);
+        // The rooms part puts a match's players in one camp; Bob is moved to the other for the jobs that need an enemy.
+        lock (c.server) Player(c, "bob").data.SelectedCamp = camp;
+        bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = id });
+        Assert.NotNull(bob.Wait<PBChangeSelHeroPanelResponse>(12));
+        bob.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
+        bob.Send(22, new PBUserReadyRequest { Cmd = 22 });
+        Assert.NotNull(bob.Wait<PBStartLoadingResponse>(27, null));
+        bob.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
+        return PickAndFight(c);
+    }
+
+    // Bob walks up to the player's hero (just short of it) and attacks it until it falls.
+    static void BobKillsTheHero(ProtoClient bob)
+    {
+        PBPoint3D near = new PBPoint3D { X = 0, Y = 0, Z = -9 };
+        PBMoveRequest move = new PBMoveRequest { Cmd = 153, FName = "bob", P = new PBPoint3D { X = 0, Y = 0, Z = 10 } };
+        move.Targets.Add(near);
+        bob.Send(153, move);
+        Assert.NotNull(bob.Wait<PBMoveResponse>(154, m => m.FName == "bob"));
+        for (int i = 0; i < 9; i++) bob.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "bob", SkillId = "Hero01_Attack", TName = "test", P = near });
+        Assert.NotNull(bob.Wait<PBGameObjectDieResponse>(166, d => d.Name == "test"));
+    }
+
+    static void OpenAllItems()
+    {
+        Do("click " + Head + "shopButton");
+        Assert.True(Pump(() => Shown(Tabs + "_tabItemParentObject/0000000002")));
+        Do("click " + Tabs + "_tabItemParentObject/0000000002");
+        Assert.True(Pump(() => Shown(Tabs + "_tabContentParentObject/EquipmentListContent(Clone)/parentTableObject/0000000002")));
+        Pump(() => false, 2);
+    }
+
+    const string LongSword = Tabs + "_tabContentParentObject/EquipmentListContent(Clone)/parentTableObject/0000000002";
+
+    [Fact]
+    public void J26ShopBuysAnItemWithItsPartsGoldAndSellsItBack()
+    {
+        using (Client c = Start())
+        {
+            GameServer.Room room = ToBattle(c);
+            GameServer.Unit hero = room.units["test"];
+            lock (c.server) hero.gold = 1000;
+            OpenAllItems();
+            Do("click " + LongSword);
+            Assert.Equal("700", Text(Shop + "coinLabel"));
+            Do("click " + Shop + "buyButton");
+            Assert.True(Pump(() => Shown(Shop + "equipCells0")));
+            Assert.Equal(Utility.LocalString("900305"), Text(Shop + "equipCells0/Name"));
+            Assert.Equal("490", Text(Shop + "equipCells0/Money"));
+            lock (c.server) Assert.Equal((300f, "E1002"), (hero.gold, Player(c, "test").equments.Single().EqumentId));
+            Assert.True(Pump(() => Text(Head + "goldText") == "300"));
+
+            Do("click " + Shop + "equipCells0");
+            Assert.Equal("280", Text(Shop + "SellLabel"));
+            Do("click " + Shop + "sellButton");
+            Assert.True(Pump(() => !Shown(Shop + "equipCells0")));
+            lock (c.server) Assert.Equal((790f, 0), (hero.gold, Player(c, "test").equments.Count));
+            Assert.True(Pump(() => Text(Head + "goldText") == "790"));
+            Do("click " + Shop + "closeButton");
+            Assert.True(Pump(() => !Shown(Shop)));
+        }
+    }
+
+    [Fact]
+    public void ShopRefusesABuyShortOfGoldAndTheSaleOfAnItemNoLongerCarried()
+    {
+        using (Client c = Start())
+        {
+            GameServer.Room room = ToBattle(c);
+            GameServer.Unit hero = room.units["test"];
+            OpenAllItems();
+            Do("click " + LongSword);
+            Assert.Equal(Color.red, EngineLoop.Find(Shop + "coinLabel").GetComponent<UILabel>().color);
+            Do("click " + Shop + "buyButton");
+            Pump(() => false, 100);
+            Assert.False(Shown(Shop + "equipCells0"));
+            lock (c.server) Assert.Equal((0f, 0), (hero.gold, Player(c, "test").equments.Count));
+
+            // With the gold the buy goes through; the sold item stays picked, so a second sell asks for an item it no longer carries.
+            lock (c.server) hero.gold = 700;
+            Do("click " + Shop + "buyButton");
+            Assert.True(Pump(() => Shown(Shop + "equipCells0")));
+            Do("click " + Shop + "equipCells0");
+            Do("click " + Shop + "sellButton");
+            Assert.True(Pump(() => !Shown(Shop + "equipCells0")));
+            Do("click " + Shop + "sellButton");
+            Pump(() => false, 100);
+            lock (c.server) Assert.Equal((490f, 0), (hero.gold, Player(c, "test").equments.Count));
+        }
+    }
+
+    [Fact]
+    public void J27HudShowsTheHeroAndHoldingThePortraitShowsItsProperties()
+    {
+        using (Client c = Start())
+        {
+            ToBattle(c);
+            Assert.Equal(("1", "500/500", "200/200", "0"), (Text(Head + "levelText"), Text(Head + "bloodText"), Text(Head + "mpText"), Text(Head + "goldText")));
+            // A finger on the portrait: the property panel stays up while it is held, and the scoreboard still opens over it.
+            GameObject portrait = EngineLoop.Find(Head + "iconEventListener");
+            portrait.SendMessage("OnPress", true);
+            string props = Module + "HeroPropertyModule/";
+            Assert.True(Pump(() => Shown(props + "gongjiliTitleLbl")));
+            Assert.Equal(Utility.LocalString("100814") + ":", Text(props + "gongjiliTitleLbl"));
+            Assert.Equal("Tess", Text(props + "playerName"));
+            Assert.Equal("400", Text(props + "yidongsuduValueLbl"));
+            Assert.Equal(Utility.LocalString("900212"), Text(props + "skillGrid/0000000001/skillNameLbl"));
+            Do("click " + Bar + "countBtn");
+            Assert.True(Pump(() => Shown(Module + "GameStateModule")));
+            portrait.SendMessage("OnPress", false);
+            Assert.True(Pump(() => !Shown(props)));
+
+            Do("click " + Fight + "showSkillBtn");
+            Assert.True(Pump(() => Text(Module + "ShowSkillModule/heroName") == Utility.LocalString("900201")));
+            Assert.Equal((Utility.LocalString("900212") + "I", Utility.LocalString("900217") + "I"), (Text(Module + "ShowSkillModule/skillName1"), Text(Module + "ShowSkillModule/skillName3")));
+            Do("click " + Fight + "showSkillBtn");
+            Assert.True(Pump(() => !Shown(Module + "ShowSkillModule")));
+        }
+    }
+}
