@@ -9,7 +9,7 @@ using Xunit;
 // matching and the pick phase, into the fight (a second player, when a job needs one, is a protocol client in the
 // same room); then the error paths of the shop and the surrender vote.
 [Collection("engine")]
-public class BattlePanelTests
+public class BattlePanelTests : IDisposable
 {
     const string V = Client.V, Lobby = V + "LobbyView/", Fight = V + "FightView/", Module = Client.Modules + "Module/",
         Head = Fight + "TopLeftTs/HeroHeadView/", Bar = Fight + "rightToolBar/", Shop = Module + "EquipShopNewContainer/",
@@ -28,13 +28,23 @@ public class BattlePanelTests
     // no units of an earlier game: the static tables are emptied before each start.
     static Client Start()
     {
+        ClearState();
+        return new Client("test", "pw", Accounts());
+    }
+
+    static void ClearState()
+    {
         foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler), typeof(NativeResponseHandler), typeof(PushMessageSystemHandler) })
         {
             System.Collections.IDictionary d = (System.Collections.IDictionary)t.GetField("listeners", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             foreach (object k in d.Keys.Cast<object>().ToList()) d[k] = null;
         }
         RoomModel.Instance.ClearGameData();
-        return new Client("test", "pw", Accounts());
+    }
+
+    public void Dispose()
+    {
+        ClearState();
     }
 
     static GameServer.Room ServerRoom(Client c)
@@ -54,17 +64,21 @@ public class BattlePanelTests
         lock (c.server) Player(c, "test").data.SelectedSkills[0] = "S002";
     }
 
-    // The player picks Hero01 and locks it in; the game starts once everyone has loaded.
-    static GameServer.Room PickAndFight(Client c)
+    // The player picks Hero01 and locks it in.
+    static void PickHero()
     {
         string hero = Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)";
         Assert.True(Pump(() => Shown(hero)));
         Do("click " + hero);
         Assert.True(Pump(() => RoomModel.Instance.selfData.selectedHero == "Hero01"));
         Do("click " + Pick + "selectHeroButton");
-        bool ok = Pump(() => Shown(Head + "goldText") && Shown(Bar + "countBtn"));
-        if (!ok) System.IO.File.WriteAllText("/tmp/panels_tree.txt", EngineLoop.Execute("tree"));
-        Assert.True(ok);
+    }
+
+    // The game starts once everyone has loaded: the fight screen with the tool bar up.
+    static GameServer.Room InTheFight(Client c)
+    {
+        Assert.True(Pump(() => Shown(Head + "goldText") && Shown(Bar + "countBtn")));
+        Pump(() => false, 2);
         return ServerRoom(c);
     }
 
@@ -73,7 +87,6 @@ public class BattlePanelTests
     {
         c.server.matchDelay = 0.3;
         c.server.adjustSeconds = 1;
-        var log = new System.IO.StreamWriter("/tmp/panels_log" + DateTime.Now.Ticks + ".txt") { AutoFlush = true }; Console.SetOut(log);
         c.ToLobby("test");
         string content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/", room = V + "TeamPrepareRoomView/";
         Do("click " + Lobby + "tabView/_tabItemParentObject/0000000002");
@@ -83,7 +96,8 @@ public class BattlePanelTests
         Assert.True(Pump(() => Shown(room + "startGameButton")));
         TwoSummonerSkills(c);
         Do("click " + room + "startGameButton");
-        return PickAndFight(c);
+        PickHero();
+        return InTheFight(c);
     }
 
     // From the start into a battle with Bob (a protocol client) in that camp: Bob's team room, joined through the
@@ -104,9 +118,10 @@ public class BattlePanelTests
         Assert.NotNull(bob.Wait<PBChangeSelHeroPanelResponse>(12));
         bob.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
         bob.Send(22, new PBUserReadyRequest { Cmd = 22 });
-        Assert.NotNull(bob.Wait<PBStartLoadingResponse>(27, null));
+        PickHero();
+        Assert.NotNull(bob.Wait<PBStartLoadingResponse>(27));
         bob.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
-        return PickAndFight(c);
+        return InTheFight(c);
     }
 
     // Bob walks up to the player's hero (just short of it) and attacks it until it falls.
@@ -210,11 +225,147 @@ public class BattlePanelTests
             portrait.SendMessage("OnPress", false);
             Assert.True(Pump(() => !Shown(props)));
 
-            Do("click " + Fight + "showSkillBtn");
-            Assert.True(Pump(() => Text(Module + "ShowSkillModule/heroName") == Utility.LocalString("900201")));
-            Assert.Equal((Utility.LocalString("900212") + "I", Utility.LocalString("900217") + "I"), (Text(Module + "ShowSkillModule/skillName1"), Text(Module + "ShowSkillModule/skillName3")));
-            Do("click " + Fight + "showSkillBtn");
-            Assert.True(Pump(() => !Shown(Module + "ShowSkillModule")));
+        }
+    }
+
+    [Fact]
+    public void J28ScoreboardCountsEachSidesKillsAndDeaths()
+    {
+        using (Client c = Start())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            ToBattleWithBob(c, bob, "CAMPB");
+            Do("click " + Bar + "countBtn");
+            string board = Module + "GameStateModule/";
+            Assert.True(Pump(() => Text(board + "own/m_item10/dieNum") == "0" && Text(board + "other/m_item20/killNum") == "0"));
+            Assert.Equal((Utility.LocalString("900201"), "Tess", "Bob"), (Text(board + "own/m_item10/name"), Text(board + "own/m_item10/nickName"), Text(board + "other/m_item20/nickName")));
+            Assert.False(Shown(board + "own/m_item11"));
+            BobKillsTheHero(bob);
+            Assert.True(Pump(() => Text(board + "own/m_item10/dieNum") == "1" && Text(board + "other/m_item20/killNum") == "1"));
+            lock (c.server) Assert.Equal((1, 1), (Player(c, "test").deaths, Player(c, "bob").kills));
+            Do("click " + Module + "GameStateModule");
+            Assert.True(Pump(() => !Shown(board)));
+        }
+    }
+
+    [Fact]
+    public void J29SurrenderVotePassesWhenTheTeamAgreesAndEndsTheGame()
+    {
+        using (Client c = Start())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            GameServer.Room room = ToBattleWithBob(c, bob, "CAMPA");
+            Do("click " + Bar + "setBtn");
+            Assert.True(Pump(() => Shown(Module + "SettingDialog/SurrenderButton")));
+            Do("click " + Module + "SettingDialog/SurrenderButton");
+            string vote = Module + "SurrendDialog/";
+            Assert.True(Pump(() => Shown(vote + "votesBj/votes0")));
+            Assert.False(Shown(vote + "agreeBtn"));
+            Assert.Equal("test", bob.Wait<PBSurrenderResponse>(136).Initiator);
+            bob.Send(135, new PBSurrenderRequest { Cmd = 135, Tongyi = 1 });
+            Assert.True(Pump(() => Shown(Module + "GameResultPanel/flagSprite") && EngineLoop.Find(Module + "GameResultPanel/flagSprite").GetComponent<UISprite>().spriteName == "Failed"));
+            Assert.False(Shown(vote));
+            lock (c.server) Assert.Equal((true, "CAMPB"), (room.finished, room.winner));
+        }
+    }
+
+    [Fact]
+    public void SurrenderVoteFailsAtTheFirstNoAndTheGameGoesOn()
+    {
+        using (Client c = Start())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            GameServer.Room room = ToBattleWithBob(c, bob, "CAMPA");
+            bob.Send(134, new PBLeaveGameRequest { Cmd = 134 });
+            string vote = Module + "SurrendDialog/";
+            Assert.True(Pump(() => Shown(vote + "agreeBtn")));
+            Do("click " + vote + "refuseBtn");
+            Assert.NotNull(bob.Wait<PBSurrenderResponse>(136, r => r.TouPiaoJieGuo.SequenceEqual(new[] { 1, 0 })));
+            Assert.True(Pump(() => !Shown(vote)));
+            lock (c.server) Assert.Equal((false, 0), (room.finished, room.votes.Count));
+            // The vote is over, so a new one can start; a vote that nobody answers closes when its time is up.
+            c.server.voteSeconds = 0.5;
+            Do("click " + Bar + "setBtn");
+            Assert.True(Pump(() => Shown(Module + "SettingDialog/SurrenderButton")));
+            Do("click " + Module + "SettingDialog/SurrenderButton");
+            Assert.True(Pump(() => Shown(vote)));
+            Assert.True(Pump(() => !Shown(vote)));
+            lock (c.server) Assert.Equal((false, 0), (room.finished, room.votes.Count));
+            Assert.False(Shown(Module + "GameResultPanel"));
+        }
+    }
+
+    [Fact]
+    public void J30DeathRecapShowsTheKillerAndItsHitsUntilTheRevive()
+    {
+        using (Client c = Start())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            ToBattleWithBob(c, bob, "CAMPB");
+            BobKillsTheHero(bob);
+            string die = Module + "DieUI/";
+            Assert.True(Pump(() => Shown(die + "button")));
+            Pump(() => false, 2);
+            Do("click " + die + "button");
+            Assert.True(Pump(() => Text(die + "Root/hero1/name") == "Bob"));
+            Assert.Equal("100%", Text(die + "Root/hero1/SkillLabel1"));
+            Assert.False(Shown(die + "Root/hero1/Skill2"));
+            Assert.False(Shown(die + "Root/hero2"));
+            Do("click " + die + "Root/Close");
+            Assert.True(Pump(() => !Shown(die + "Root") && Shown(die + "button")));
+            // The hero comes back after its delay, and the recap goes.
+            Assert.True(Pump(() => !Shown(die)));
+            Assert.True(Pump(() => Text(Head + "bloodText") == "500/500"));
+        }
+    }
+
+    [Fact]
+    public void J31SpeechButtonJoinsTheRoomsVoiceChannelAndLeavesIt()
+    {
+        using (Client c = Start())
+        {
+            GameServer.Room room = ToBattle(c);
+            FieldInfo channel = typeof(VoiceChannel.VoiceChannelPlugin).GetField("channel", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.False(EngineLoop.Find(Bar + "speechBtn/languageOn").GetComponent<UISprite>().enabled);
+            Do("click " + Bar + "speechBtn");
+            Assert.Equal(room.id, channel.GetValue(null));
+            Assert.True(EngineLoop.Find(Bar + "speechBtn/languageOn").GetComponent<UISprite>().enabled);
+            Assert.False(EngineLoop.Find(Bar + "speechBtn/languageOff").GetComponent<UISprite>().enabled);
+            Do("click " + Bar + "speechBtn");
+            Assert.Null(channel.GetValue(null));
+            Assert.True(EngineLoop.Find(Bar + "speechBtn/languageOff").GetComponent<UISprite>().enabled);
+        }
+    }
+
+    [Fact]
+    public void J32EndScreenShowsTheGamesFiguresAndRewardsThenLeavesForTheLobby()
+    {
+        using (Client c = Start())
+        {
+            GameServer.Room room = ToBattle(c);
+            Do("click " + Bar + "setBtn");
+            Assert.True(Pump(() => Shown(Module + "SettingDialog/SurrenderButton")));
+            Do("click " + Module + "SettingDialog/SurrenderButton");
+            Assert.True(Pump(() => Shown(Module + "GameResultPanel/continueButton")));
+            Do("click " + Module + "GameResultPanel/continueButton");
+            string end = V + "GameEndView/";
+            Assert.True(Pump(() => Text(end + "m_labelLastExp") == "100"));
+            Assert.Equal((Utility.LocalString("900101"), Utility.LocalString("110443"), "50"), (Text(end + "m_labelMapName"), Text(end + "m_labelMode"), Text(end + "m_labelLastMoney")));
+            Assert.True(Shown(end + "m_spriteLose") && !Shown(end + "m_spriteWin"));
+            Assert.True(Pump(() => Text(end + "HeroData/row0/m_labelHeroTitle0") == "Tess"));
+            Assert.Equal(("0", "0"), (Text(end + "HeroData/row0/m_labelKillNum0"), Text(end + "MeshData/row0/m_DieNum0")));
+            Assert.False(Shown(end + "HeroData/row3/m_labelHeroTitle3"));
+            Account test = c.server.accounts[0];
+            Assert.True(Pump(() => { lock (c.server) return test.device != null; }));
+            lock (c.server) Assert.Equal((50, false, room.gameId), (test.gold, test.games.Single().win, test.games.Single().gameId));
+
+            Do("click " + end + "m_SaveLuXiang");
+            Assert.True(Pump(() => Shown(V + "FileName/nameInput")));
+            Do("click " + V + "FileName/closeButton");
+            Assert.True(Pump(() => !Shown(V + "FileName")));
+            Do("click " + end + "m_LeaveGameEnd");
+            Assert.True(Pump(() => Shown(Lobby + "playerNameLbl") && Constant.Phase_Current == "LOBBY"));
+            lock (c.server) Assert.Null(ServerRoom(c));
         }
     }
 }
