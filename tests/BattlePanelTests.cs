@@ -359,10 +359,16 @@ public class BattlePanelTests : IDisposable
             Assert.True(Pump(() => { lock (c.server) return test.device != null; }));
             lock (c.server) Assert.Equal((50, false, room.gameId), (test.gold, test.games.Single().win, test.games.Single().gameId));
 
+            // Save names the replay and fetches the game's record from the server (the replay part keeps it; without
+            // that part the fetch fails): either way the name box closes and the outcome is told.
             Do("click " + end + "m_SaveLuXiang");
             Assert.True(Pump(() => Shown(V + "FileName/nameInput")));
-            Do("click " + V + "FileName/closeButton");
-            Assert.True(Pump(() => !Shown(V + "FileName")));
+            Do("type " + V + "FileName/nameInput final");
+            Do("click " + V + "FileName/confirmButton");
+            string told = Client.Modules + "Dialog/ConfirmDialog/messageLabel";
+            Assert.True(Pump(() => Shown(told) && !Shown(V + "FileName")));
+            Assert.True(Text(told).StartsWith(Utility.LocalString("110214")) || Text(told).StartsWith(Utility.LocalString("110215")));
+            Do("click " + Client.Modules + "Dialog/ConfirmDialog/leftButton");
             Do("click " + end + "m_LeaveGameEnd");
             Assert.True(Pump(() => Shown(Lobby + "playerNameLbl") && Constant.Phase_Current == "LOBBY"));
             lock (c.server) Assert.Null(ServerRoom(c));
