@@ -32,6 +32,10 @@ public class ProfileJobTests
             Do("click " + tile.TrimEnd('/'));
             Assert.True(Pump(() => Text(Buy + "GoldGroup/Gold") == "450"));
             Assert.Equal(Utility.LocalString("100705"), Text(Buy + "allDingW"));
+            Do("click " + Buy + "uiSkill3");
+            HeroInfoConfig hero = Game.assetsComponent.getHeroInfoConfigForID("Hero01");
+            Assert.True(Pump(() => Text(Buy + "SkillName") == Utility.LocalString(Game.assetsComponent.getZDSkillBasicForName(hero.skills[3].basic)[0].skillname)));
+            Assert.True(Shown(Buy + "uiSkill3/uiSkillBJ3"));
             Do("click " + Buy + "GoldGroup/uiBuyJB");
             Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110189")));
             Assert.Equal(Utility.LocalString("100707"), Text(Buy + "allDingW"));
@@ -95,6 +99,29 @@ public class ProfileJobTests
             Assert.Equal(Utility.LocalString("100504") + ":3", Text(info + "recentHeroes0/useTimesLbl"));
             Assert.Equal("", Text(info + "recentHeroes1/heroNameLbl") ?? "");
             Assert.False(Shown(info + "Close"));
+        }
+    }
+
+    [Fact]
+    public void J37SummonerSkillsSubTabListsTheNonDefaultSkillsAndShowsTheChosenOne()
+    {
+        using (Client c = new Client("kay", "pw", Kay()))
+        {
+            c.ToLobby("kay");
+            Do("click " + Tabs + "0000000003");
+            string main = Content + "NewSummonerMainView(Clone)/", view = main + "parent/NewSummonerSkillView(Clone)/";
+            Assert.True(Pump(() => Shown(main + "parent/NewSummonerInfoView(Clone)")));
+            Do("click " + main + "tabs2");
+            List<UserSkillInfoConfig> skills = DataCache.GetJsonAssetDict<UserSkillInfoConfig>().Values.Where(s => !s.skill.isDefault).OrderBy(s => s.levelLimit).ToList();
+            Assert.NotEmpty(skills);
+            Assert.True(Pump(() => Shown(view + "skillListGrid/0000000001")));
+            Assert.Equal(skills.Count, EngineLoop.Find(view + "skillListGrid").transform.childCount);
+            UserSkillInfoConfig last = skills.Last();
+            Do("click " + view + "skillListGrid/" + skills.Count.ToString().PadLeft(10, '0'));
+            Assert.Equal(Utility.LocalString(last.skill.showName), Text(view + "detailSkillNameLbl"));
+            Assert.Equal(Utility.LocalString("100563") + last.levelLimit + Utility.LocalString("100503"), Text(view + "detailSkillLevelLimitLbl"));
+            Assert.Equal(Utility.LocalString(Game.assetsComponent.getSkillBasicData(last.skill.basic)[0].instruction), Text(view + "detailDescriptionLbl"));
+            Assert.False(Shown(main + "parent/NewSummonerInfoView(Clone)"));
         }
     }
 
