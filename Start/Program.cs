@@ -5,8 +5,8 @@ using UnityEngine;
 /// <summary>
 /// Does the bootstrap scene's part: the UI root with its camera and layers (and the HUD root, which holds
 /// the battle's bars from its loading on), the AppManager object with its procedures and the audio
-/// component with its sources on the component parent, and the Exit object (Escape asks to quit),
-/// then runs the engine loop on the console; and the levels' parts as they load.
+/// component with its sources on the component parent, and the Exit object (Escape asks to quit), then
+/// runs the engine loop on the console; and the levels' parts as they load.
 /// Usage: Start [--server host:loginPort] [--assets host:assetPort] (prefilled into SelectIP).
 /// </summary>
 public static class Program
