@@ -145,10 +145,11 @@ public class BattlePanelTests : IDisposable
         Pump(() => false, 2);
     }
 
-    const string LongSword = Tabs + "_tabContentParentObject/EquipmentListContent(Clone)/parentTableObject/0000000002";
+    const string IronSword = Tabs + "_tabContentParentObject/EquipmentListContent(Clone)/parentTableObject/0000000001",
+        LongSword = Tabs + "_tabContentParentObject/EquipmentListContent(Clone)/parentTableObject/0000000002";
 
     [Fact]
-    public void J26ShopBuysAnItemWithItsPartsGoldAndSellsItBack()
+    public void J26ShopBuysAnItemWithThePartItCarriesAndSellsItBack()
     {
         using (Client c = Start())
         {
@@ -156,12 +157,17 @@ public class BattlePanelTests : IDisposable
             GameServer.Unit hero = room.units["test"];
             lock (c.server) hero.gold = 1000;
             OpenAllItems();
+            Assert.Equal("700", Text(LongSword + "/Money"));
+            // The Iron Sword (a part of the Long Sword) first: the Long Sword then costs only its own gold, and takes the part.
+            Do("click " + IronSword);
+            Do("click " + Shop + "buyButton");
+            Assert.True(Pump(() => Text(LongSword + "/Money") == "400"));
+            lock (c.server) Assert.Equal((700f, "E1001"), (hero.gold, Player(c, "test").equments.Single().EqumentId));
             Do("click " + LongSword);
-            Assert.Equal("700", Text(Shop + "coinLabel"));
+            Assert.Equal("400", Text(Shop + "coinLabel"));
             Do("click " + Shop + "buyButton");
             Assert.True(Pump(() => Shown(Shop + "equipCells0")));
-            Assert.Equal(Utility.LocalString("900305"), Text(Shop + "equipCells0/Name"));
-            Assert.Equal("490", Text(Shop + "equipCells0/Money"));
+            Assert.Equal((Utility.LocalString("900305"), "490"), (Text(Shop + "equipCells0/Name"), Text(Shop + "equipCells0/Money")));
             lock (c.server) Assert.Equal((300f, "E1002"), (hero.gold, Player(c, "test").equments.Single().EqumentId));
             Assert.True(Pump(() => Text(Head + "goldText") == "300"));
 

@@ -234,7 +234,7 @@ public partial class GameServer
             p.rewardGold = win ? winGold : loseGold;
             p.rewardXp = win ? winXp : loseXp;
             p.account.gold += p.rewardGold;
-            p.account.games.Add(new GameRecord { gameId = room.gameId, type = room.type, win = win, playTime = new DateTimeOffset(room.started).ToUnixTimeMilliseconds(),
+            p.account.games.Add(new GameRecord { gameId = room.gameId, type = room.type, win = win, playTime = (long)(room.started - DateTime.UnixEpoch).TotalMilliseconds,
                 map = room.mapId, hero = p.data.SelectedHero, kill = p.kills, deaths = p.deaths, gold = p.rewardGold });
         }
         Save();
