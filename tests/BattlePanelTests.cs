@@ -153,8 +153,8 @@ public class BattlePanelTests : IDisposable
     {
         using (Client c = Start())
         {
-            GameServer.Room room = ToBattle(c);
-            GameServer.Unit hero = room.units["test"];
+            GameServer.Unit hero = ToBattle(c).units["test"];
+            // The gold a fight would have paid the hero (its kills), put on the server's hero.
             lock (c.server) hero.gold = 1000;
             OpenAllItems();
             Assert.Equal("700", Text(LongSword + "/Money"));
@@ -187,8 +187,7 @@ public class BattlePanelTests : IDisposable
     {
         using (Client c = Start())
         {
-            GameServer.Room room = ToBattle(c);
-            GameServer.Unit hero = room.units["test"];
+            GameServer.Unit hero = ToBattle(c).units["test"];
             OpenAllItems();
             Do("click " + LongSword);
             Assert.Equal(Color.red, EngineLoop.Find(Shop + "coinLabel").GetComponent<UILabel>().color);
