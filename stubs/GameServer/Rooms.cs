@@ -119,7 +119,7 @@ public partial class GameServer
         {
             Uid = p.id, Name = p.id, NickName = p.account.nickname, Icon = p.account.icon, Level = 1, IsGameOwner = owner ? 1 : 0,
             Floor = floor, SelectedCamp = "CAMPA", SelectedHero = "", SelectedSkin = "", ControledHeroObjName = p.id, GameStat = 1,
-            SelectedInborn = talents.FirstOrDefault() ?? "",
+            SelectedInborn = talents.FirstOrDefault() ?? "", VoichannelRoomId = p.room.id,
         };
         d.Heros.AddRange(p.account.heroes);
         d.FreeHeros.AddRange(heroIds);
