@@ -41,7 +41,7 @@ public class GameEndUIMainData : UIModule {
 
         // Replay playback has ended, so the statistics come from the replay data itself and no
         // server request is sent; saving is hidden because the replay already exists.
-        if (PlayerModel.Instance.simulationManager != null && PlayerModel.Instance.simulationManager.viewState == SimulationState.SIMULATION_STOP && PlayerModel.Instance.simulationManager.getState())
+        if (PlayerModel.Instance.simulationManager != null && PlayerModel.Instance.simulationManager.viewState != ViewState.State_Stop && PlayerModel.Instance.simulationManager.getState())
         {
             // not server send same
             CommondChangeStatisticalResponse message = new CommondChangeStatisticalResponse();
@@ -183,6 +183,8 @@ public class GameEndUIMainData : UIModule {
             msg.CMD = "CMD_Enter_Lobby";
             NativeResponseHandler.dealCommond(msg);
             PlayerModel.Instance.simulationManager.disableSimulationManager();
+            // Back to the normal mode, as the replay's back button does, so the next match is played.
+            Constant.GAME_MODLE = 1;
         }
         else
         {

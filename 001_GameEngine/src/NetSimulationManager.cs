@@ -80,9 +80,9 @@ public class NetSimulationManager : MonoBehaviour
         // being non-empty.
         if (msgList.Count > 0 && activeState == true && gameState != GameState.GAMESTART_NONE)
         {
-            // Time scale stays at zero for the whole replay and returns to 1 only once the view
-            // state reaches VIEWSTATE_END.
-            if (viewState == ViewState.VIEWSTATE_END)
+            // Time scale is zero only while the replay is stopped; playing again (State_Play)
+            // runs it at 1 as before the stop.
+            if (viewState != ViewState.State_Stop)
             {
                 //重放结束
                 Time.timeScale = 1.0f;
@@ -402,9 +402,9 @@ public class NetSimulationManager : MonoBehaviour
         while (!downLoadSuccess)
         {
             fileName.Remove(0, fileName.Length);
-            // Live mode reads local files; otherwise the name has its extension stripped and is
-            // fetched from the "video/" path under the base URL.
-            if (simulationType == SimulationType.SIMULATIONTY_LIVE)
+            // Live mode and saved replays (view) read local files; otherwise the name has its
+            // extension stripped and is fetched from the "video/" path under the base URL.
+            if (simulationType == SimulationType.SIMULATIONTY_LIVE || simulationType == SimulationType.SIMULATIONTY_VIEW)
             {
                 fileName.Append("file:///");
                 fileName.Append(Utility.getDataViewPath(currentFileName));
