@@ -401,7 +401,7 @@ public class UIFriendView : UIModule
 
 	/// <summary>
 	/// The waiting dialog is skipped for gameState 4. The handler is added with += on every click
-	/// and is never removed here, so repeated clicks stack handlers.
+	/// and removes itself when the answer comes.
 	/// </summary>
 	void OnGuanZhan()
 	{
@@ -456,6 +456,8 @@ public class UIFriendView : UIModule
 			ProxyPromptDialog.Open ("该玩家不宜观战",null);
 		}
 		ProxyWaitingDialog.Close();
+		// Each click adds this handler again, so it leaves after its answer (one prompt a click).
+		Game.lobbyMsgComponent.onTobeSpectator -= onTobeSpectatorResponse;
 		
 	}
 	
