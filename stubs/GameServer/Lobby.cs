@@ -83,7 +83,7 @@ public partial class GameServer
     PBUserGameData Friend(Account f)
     {
         Player online = Online(f.id);
-        return new PBUserGameData { Uid = f.id, Name = f.id, NickName = f.nickname, Icon = f.icon, Level = 1, GameStat = online == null ? 0 : 1, GameId = online?.room?.id };
+        return new PBUserGameData { Uid = f.id, Name = f.id, NickName = f.nickname, Icon = f.icon, Level = 1, GameStat = online == null ? 0 : Playing(online) != null ? 3 : 1, GameId = online?.room?.id };
     }
 
     void FriendList(Player player, PBMessage msg)

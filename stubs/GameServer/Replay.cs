@@ -45,7 +45,7 @@ public partial class GameServer
     {
         replayList = ReplayList;
         On(170, Spectate);
-        // A spectator's loading progress and leaving are answered here; a player's go on to the rooms part.
+        // A spectator's loading progress is answered here, and leaving (#118, answered by the rooms part) ends the watch.
         Before(24, (p, m) =>
         {
             if (!spectators.TryGetValue(p, out Watch w) || w.held == null) return false;
@@ -57,12 +57,7 @@ public partial class GameServer
             }
             return true;
         });
-        Before(118, (p, m) =>
-        {
-            if (!spectators.Remove(p)) return false;
-            Send(p, 119, new PBLeaveGameResponse { Cmd = 119, FName = p.id });
-            return true;
-        });
+        Before(118, (p, m) => { spectators.Remove(p); return false; });
         left += p => spectators.Remove(p);
     }
 
@@ -128,13 +123,19 @@ public partial class GameServer
         if (cmd == 149) { r.ended = true; WriteReplay(r); }
     }
 
+    /// <summary>The running game (started, not ended) a player is in, or null; the friend list shows such a friend in a game (state 3).</summary>
+    Recording Playing(Player p)
+    {
+        return p == null || p.room == null ? null : recordings.FirstOrDefault(x => x.room == p.room && !x.ended && x.view.StartResp != null);
+    }
+
     /// <summary>#170: watch a friend's running game; anyone else's answer is a refusal.</summary>
     void Spectate(Player player, PBMessage msg)
     {
         string name = Read<PBTobeSpectatorRequest>(msg.Content).PlayerId;
         Player friend = players.Values.FirstOrDefault(p => p.id == name || p.account.nickname == name);
-        Recording game = friend == null ? null : recordings.FirstOrDefault(x => x.room == friend.room && !x.ended);
-        bool watch = game != null && game.view.StartResp != null && player.room == null && friend != player;
+        Recording game = Playing(friend);
+        bool watch = game != null && player.room == null && friend != player;
         Send(player, 171, new PBTobeSpectatorResponse { Cmd = 171, Result = watch ? 1 : 0 });
         if (!watch) return;
         spectators[player] = new Watch { friend = friend, game = game };
