@@ -101,7 +101,7 @@ public partial class GameServer
             r = new Recording { room = room, gameId = room.id };
             r.players.AddRange(room.players);
             recordings.Add(r);
-            if (roomInfos.TryGetValue(room, out byte[] info)) { r.view.RoomInfo = Read<PBMessage>(info); r.view.PlayingMsgList.Add(Stamp(0, info)); }
+            if (roomInfos.Remove(room, out byte[] info)) { r.view.RoomInfo = Read<PBMessage>(info); r.view.PlayingMsgList.Add(Stamp(0, info)); }
             r.view.LoadingResp = Read<PBMessage>(message);
             r.view.MapId = room.mapId;
             r.view.PlayingMsgList.Add(Stamp(0, message));
@@ -163,12 +163,11 @@ public partial class GameServer
         File.WriteAllBytes(Path.Combine(viewDir, id + ".zip"), ms.ToArray());
     }
 
-    /// <summary>The summary the lists show: the players by camp (room info), the winner (#149), hero kills (#166), length and end.</summary>
+    /// <summary>The summary the lists show: the players by camp (as loading had them), the winner (#149), hero kills (#166), length and end.</summary>
     PBGameSummary Summary(Recording r)
     {
         PBGameSummary s = new PBGameSummary { GameId = r.gameId, VideoName = r.gameId, EndTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
-        List<PBUserGameData> inGame = r.view.RoomInfo == null ? new List<PBUserGameData>()
-            : Read<PBRoomInfoResponse>(r.view.RoomInfo.Content).RoomInfo.PlayerInGame;
+        List<PBUserGameData> inGame = Read<PBStartLoadingResponse>(r.view.LoadingResp.Content).Data;
         foreach (PBUserGameData p in inGame)
             (p.SelectedCamp == "CAMPB" ? s.CampBPlayers : s.CampAPlayers).Add(new PBNickNameHero { Name = p.NickName ?? p.Name, Hero = p.SelectedHero });
         long start = 0;
