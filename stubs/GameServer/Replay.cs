@@ -140,11 +140,22 @@ public partial class GameServer
         if (!watch) return;
         spectators[player] = new Watch { friend = friend, game = game };
         if (game.view.RoomInfo != null) Pass(player, Bytes(game.view.RoomInfo));
+        Send(player, 27, Standing(game));
+    }
+
+    /// <summary>The game's loading reply with its units as they stand now (the battle part's units, read only).</summary>
+    PBStartLoadingResponse Standing(Recording game)
+    {
         PBStartLoadingResponse loading = Read<PBStartLoadingResponse>(game.view.LoadingResp.Content);
-        loading.HeroObjs.Clear(); loading.BaseObjs.Clear(); loading.WaterObjs.Clear(); loading.TowerObjs.Clear(); loading.MonsterObjs.Clear(); loading.BuffObjs.Clear();
-        loading.SoldierObjs.Clear(); loading.SummonseObjs.Clear(); loading.WardObjs.Clear(); loading.ShopObjs.Clear(); loading.GameObjs.Clear();
-        FillLoading(game.room, loading);
-        Send(player, 27, loading);
+        loading.HeroObjs.Clear(); loading.BaseObjs.Clear(); loading.TowerObjs.Clear(); loading.SoldierObjs.Clear();
+        foreach (Unit u in game.room.units.Values)
+        {
+            if (u.kind == "hero") loading.HeroObjs.Add(new PBHeroAddResponse { Cmd = 53, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });
+            else if (u.kind == "base") loading.BaseObjs.Add(new PBBaseAddResponse { Cmd = 54, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });
+            else if (u.kind == "tower") loading.TowerObjs.Add(new PBTowerAddResponse { Cmd = 57, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });
+            else loading.SoldierObjs.Add(new PBSoldierAddResponse { Cmd = 58, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });
+        }
+        return loading;
     }
 
     /// <summary>Writes the replay and its zip when the game ends (and again with the statistics); the game id is the statistics' once known.</summary>

@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Protobuf;
+using UnityEngine;
+using Xunit;
+
+// Watching a friend's battle (J33) and replays (J34) from the start, driven like a user, with the battle played over the protocol.
+[Collection("engine")]
+public class ReplayJobTests
+{
+    const string V = Client.V, Prompt = Client.Prompt, Lobby = V + "LobbyView/", Tabs = Lobby + "tabView/_tabItemParentObject/",
+        Content = Lobby + "tabView/_tabContentParentObject/", Friends = Content + "FriendView(Clone)/Root/", Look = V + "LookSystemUI/";
+    static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
+    static string Text(string path) { return Client.Text(path); }
+    static void Do(string command) { Client.Do(command); }
+    static bool Shown(string path) { return EngineLoop.Find(path) != null; }
+    static void Click(string path) { Assert.True(Pump(() => Shown(path)), path); Pump(() => false, 2); Do("click " + path); }
+
+    static Account[] Accounts()
+    {
+        Account kay = new Account { id = "kay", password = "pw", nickname = "Kay", icon = "0" }, amy = new Account { id = "amy", password = "pw", nickname = "Amy", icon = "0" };
+        kay.friends.Add("amy"); amy.friends.Add("kay");
+        return new[] { kay, amy };
+    }
+
+    // A fresh process's state (no listeners of an earlier test's managers, no replay window id), short room timers, the client in the lobby.
+    static Client Start()
+    {
+        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
+            ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        new ProxyDailyBonus();
+        typeof(ProxyNewRecordModule).GetField("_windowId", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
+        Client c = new Client("kay", "pw", Accounts());
+        c.server.matchDelay = 0.1; c.server.adjustSeconds = 0;
+        c.ToLobby("kay");
+        return c;
+    }
+
+    // The protocol player creates a room, is matched, picks Hero01, loads, and the game starts (#26).
+    static void Play(ProtoClient p)
+    {
+        p.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", Type = 2, GameSize = 2 });
+        string room = p.Wait<PBJoinGameResponse>(113).GameName;
+        p.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = room });
+        Assert.NotNull(p.Wait<PBChangeSelHeroPanelResponse>(12));
+        p.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
+        p.Send(22, new PBUserReadyRequest { Cmd = 22 });
+        Assert.NotNull(p.Wait<PBStartLoadingResponse>(27));
+        p.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
+        Assert.NotNull(p.Wait<PBGameStartResponse>(26));
+    }
+
+    static PBPoint3D At(float x, float z) { return new PBPoint3D { X = x, Y = 0, Z = z }; }
+
+    // The protocol player's hero walks from one point to another (the move, a moment, the stop there).
+    static void Walk(ProtoClient p, PBPoint3D from, PBPoint3D to)
+    {
+        PBMoveRequest move = new PBMoveRequest { Cmd = 153, FName = "amy", P = from };
+        move.Targets.Add(to);
+        int n = p.All<PBStopResponse>(157).Count;
+        p.Send(153, move);
+        Assert.NotNull(p.Wait<PBMoveResponse>(154));
+        Loopback.Pump(() => false, 200, 2);
+        p.Send(156, new PBStopRequest { Cmd = 156, FName = "amy", P = to, D = At(0, 1) });
+        Assert.NotNull(p.Wait<PBStopResponse>(157, m => p.All<PBStopResponse>(157).Count > n));
+    }
+
+    // After a moment, the protocol player's hero walks up to the enemy base and attacks it until it falls (#149).
+    static void Win(ProtoClient p)
+    {
+        Loopback.Pump(() => false, 50, 2);
+        Walk(p, At(0, -10), At(0, 21));
+        for (float hp = 1; hp > 0; )
+        {
+            int n = p.All<PBPropertyBroadcastResponse>(167).Count;
+            p.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "amy", SkillId = "Hero01_Attack", TName = "baseB", P = At(0, 21) });
+            Assert.NotNull(p.Wait<PBPropertyBroadcastResponse>(167, m => p.All<PBPropertyBroadcastResponse>(167).Count > n));
+            hp = p.All<PBPropertyBroadcastResponse>(167)[n].Properties.First(e => e.Key == "baseB").Value.Hp;
+        }
+        Assert.NotNull(p.Wait<PBEndWithWinnerResponse>(149));
+    }
+
+    const string Records = Client.Modules + "Module/NewGameRecordMainView/", Remote = Records + "parent/NewGameRemoteRecordingView(Clone)/scrollView/contentGrid/0000000001/",
+        LocalGrid = Records + "parent/NewGameLocalRecordingView(Clone)/scrollView/contentGrid";
+
+    static void OpenRecords()
+    {
+        Click(Tabs + "0000000002");
+        Click(Content + "NewGameModeSelectDialog(Clone)/recordButton");
+        Assert.True(Pump(() => Shown(Records + "tabs1")));
+    }
+
+    static NetSimulationManager Replay { get { return PlayerModel.Instance.simulationManager; } }
+
+    static bool Fallen(string unit)
+    {
+        GameObjectComponent u = RoomModel.Instance.getComponent(unit);
+        return u != null && !u.IsAlive;
+    }
+
+    [Fact]
+    public void J34RecordedGameIsListedDownloadedAndPlayedToItsEnd()
+    {
+        using (Client c = Start())
+        using (ProtoClient amy = new ProtoClient(c.server, "amy"))
+        {
+            Play(amy);
+            Win(amy);
+            OpenRecords();
+            Click(Records + "tabs1");
+            Assert.True(Pump(() => Text(Remote + "recordNameLbl") == "room1"));
+            Assert.Equal(Utility.LocalString("100005"), Text(Remote + "blueSideResultLbl"));
+            Assert.False(Shown(Remote + "playButtonObject/playButton"));
+            Click(Remote + "downloadButtonObject/downloadButton");
+            Assert.True(Pump(() => Shown(Remote + "playButtonObject/playButton")));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(c.server.viewDir, "room1_0")), File.ReadAllBytes(Path.Combine(c.dir, "view", "room1_0.gxv")));
+
+            // Played through loading into the watching screen; stopped, it holds still, played again, it runs to the base's fall.
+            Click(Remote + "playButtonObject/playButton");
+            Click(Look + "topInfo/stopBtn");
+            int left = Replay.msgList.Count;
+            Pump(() => false, 30);
+            Assert.True(left > 0 && Replay.msgList.Count == left && Time.timeScale == 0);
+            Assert.True(Pump(() => Text(Look + "bottomTable/LHeroInfoItem0/playNameLable") == "amy"));
+            Click(Look + "topInfo/playBtn");
+            Assert.True(Pump(() => Replay.msgList.Count == 0 && Fallen("baseB")));
+            Assert.Equal(1, Time.timeScale);
+
+            Click(Look + "topInfo/backBtn");
+            Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
+            Assert.Equal(1, Constant.GAME_MODLE);
+            Assert.Null(Replay);
+        }
+    }
+
+    [Fact]
+    public void J34LocalReplayIsPlayedAndDeleted()
+    {
+        using (Client c = Start())
+        using (ProtoClient amy = new ProtoClient(c.server, "amy"))
+        {
+            Play(amy);
+            Win(amy);
+            // A replay downloaded in an earlier session.
+            string file = Path.Combine(c.dir, "view", "room1_0.gxv");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.Copy(Path.Combine(c.server.viewDir, "room1_0"), file);
+            OpenRecords();
+            Assert.True(Pump(() => EngineLoop.Find(LocalGrid) != null && EngineLoop.Find(LocalGrid).transform.childCount == 1));
+            string cell = LocalGrid + "/" + EngineLoop.Find(LocalGrid).transform.GetChild(0).name + "/";
+            Assert.Equal("room1", Text(cell + "recordNameLbl"));
+            Click(cell + "playButton");
+            Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && Fallen("baseB")));
+            Click(Look + "topInfo/backBtn");
+            Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
+
+            OpenRecords();
+            Click(cell + "trashButton");
+            Assert.True(Pump(() => !Shown(cell)));
+            Assert.False(File.Exists(file));
+        }
+    }
+
+    [Fact]
+    public void J34DownloadWhoseMd5DoesNotMatchOffersNoPlay()
+    {
+        using (Client c = Start())
+        using (ProtoClient amy = new ProtoClient(c.server, "amy"))
+        {
+            Play(amy);
+            Win(amy);
+            // The server's zip holds another file than the one the list's md5 was taken from.
+            using (FileStream zip = File.Create(Path.Combine(c.server.viewDir, "room1.zip")))
+            using (System.IO.Compression.ZipArchive a = new System.IO.Compression.ZipArchive(zip, System.IO.Compression.ZipArchiveMode.Create))
+            using (Stream e = a.CreateEntry("room1_0").Open())
+                e.Write(new byte[] { 1, 2, 3 });
+            OpenRecords();
+            Click(Records + "tabs1");
+            Click(Remote + "downloadButtonObject/downloadButton");
+            Assert.True(Pump(() => File.Exists(Path.Combine(c.dir, "view", "room1_0.gxv")) && Shown(Remote + "downloadButtonObject/downloadButton")));
+            Assert.False(Shown(Remote + "playButtonObject/playButton"));
+            Assert.False(Shown(Remote + "trashButtonObject/trashButton"));
+        }
+    }
+
+    [Fact]
+    public void J33SpectatorWatchesAFriendsBattle()
+    {
+        using (Client c = Start())
+        using (ProtoClient amy = new ProtoClient(c.server, "amy"))
+        {
+            Play(amy);
+            Walk(amy, At(0, -10), At(0, -5));
+            Click(Tabs + "0000000006");
+            Click(Friends + "friendList/grid/FriendItem");
+            Assert.True(Pump(() => EngineLoop.Find(Friends + "GuanZhanButton").GetComponent<BoxCollider>().enabled));
+            Click(Friends + "GuanZhanButton");
+            // The friend's game as it stands (the hero where it walked), then what the friend gets.
+            Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && RoomModel.Instance.getComponent("amy") != null));
+            Assert.Equal(2, Constant.GAME_MODLE);
+            Assert.Single(Spectators(c.server));
+            Assert.Equal(-5, RoomModel.Instance.getComponent("amy").transform.position.z, 1);
+            Assert.True(Pump(() => Text(Look + "bottomTable/LHeroInfoItem0/playNameLable") == "amy"));
+            Walk(amy, At(0, -5), At(0, 0));
+            Assert.True(Pump(() => Math.Abs(RoomModel.Instance.getComponent("amy").transform.position.z) < 0.5f));
+
+            Click(Look + "topInfo/backBtn");
+            Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
+            Assert.Equal(1, Constant.GAME_MODLE);
+            Assert.Empty(Spectators(c.server));
+        }
+    }
+
+    static System.Collections.IDictionary Spectators(GameServer server)
+    {
+        lock (server) return (System.Collections.IDictionary)typeof(GameServer).GetField("spectators", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server);
+    }
+
+    // The friend's game ends (the friend leaves) while the list still shows it: each click on watch gets one refusal.
+    [Fact]
+    public void J33FriendNoLongerInABattleIsRefused()
+    {
+        using (Client c = Start())
+        {
+            using (ProtoClient amy = new ProtoClient(c.server, "amy"))
+            {
+                Play(amy);
+                Click(Tabs + "0000000006");
+                Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem/state") == Utility.LocalString("200224")));
+                Click(Friends + "friendList/grid/FriendItem");
+                // The list is asked for again every 3 s of game time: the clicks below come before that.
+                typeof(UIFriendView).GetField("questTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(EngineLoop.Find(Content + "FriendView(Clone)").GetComponent<UIFriendView>(), 0f);
+            }
+            Assert.True(Pump(() => !OnlineIds(c.server).Contains("amy")));
+            for (int i = 0; i < 2; i++)
+            {
+                Click(Friends + "GuanZhanButton");
+                Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "该玩家不宜观战"));
+                Pump(() => false, 5);
+                Assert.Equal(1, EngineLoop.Find(Client.Modules + "Dialog").transform.Cast<Transform>().Count(t => t.name == "PromptDialog"));
+                Click(Prompt + "okButton");
+                Assert.True(Pump(() => !Shown(Prompt + "okButton")));
+            }
+            Assert.Equal(1, Constant.GAME_MODLE);
+            Assert.Empty(Spectators(c.server));
+        }
+    }
+
+    static ICollection<string> OnlineIds(GameServer server)
+    {
+        lock (server) return ((System.Collections.IDictionary)typeof(GameServer).GetField("players", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server)).Keys.Cast<string>().ToList();
+    }
+}
