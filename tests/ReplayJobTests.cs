@@ -9,7 +9,7 @@ using Xunit;
 
 // Watching a friend's battle (J33) and replays (J34) from the start, driven like a user, with the battle played over the protocol.
 [Collection("engine")]
-public class ReplayJobTests
+public class ReplayJobTests : IDisposable
 {
     const string V = Client.V, Prompt = Client.Prompt, Lobby = V + "LobbyView/", Tabs = Lobby + "tabView/_tabItemParentObject/",
         Content = Lobby + "tabView/_tabContentParentObject/", Friends = Content + "FriendView(Clone)/Root/", Look = V + "LookSystemUI/";
@@ -37,6 +37,12 @@ public class ReplayJobTests
         c.server.matchDelay = 0.1; c.server.adjustSeconds = 0;
         c.ToLobby("kay");
         return c;
+    }
+
+    // Leaves no login behind (the server list of a stopped server) for a test that logs in without a fresh start.
+    public void Dispose()
+    {
+        foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
     }
 
     // The protocol player creates a room, is matched, picks Hero01, loads, and the game starts (#26).
