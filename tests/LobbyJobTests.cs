@@ -1,0 +1,366 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Protobuf;
+using UnityEngine;
+using Xunit;
+
+// The lobby and social jobs (J05-J13) from the start, driven like a user, with a second player over the protocol.
+[Collection("engine")]
+public class LobbyJobTests
+{
+    const string V = Client.V, Prompt = Client.Prompt, Lobby = V + "LobbyView/", Tabs = Lobby + "tabView/_tabItemParentObject/",
+        Content = Lobby + "tabView/_tabContentParentObject/", Friends = Content + "FriendView(Clone)/Root/", Module = Client.Modules + "Module/",
+        Dialog = Client.Modules + "Dialog/", Msg = Lobby + "m_uiMsgView/", Confirm = Dialog + "ConfirmDialog/leftButton";
+    static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
+    static string Text(string path) { return Client.Text(path); }
+    static void Do(string command) { Client.Do(command); }
+    static bool Shown(string path) { return EngineLoop.Find(path) != null; }
+    // As a user does: waits until the object is on screen (and has started), then clicks it.
+    static bool Enabled(string path) { return Shown(path) && EngineLoop.Find(path).GetComponent<UIButton>().isEnabled; }
+    static void Click(string path) { Assert.True(Pump(() => Shown(path))); Pump(() => false, 2); Do("click " + path); }
+
+    // Tess logs in today for the first time (yesterday too: day 2); Bob and Ann are other players.
+    static Account[] Accounts()
+    {
+        return new[]
+        {
+            new Account { id = "tess", password = "pw", nickname = "Tess", icon = "1", prizeDate = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), prizeDays = 1 },
+            new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0" },
+            new Account { id = "ann", password = "pw", nickname = "Ann", icon = "0" },
+        };
+    }
+
+    // A fresh process's lobby state: no messages, chats or daily bonus left by an earlier test, and no
+    // command listeners of an earlier test's LobbyManager (its DoShutdown removes none).
+    static Client Start(Account[] accounts, Action<GameServer> setup = null, bool toLobby = true)
+    {
+        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
+            ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        foreach (NativeMessage m in MessageModel.Instance.Message.ToList()) MessageModel.Instance.RemoveMessage(m.GetMessageHashCode());
+        UIFriendView.m_DictChat.Clear(); UIFriendView.m_DictChatNum.Clear(); FriendData.all.Clear();
+        new ProxyDailyBonus();
+        Client c = new Client("tess", "pw", accounts);
+        if (setup != null) setup(c.server);
+        if (toLobby) c.ToLobby("tess");
+        return c;
+    }
+
+    static Account Acc(Client c, string id) { lock (c.server) return c.server.accounts.First(a => a.id == id); }
+
+    static void OpenSocial()
+    {
+        Click(Tabs + "0000000006");
+        Assert.True(Pump(() => Shown(Friends + "onLineNum") && Text(Friends + "onLineNum") != ""));
+    }
+
+    // Each tab opens its content in place of the last (StartGame's content belongs to the rooms area), settings its dialog.
+    [Fact]
+    public void J05TabsOpenTheirContentAndSettingsItsDialog()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].coupon = 30;
+        using (Client c = Start(accounts))
+        {
+            Assert.True(Pump(() => Text(Lobby + "gemLbl") == "30"));
+            foreach (string[] tab in new[] { new[] { "3", "NewSummonerMainView" }, new[] { "4", "Shopview" }, new[] { "5", "PvPUIPanel" }, new[] { "6", "FriendView" }, new[] { "1", "NewMainPageContent" } })
+            {
+                Click(Tabs + "000000000" + tab[0]);
+                Assert.True(Pump(() => Shown(Content + tab[1] + "(Clone)") && EngineLoop.Find(Content).transform.childCount == 1));
+            }
+            Click(Lobby + "SettingButton");
+            Assert.True(Pump(() => Shown(Module + "SettingDialog")));
+        }
+    }
+
+    [Fact]
+    public void J06HeadIconPickedFromTheHeaderIsSaved()
+    {
+        using (Client c = Start(Accounts()))
+        {
+            Click(Lobby + "playerHeaderTex");
+            Assert.True(Pump(() => Shown(Module + "HeadView/view/table/HeadItem")));
+            Assert.Equal(Utility.LocalString("110463"), Text(Module + "HeadView/m_uiTitleLabel"));
+            Click(Module + "HeadView/view/table/HeadItem");
+            Click(Module + "HeadView/Yes");
+            Assert.True(Pump(() => !Shown(Module + "HeadView")));
+            Assert.True(Pump(() => PlayerModel.Instance.playerData.Icon == "0"));
+            Assert.Equal("0", Acc(c, "tess").icon);
+        }
+    }
+
+    [Fact]
+    public void J07DailyBonusShowsTheLoginStreakOnTheDaysFirstLogin()
+    {
+        using (Client c = Start(Accounts()))
+        {
+            Assert.True(Pump(() => Text(Module + "DailyBonus/dayNumLbl") == "2"));
+            Click(Module + "DailyBonus/closeButton");
+            Assert.True(Pump(() => !Shown(Module + "DailyBonus")));
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Acc(c, "tess").prizeDate);
+        }
+    }
+
+    [Fact]
+    public void J08CouponPackagePushedBeforeTheLobbyOpensIsShownThere()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].coupon = 5;
+        accounts[0].packages.Add(50);
+        using (Client c = Start(accounts))
+        {
+            Assert.True(Pump(() => Text(Dialog + "PackageInfoDialog/couponValueLbl") == "x 50"));
+            Assert.Equal(Utility.LocalString("110224"), Text(Dialog + "PackageInfoDialog/topMsgLbl"));
+            Assert.True(Pump(() => Text(Lobby + "gemLbl") == "55"));
+            Click(Dialog + "PackageInfoDialog/closeEventListener");
+            Assert.True(Pump(() => !Shown(Dialog + "PackageInfoDialog")));
+            Assert.Equal(55, Acc(c, "tess").coupon);
+            Assert.Empty(Acc(c, "tess").packages);
+        }
+    }
+
+    [Fact]
+    public void J09PromotionsAdOpensTheServersAnnouncements()
+    {
+        using (Client c = Start(Accounts(), s => s.announcements[0].Title = "Patch notes"))
+        {
+            string ad = Content + "NewMainPageContent(Clone)/ADScrollView/ADGridParent/0000000003", item = Module + "AnnouncementContainer/contentScrollView/contentTable/0000000001/";
+            Assert.True(Pump(() => Shown(ad)));
+            Click(ad);
+            Assert.True(Pump(() => Text(item + "titleLbl") == "Patch notes"));
+            Click(Module + "AnnouncementContainer/closeListener");
+            Assert.True(Pump(() => !Shown(Module + "AnnouncementContainer")));
+        }
+    }
+
+    [Fact]
+    public void J10SubtitlesRollInTheLobbyAndHideWhenItIsLeft()
+    {
+        using (Client c = Start(Accounts(), s => s.subtitles[0].Content = "Server restart at noon"))
+        {
+            string strip = Module + "FloatingMessage/RollingSubtitles/messageWidgetGroup/showLabel";
+            Assert.True(Pump(() => Text(strip) == "Server restart at noon"));
+            Game.viewComponent.JumpAsync("NicknameRegisterView", null, null);
+            Assert.True(Pump(() => !Shown(Lobby) && !Shown(strip)));
+            Game.viewComponent.JumpAsync("LobbyView", null, null);
+            Assert.True(Pump(() => Shown(strip)));
+        }
+    }
+
+    [Fact]
+    public void J11FriendRequestInTheMessageBoxIsAccepted()
+    {
+        using (Client c = Start(Accounts()))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            bob.Send(38, new PBAddFriendRequest { Cmd = 38, Uid = "tess" });
+            Assert.True(Pump(() => Text(Msg + "AddFriendMessage/neiRong") == "Bob"));
+            Click(Msg + "AddFriendMessage/yes");
+            Assert.NotNull(bob.Wait<PBReplyPBAddFriendResponse>(41, r => r.Result == 1 && r.FriendInfo.Uid == "tess"));
+            Assert.True(Pump(() => !Shown(Msg + "AddFriendMessage")));
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "Bob" + Utility.LocalString("110363")));
+            Assert.Contains("bob", Acc(c, "tess").friends);
+            Assert.Contains("tess", Acc(c, "bob").friends);
+        }
+    }
+
+    [Fact]
+    public void J12FriendsListedFoundAddedAndDeleted()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        using (ProtoClient ann = new ProtoClient(c.server, "ann"))
+        {
+            OpenSocial();
+            Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem/state") == Utility.LocalString("200221")));
+            Assert.Equal("Bob", Text(Friends + "friendList/grid/FriendItem/name"));
+            Click(Friends + "OpenFind");
+            Do("type " + Friends + "findFriend/FindInput Ann");
+            Click(Friends + "findFriend/findButtonYes");
+            PBNoticeAddFriendResponse ask = ann.Wait<PBNoticeAddFriendResponse>(39);
+            Assert.Equal("Tess", ask.InviterNickname);
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110372")));
+            Click(Prompt + "okButton");
+            ann.Send(40, new PBReplyPBAddFriendRequest { Cmd = 40, InviteId = ask.InviteId, InviterUid = ask.InviterUid, Result = 1 });
+            Assert.True(Pump(() => EngineLoop.Find(Friends + "friendList/grid").transform.childCount == 2));
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "Ann" + Utility.LocalString("110363")));
+            Click(Prompt + "okButton");
+
+            Click(Friends + "friendList/grid/FriendItem");
+            Assert.True(Pump(() => Enabled(Friends + "DeleteFriendButton")));
+            Click(Friends + "DeleteFriendButton");
+            Click(Confirm);
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110369")));
+            Assert.True(Pump(() => EngineLoop.Find(Friends + "friendList/grid").transform.childCount == 1));
+            Assert.Equal("Ann", Text(Friends + "friendList/grid/FriendItem/name"));
+            Assert.Equal(new[] { "ann" }, Acc(c, "tess").friends);
+            Assert.Empty(Acc(c, "bob").friends);
+        }
+    }
+
+    [Fact]
+    public void J12FriendsProfileOpensInPlaceOfTheList()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        {
+            string profile = Content + "FriendView(Clone)/ZiLiaoNode/FriendZiLiao/";
+            OpenSocial();
+            Click(Friends + "friendList/grid/FriendItem");
+            Assert.True(Pump(() => Enabled(Friends + "LookPeoperty")));
+            Click(Friends + "LookPeoperty");
+            Assert.True(Pump(() => Text(profile + "playerNameLbl") == "Bob"));
+            Assert.False(Shown(Friends));
+            Click(profile + "Close");
+            Assert.True(Pump(() => Shown(Friends) && !Shown(profile)));
+        }
+    }
+
+    [Fact]
+    public void J13PrivateAndLobbyChatReachTheOtherPlayerAndComeBack()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            OpenSocial();
+            Assert.True(Pump(() => Shown(Friends + "friendList/grid/FriendItem")));
+            Click(Friends + "friendList/grid/FriendItem");
+            Do("type " + Friends + "ChatInPut hi");
+            Assert.True(Pump(() => Enabled(Friends + "Send")));
+            Click(Friends + "Send");
+            PBLobbyChatResponse got = bob.Wait<PBLobbyChatResponse>(2);
+            Assert.Equal(new object[] { 1, "tess", "Tess", "hi" }, new object[] { got.Type, got.FUid, got.FNickName, got.ChatMsg });
+            bob.Send(1, new PBLobbyChatRequest { Cmd = 1, Type = 1, TUid = "tess", ChatMsg = "yo" });
+            Assert.True(Pump(() => Text(Friends + "chatList/textLabel") == "[FFFFFF]Tess:hi\n[FFF0BF]Bob:yo"));
+            Assert.True(Pump(() => Text(Tabs + "0000000006/ShowSprite/Num") == "1"));
+
+            Do("type " + Friends + "LobbyChatInPut hello all");
+            Click(Friends + "LobbySend");
+            Assert.NotNull(bob.Wait<PBLobbyChatResponse>(2, m => m.Type == 2 && m.ChatMsg == "hello all"));
+            Assert.True(Pump(() => Text(Friends + "LobbyChatList/textLabel") == "[FFFFFF][url=tess][u]Tess[/u][/url] :hello all"));
+        }
+    }
+
+    // Find: a friend's own name asks nothing; an unknown name says so; neither sends a friend request.
+    [Fact]
+    public void FindAFriendsNameOrAnUnknownNameSendsNoRequest()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            OpenSocial();
+            Assert.True(Pump(() => Shown(Friends + "friendList/grid/FriendItem")));
+            Click(Friends + "OpenFind");
+            Do("type " + Friends + "findFriend/FindInput Bob");
+            Click(Friends + "findFriend/findButtonYes");
+            Assert.True(Pump(() => Shown(Dialog + "WaitingDialog")));
+            Assert.True(Shown(Friends + "findFriend"));
+            Do("type " + Friends + "findFriend/FindInput Zed");
+            Click(Friends + "findFriend/findButtonYes");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110371")));
+            Assert.Empty(bob.All<PBNoticeAddFriendResponse>(39));
+        }
+    }
+
+    [Fact]
+    public void RefusedFriendRequestTellsTheInviterAndMakesNoFriends()
+    {
+        using (Client c = Start(Accounts()))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            bob.Send(38, new PBAddFriendRequest { Cmd = 38, Uid = "tess" });
+            Click(Msg + "AddFriendMessage/no");
+            PBReplyPBAddFriendResponse reply = bob.Wait<PBReplyPBAddFriendResponse>(41);
+            Assert.Equal(new object[] { 0, "Tess" }, new object[] { reply.Result, reply.InviterNickname });
+            Assert.True(Pump(() => !Shown(Msg + "AddFriendMessage")));
+            Assert.Empty(Acc(c, "tess").friends);
+            Assert.Empty(Acc(c, "bob").friends);
+        }
+    }
+
+    // A name picked in the lobby chat goes on the black list: that player's requests and chat stop reaching us.
+    [Fact]
+    public void BlackListedFromLobbyChatNoLongerReachesUs()
+    {
+        using (Client c = Start(Accounts()))
+        using (ProtoClient ann = new ProtoClient(c.server, "ann"))
+        {
+            OpenSocial();
+            ann.Send(1, new PBLobbyChatRequest { Cmd = 1, Type = 2, ChatMsg = "hi all" });
+            Assert.True(Pump(() => Text(Friends + "LobbyChatList/textLabel") == "[FFF0BF][url=ann][u]Ann[/u][/url] :hi all"));
+            Do("click " + Friends + "LobbyChatList/textLabel 1 0");
+            Click(Module + "FriendOptions/black");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110367")));
+            Assert.Equal(new[] { "ann" }, Acc(c, "tess").blacks);
+            ann.Send(38, new PBAddFriendRequest { Cmd = 38, Uid = "tess" });
+            ann.Send(1, new PBLobbyChatRequest { Cmd = 1, Type = 2, ChatMsg = "still there?" });
+            Assert.NotNull(ann.Wait<PBLobbyChatResponse>(2, m => m.ChatMsg == "still there?"));
+            Pump(() => false, 100);
+            Assert.False(Shown(Msg + "AddFriendMessage"));
+            Assert.Equal("[FFF0BF][url=ann][u]Ann[/u][/url] :hi all", Text(Friends + "LobbyChatList/textLabel"));
+        }
+    }
+
+    // The list arrives empty when the last friend has removed us: the row goes (the list used to arrive as null).
+    [Fact]
+    public void LastFriendRemovingUsEmptiesTheList()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.Add("tess");
+        using (Client c = Start(accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            OpenSocial();
+            Click(Friends + "friendList/grid/FriendItem");
+            bob.Send(42, new PBDeleteFriendRequest { Cmd = 42, FriendUid = "tess" });
+            Assert.Equal(1, bob.Wait<PBdeleteFriendResponse>(43).Result);
+            Assert.True(Pump(() => !Shown(Friends + "friendList/grid/FriendItem")));
+            Assert.Equal("(0/0" + Utility.LocalString("110238") + ")", Text(Friends + "onLineNum"));
+            Assert.Empty(PlayerModel.Instance.Friends);
+        }
+    }
+
+    [Fact]
+    public void DailyBonusOnlyOnTheDaysFirstLogin()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].prizeDate = DateTime.Now.ToString("yyyy-MM-dd");
+        using (Client c = Start(accounts))
+        {
+            Pump(() => false, 100);
+            Assert.False(Shown(Module + "DailyBonus"));
+            Assert.Equal(1, Acc(c, "tess").prizeDays);
+        }
+    }
+
+    // Reaching the lobby: a nickname another player holds is refused and the account stays unnamed.
+    [Fact]
+    public void NicknameTakenIsRefused()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].nickname = null;
+        using (Client c = Start(accounts, null, false))
+        {
+            c.ToGateway("tess");
+            Assert.True(Pump(() => Shown(V + "NicknameRegisterView/nameInput")));
+            Do("type " + V + "NicknameRegisterView/nameInput Bob");
+            Click(V + "NicknameRegisterView/confirmButton");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString(Utility.LocalString("110207"))));
+            Assert.True(Shown(V + "NicknameRegisterView"));
+            Assert.Null(Acc(c, "tess").nickname);
+        }
+    }
+}
