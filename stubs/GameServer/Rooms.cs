@@ -39,7 +39,8 @@ public partial class GameServer
     public double matchDelay = 3;
     public int banSeconds = 15, pickSeconds = 30, adjustSeconds = 5, robotSeconds = 5;
 
-    readonly Dictionary<string, Room> rooms = new Dictionary<string, Room>();
+    /// <summary>The rooms by id, from creation until their last player has gone.</summary>
+    public readonly Dictionary<string, Room> rooms = new Dictionary<string, Room>();
     int roomCount;
     List<string> heroIds, userSkills, talents;
     readonly Dictionary<string, List<string>> heroSkins = new Dictionary<string, List<string>>();
@@ -54,8 +55,8 @@ public partial class GameServer
         On(194, CreateRoom);
         On(118, (p, m) => LeaveRoom(p, true));
         On(197, Invite);
-        On(200, (p, m) => JoinRoom(p, Read<PBAcceptInviteRequest>(m.Content).RoomId));
-        On(127, (p, m) => JoinRoom(p, Read<PBAcceptOfflineMatchRequest>(m.Content).MatchingRoomId));
+        On(200, (p, m) => JoinRoom(p, Read<PBAcceptInviteRequest>(m.Content).RoomId, true));
+        On(127, (p, m) => JoinRoom(p, Read<PBAcceptOfflineMatchRequest>(m.Content).MatchingRoomId, false));
         On(203, RejectInvite);
         On(202, Kick);
         On(205, Authorize);
@@ -92,11 +93,11 @@ public partial class GameServer
         userSkills = keys("userskill");
         talents = keys("talents");
         int table = 0;
+        PBMapIdRobotRoomsEntry entry = new PBMapIdRobotRoomsEntry { MapId = "Map01" };
+        robotRooms.RoomMap.Add(entry);
         for (int r = 1; r <= 2; r++)
         {
-            PBMapIdRobotRoomsEntry entry = new PBMapIdRobotRoomsEntry { MapId = "Map01" };
             entry.Rooms.Add(new PBRobotRoom { RoomId = r, RoomName = "Robots" + r, RoomtextID = 900600 + r, NumberLimit = 3 });
-            robotRooms.RoomMap.Add(entry);
             robotTables[r] = new List<PBRobotTable>();
             // One against the computer, two with a robot partner, three players.
             foreach (int[] t in new[] { new[] { 1, 0 }, new[] { 2, 1 }, new[] { 3, 0 } })
@@ -117,10 +118,10 @@ public partial class GameServer
         {
             Uid = p.id, Name = p.id, NickName = p.account.nickname, Icon = p.account.icon, Level = 1, IsGameOwner = owner ? 1 : 0,
             Floor = floor, SelectedCamp = "CAMPA", SelectedHero = "", SelectedSkin = "", ControledHeroObjName = p.id, GameStat = 1,
-            SelectedInborn = talents.FirstOrDefault() ?? "",
+            SelectedInborn = talents.FirstOrDefault() ?? "", VoichannelRoomId = p.room.id,
         };
         d.FreeHeros.AddRange(heroIds);
-        // Slot 0 is the player's own, slots 1 and 2 are the two summoner skills the screens show.
+        // Slots 1 and 2 are the two summoner skills the screens show and #16 changes; slot 0 is not shown.
         d.SelectedSkills.AddRange(new[] { userSkills[0], userSkills[0], userSkills[Math.Min(1, userSkills.Count - 1)] });
         foreach (string t in talents) d.InbornList.Add(new PBStringIntEntry { Key = t, Value = 1 });
         return d;
@@ -154,11 +155,12 @@ public partial class GameServer
         room.players.Add(player);
     }
 
-    // Accepting an invitation (#200) or an offline match (#127): into a team room that has a free place.
-    void JoinRoom(Player player, string roomId)
+    // Accepting an invitation (#200) or an offline match (#127, its push named the room): into a team room that has a free place.
+    void JoinRoom(Player player, string roomId, bool invitation)
     {
         Room room;
         if (roomId == null || !rooms.TryGetValue(roomId, out room) || room.players.Contains(player)) return;
+        if (invitation && !room.invited.ContainsKey(player.id)) return;
         if (room.players.Count >= room.capacity || (room.phase != "prepare" && room.phase != "matching"))
         {
             Send(player, 201, new PBAcceptInviteRoomFullResponse { Cmd = 201, RoomId = roomId, Acceptor = player.id });
@@ -301,7 +303,6 @@ public partial class GameServer
         {
             p.ready = false;
             p.loading = 0;
-            p.data.IsGameOwner = p == room.players[0] ? 1 : 0;
             info.PlayerInGame.Add(p.data);
             PBHeroGameData hero = new PBHeroGameData { HeroID = "", SelectedSkin = "", ControledPlayerId = p.id, SelectedInborn = p.data.SelectedInborn };
             hero.SelectedSkills.AddRange(p.data.SelectedSkills);
@@ -414,7 +415,7 @@ public partial class GameServer
     void SelectSkin(Player player, PBMessage msg)
     {
         PBSelectSkinRequest req = Read<PBSelectSkinRequest>(msg.Content);
-        if (!Picking(player) || player.room.phase != "adjust") return;
+        if (player.room == null || player.room.phase != "adjust") return;
         string hero = player.data.SelectedHero;
         if (req.SkinId != hero && !(heroSkins.ContainsKey(hero) && heroSkins[hero].Contains(req.SkinId))) return;
         player.data.SelectedSkin = req.SkinId == hero ? "" : req.SkinId;
