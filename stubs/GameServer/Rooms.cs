@@ -74,7 +74,8 @@ public partial class GameServer
         On(181, JoinRobotTable);
         On(183, (p, m) => LeaveRobotTable(p, true));
         On(178, LeaveRobotRoom);
-        left += p => { LeaveRobotTable(p, false); LeaveRoom(p, false); };
+        // A lost connection in a running game is the battle part's.
+        left += p => { LeaveRobotTable(p, false); if (p.room == null || p.room.phase != "playing") LeaveRoom(p, false); };
     }
 
     // The heroes (with their skins), summoner skills and talents of the shipped data, and two robot rooms of three tables.
@@ -111,7 +112,7 @@ public partial class GameServer
 
     // ---- team room ----
 
-    /// <summary>The player's entry in a room: picks come from the shipped heroes, summoner skills and talents.</summary>
+    /// <summary>The player's entry in a room: the player's heroes and every shipped hero free, the shipped summoner skills and talents.</summary>
     PBUserGameData Entry(Player p, int floor, bool owner)
     {
         PBUserGameData d = new PBUserGameData
@@ -120,6 +121,7 @@ public partial class GameServer
             Floor = floor, SelectedCamp = "CAMPA", SelectedHero = "", SelectedSkin = "", ControledHeroObjName = p.id, GameStat = 1,
             SelectedInborn = talents.FirstOrDefault() ?? "", VoichannelRoomId = p.room.id,
         };
+        d.Heros.AddRange(p.account.heroes);
         d.FreeHeros.AddRange(heroIds);
         // Slots 1 and 2 are the two summoner skills the screens show and #16 changes; slot 0 is not shown.
         d.SelectedSkills.AddRange(new[] { userSkills[0], userSkills[0], userSkills[Math.Min(1, userSkills.Count - 1)] });
@@ -175,7 +177,8 @@ public partial class GameServer
         else Send(player, 113, JoinReply(room));
     }
 
-    /// <summary>#118 or a lost connection: the others see the player go; the owner going closes the room for all.</summary>
+    /// <summary>#118, a new room or a lost connection: in the team room the others see the player go, and the owner
+    /// going closes the room for all; later the room's pick, loading or game goes on without the player.</summary>
     void LeaveRoom(Player player, bool answer)
     {
         Room room = player.room;
@@ -185,18 +188,13 @@ public partial class GameServer
             return;
         }
         bool owner = player.data.IsGameOwner != 0;
-        if (room.phase == "playing") return;
-        if (room.phase != "prepare" && room.phase != "matching")
-        {
-            // In the pick phase and loading the room goes on without the player (the game is the battle part's).
-            room.players.Remove(player);
-            player.room = null;
-            if (room.players.Count == 0) rooms.Remove(room.id);
-            else if (room.phase == "loading") CheckLoaded(room);
-            return;
-        }
         if (answer) Send(player, 119, new PBLeaveGameResponse { Cmd = 119, FName = player.id });
         Remove(player);
+        if (room.phase != "prepare" && room.phase != "matching")
+        {
+            if (room.phase == "loading" && room.players.Count > 0) CheckLoaded(room);
+            return;
+        }
         if (owner)
         {
             foreach (Player p in room.players.ToList()) { Send(p, 119, new PBLeaveGameResponse { Cmd = 119, FName = p.id }); Remove(p); }
@@ -411,13 +409,13 @@ public partial class GameServer
         Send(player.room.players, 21, new PBSelectInbornResponse { Cmd = 21, FName = player.id, InbornId = req.InbornId, Data = player.data });
     }
 
-    /// <summary>A skin of the picked hero, or the hero's own look (its id).</summary>
+    /// <summary>A skin of the picked hero that the player owns, or the hero's own look (its id).</summary>
     void SelectSkin(Player player, PBMessage msg)
     {
         PBSelectSkinRequest req = Read<PBSelectSkinRequest>(msg.Content);
         if (player.room == null || player.room.phase != "adjust") return;
         string hero = player.data.SelectedHero;
-        if (req.SkinId != hero && !(heroSkins.ContainsKey(hero) && heroSkins[hero].Contains(req.SkinId))) return;
+        if (req.SkinId != hero && !(heroSkins.ContainsKey(hero) && heroSkins[hero].Contains(req.SkinId) && player.account.skins.Contains(req.SkinId))) return;
         player.data.SelectedSkin = req.SkinId == hero ? "" : req.SkinId;
         Send(player.room.players, 19, new PBSelectSkinResponse { Cmd = 19, FName = player.id, SkinId = req.SkinId, Data = player.data });
     }
