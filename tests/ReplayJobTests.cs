@@ -9,7 +9,7 @@ using Xunit;
 
 // Watching a friend's battle (J33) and replays (J34) from the start, driven like a user, with the battle played over the protocol.
 [Collection("engine")]
-public class ReplayJobTests : IDisposable
+public class ReplayJobTests
 {
     const string V = Client.V, Prompt = Client.Prompt, Lobby = V + "LobbyView/", Tabs = Lobby + "tabView/_tabItemParentObject/",
         Content = Lobby + "tabView/_tabContentParentObject/", Friends = Content + "FriendView(Clone)/Root/", Look = V + "LookSystemUI/";
@@ -37,12 +37,6 @@ public class ReplayJobTests : IDisposable
         c.server.matchDelay = 0.1; c.server.adjustSeconds = 0;
         c.ToLobby("kay");
         return c;
-    }
-
-    // Leaves no login behind (the server list of a stopped server) for a test that logs in without a fresh start.
-    public void Dispose()
-    {
-        foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
     }
 
     // The protocol player creates a room, is matched, picks Hero01, loads, and the game starts (#26).
@@ -74,8 +68,9 @@ public class ReplayJobTests : IDisposable
         Assert.NotNull(p.Wait<PBStopResponse>(157, m => p.All<PBStopResponse>(157).Count > n));
     }
 
-    // After a moment, the protocol player's hero walks up to the enemy base and attacks it until it falls (#149).
-    static void Win(ProtoClient p)
+    // After a moment, the protocol player's hero walks up to the enemy base and attacks it until it falls (#149); the
+    // player's end screen asks for the statistics (#8), which give the game's id.
+    static string Win(ProtoClient p)
     {
         Loopback.Pump(() => false, 50, 2);
         Walk(p, At(0, -10), At(0, 21));
@@ -87,6 +82,8 @@ public class ReplayJobTests : IDisposable
             hp = p.All<PBPropertyBroadcastResponse>(167)[n].Properties.First(e => e.Key == "baseB").Value.Hp;
         }
         Assert.NotNull(p.Wait<PBEndWithWinnerResponse>(149));
+        p.Send(7, new PBLeaveGameRequest { Cmd = 7 });
+        return p.Wait<PBChangeStatisticalPanelResponse>(8).GameId;
     }
 
     const string Records = Client.Modules + "Module/NewGameRecordMainView/", Remote = Records + "parent/NewGameRemoteRecordingView(Clone)/scrollView/contentGrid/0000000001/",
@@ -114,15 +111,15 @@ public class ReplayJobTests : IDisposable
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
             Play(amy);
-            Win(amy);
+            string game = Win(amy);
             OpenRecords();
             Click(Records + "tabs1");
-            Assert.True(Pump(() => Text(Remote + "recordNameLbl") == "room1"));
+            Assert.True(Pump(() => Text(Remote + "recordNameLbl") == game));
             Assert.Equal(Utility.LocalString("100005"), Text(Remote + "blueSideResultLbl"));
             Assert.False(Shown(Remote + "playButtonObject/playButton"));
             Click(Remote + "downloadButtonObject/downloadButton");
             Assert.True(Pump(() => Shown(Remote + "playButtonObject/playButton")));
-            Assert.Equal(File.ReadAllBytes(Path.Combine(c.server.viewDir, "room1_0")), File.ReadAllBytes(Path.Combine(c.dir, "view", "room1_0.gxv")));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(c.server.viewDir, game + "_0")), File.ReadAllBytes(Path.Combine(c.dir, "view", game + "_0.gxv")));
 
             // Played through loading into the watching screen; stopped, it holds still, played again, it runs to the base's fall.
             Click(Remote + "playButtonObject/playButton");
@@ -134,11 +131,15 @@ public class ReplayJobTests : IDisposable
             Click(Look + "topInfo/playBtn");
             Assert.True(Pump(() => Replay.msgList.Count == 0 && Fallen("baseB")));
             Assert.Equal(1, Time.timeScale);
-
-            Click(Look + "topInfo/backBtn");
+            // The result panel, then the end screen with the file's figures and no Save; leaving it goes back to the lobby, not watching.
+            Click(Client.Modules + "Module/GameResultPanel/continueButton");
+            string end = V + "GameEndView/";
+            Assert.True(Pump(() => Text(end + "HeroData/row0/m_labelHeroTitle0") == "Amy"));
+            Assert.False(Shown(end + "m_SaveLuXiang"));
+            Click(end + "m_LeaveGameEnd");
             Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
             Assert.Equal(1, Constant.GAME_MODLE);
-            Assert.Null(Replay);
+            Assert.False(Replay.getState());
         }
     }
 
@@ -149,15 +150,15 @@ public class ReplayJobTests : IDisposable
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
             Play(amy);
-            Win(amy);
+            string game = Win(amy);
             // A replay downloaded in an earlier session.
-            string file = Path.Combine(c.dir, "view", "room1_0.gxv");
+            string file = Path.Combine(c.dir, "view", game + "_0.gxv");
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.Copy(Path.Combine(c.server.viewDir, "room1_0"), file);
+            File.Copy(Path.Combine(c.server.viewDir, game + "_0"), file);
             OpenRecords();
             Assert.True(Pump(() => EngineLoop.Find(LocalGrid) != null && EngineLoop.Find(LocalGrid).transform.childCount == 1));
             string cell = LocalGrid + "/" + EngineLoop.Find(LocalGrid).transform.GetChild(0).name + "/";
-            Assert.Equal("room1", Text(cell + "recordNameLbl"));
+            Assert.Equal(game, Text(cell + "recordNameLbl"));
             Click(cell + "playButton");
             Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && Fallen("baseB")));
             Click(Look + "topInfo/backBtn");
@@ -177,16 +178,16 @@ public class ReplayJobTests : IDisposable
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
             Play(amy);
-            Win(amy);
+            string game = Win(amy);
             // The server's zip holds another file than the one the list's md5 was taken from.
-            using (FileStream zip = File.Create(Path.Combine(c.server.viewDir, "room1.zip")))
+            using (FileStream zip = File.Create(Path.Combine(c.server.viewDir, game + ".zip")))
             using (System.IO.Compression.ZipArchive a = new System.IO.Compression.ZipArchive(zip, System.IO.Compression.ZipArchiveMode.Create))
-            using (Stream e = a.CreateEntry("room1_0").Open())
+            using (Stream e = a.CreateEntry(game + "_0").Open())
                 e.Write(new byte[] { 1, 2, 3 });
             OpenRecords();
             Click(Records + "tabs1");
             Click(Remote + "downloadButtonObject/downloadButton");
-            Assert.True(Pump(() => File.Exists(Path.Combine(c.dir, "view", "room1_0.gxv")) && Shown(Remote + "downloadButtonObject/downloadButton")));
+            Assert.True(Pump(() => File.Exists(Path.Combine(c.dir, "view", game + "_0.gxv")) && Shown(Remote + "downloadButtonObject/downloadButton")));
             Assert.False(Shown(Remote + "playButtonObject/playButton"));
             Assert.False(Shown(Remote + "trashButtonObject/trashButton"));
         }

@@ -98,7 +98,7 @@ public partial class GameServer
         if (r == null)
         {
             if (cmd != 27) return;
-            r = new Recording { room = room, gameId = room.id };
+            r = new Recording { room = room, gameId = room.gameId ?? room.id };
             r.players.AddRange(room.players);
             recordings.Add(r);
             if (roomInfos.Remove(room, out byte[] info)) { r.view.RoomInfo = Read<PBMessage>(info); r.view.PlayingMsgList.Add(Stamp(0, info)); }
@@ -158,12 +158,10 @@ public partial class GameServer
         return loading;
     }
 
-    /// <summary>Writes the replay and its zip when the game ends (and again with the statistics); the game id is the statistics' once known.</summary>
+    /// <summary>Writes the replay and its zip, named by the game's id, when the game ends (and again with the statistics).</summary>
     void WriteReplay(Recording r)
     {
-        string id = r.view.Statistic != null && !string.IsNullOrEmpty(r.view.Statistic.GameId) ? r.view.Statistic.GameId : r.gameId;
-        if (id != r.gameId) foreach (string f in new[] { r.gameId + "_0", r.gameId + ".zip" }) File.Delete(Path.Combine(viewDir, f));
-        r.gameId = id;
+        string id = r.gameId;
         r.view.Summary = Summary(r);
         byte[] file = Bytes(r.view);
         File.WriteAllBytes(Path.Combine(viewDir, id + "_0"), file);
