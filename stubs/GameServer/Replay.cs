@@ -81,11 +81,9 @@ public partial class GameServer
 
     partial void Sent(Player to, int cmd, byte[] message)
     {
-        foreach (Watch w in spectators.Values.Where(x => x.friend == to && to.room == x.game.room).ToList())
-        {
-            Player s = spectators.First(x => x.Value == w).Key;
-            if (w.held != null) w.held.Add(message); else Pass(s, message);
-        }
+        // What the friend gets while in the watched game goes on to its spectators.
+        foreach (KeyValuePair<Player, Watch> s in spectators.Where(x => x.Value.friend == to && to.room == x.Value.game.room))
+            if (s.Value.held != null) s.Value.held.Add(message); else Pass(s.Key, message);
         if (cmd == 8)
         {
             Recording done = recordings.LastOrDefault(x => x.ended && x.players.Contains(to));
@@ -175,7 +173,7 @@ public partial class GameServer
     /// <summary>The summary the lists show: the players by camp (as loading had them), the winner (#149), hero kills (#166), length and end.</summary>
     PBGameSummary Summary(Recording r)
     {
-        PBGameSummary s = new PBGameSummary { GameId = r.gameId, VideoName = r.gameId, EndTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
+        PBGameSummary s = new PBGameSummary { GameId = r.gameId, VideoName = r.gameId, EndTime = r.view.Summary != null ? r.view.Summary.EndTime : DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
         List<PBUserGameData> inGame = Read<PBStartLoadingResponse>(r.view.LoadingResp.Content).Data;
         foreach (PBUserGameData p in inGame)
             (p.SelectedCamp == "CAMPB" ? s.CampBPlayers : s.CampAPlayers).Add(new PBNickNameHero { Name = p.NickName ?? p.Name, Hero = p.SelectedHero });
