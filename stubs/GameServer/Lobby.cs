@@ -83,7 +83,8 @@ public partial class GameServer
 
     PBUserGameData Friend(Account f)
     {
-        return new PBUserGameData { Uid = f.id, Name = f.id, NickName = f.nickname, Icon = f.icon, Level = 1, GameStat = Online(f.id) == null ? 0 : 1 };
+        Player online = Online(f.id);
+        return new PBUserGameData { Uid = f.id, Name = f.id, NickName = f.nickname, Icon = f.icon, Level = 1, GameStat = online == null ? 0 : Playing(online) != null ? 3 : 1 };
     }
 
     void FriendList(Player player, PBMessage msg)
