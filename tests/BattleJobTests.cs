@@ -9,7 +9,7 @@ using Xunit;
 // The battle jobs (J22-J25) from the program's start, through a room's loading, into the fight; then the
 // paths of the battle messages the jobs rest on. A second player (the foe, camp B) is a protocol client.
 [Collection("engine")]
-public class BattleJobTests : IDisposable
+public class BattleJobTests
 {
     const string Lobby = Client.V + "LobbyView/", TeamRoom = Client.V + "TeamPrepareRoomView/", Pick = Client.V + "TeamRoomBeginningView/",
         Skills = Client.Modules + "Module/SkillSelectPanelContainer/", Fight = Client.V + "FightView/", Ops = Fight + "BottomRightTs/operateComponent/";
@@ -18,16 +18,6 @@ public class BattleJobTests : IDisposable
     static string Skill(string slot) { return Ops + slot + "/SkillButton(Clone)/"; }
     static GameObjectComponent Unit(string name) { return RoomModel.Instance.getComponent(name); }
     static float Flat(Vector3 a, float x, float z) { return Vector2.Distance(new Vector2(a.x, a.z), new Vector2(x, z)); }
-
-    // A fresh process has no network listeners yet, but LobbyManager never removes its own (the game quits
-    // instead), so an earlier client's would handle every message again: the tables are emptied before and after.
-    public BattleJobTests() { ClearListeners(); }
-    public void Dispose() { ClearListeners(); }
-    static void ClearListeners()
-    {
-        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
-            ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-    }
 
     static Account[] Accounts() { return new[] { new Account { id = "known", password = "pw", nickname = "Kay", icon = "0" }, new Account { id = "foe", password = "pw", nickname = "Foe", icon = "0" } }; }
 

@@ -9,7 +9,7 @@ using Xunit;
 // matching and the pick phase, into the fight (a second player, when a job needs one, is a protocol client in the
 // same room); then the error paths of the shop and the surrender vote.
 [Collection("engine")]
-public class BattlePanelTests : IDisposable
+public class BattlePanelTests
 {
     const string V = Client.V, Lobby = V + "LobbyView/", Fight = V + "FightView/", Module = Client.Modules + "Module/",
         Head = Fight + "TopLeftTs/HeroHeadView/", Bar = Fight + "rightToolBar/", Shop = Module + "EquipShopNewContainer/",
@@ -24,27 +24,11 @@ public class BattlePanelTests : IDisposable
         return new[] { new Account { id = "test", password = "pw", nickname = "Tess", icon = "0" }, new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0" } };
     }
 
-    // A fresh process has no listeners left from an earlier run's components (LobbyManager never removes its own) and
-    // no units of an earlier game: the static tables are emptied before each start.
+    // A fresh process has no units of an earlier game.
     static Client Start()
     {
-        ClearState();
-        return new Client("test", "pw", Accounts());
-    }
-
-    static void ClearState()
-    {
-        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler), typeof(NativeResponseHandler), typeof(PushMessageSystemHandler) })
-        {
-            System.Collections.IDictionary d = (System.Collections.IDictionary)t.GetField("listeners", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            foreach (object k in d.Keys.Cast<object>().ToList()) d[k] = null;
-        }
         RoomModel.Instance.ClearGameData();
-    }
-
-    public void Dispose()
-    {
-        ClearState();
+        return new Client("test", "pw", Accounts());
     }
 
     static GameServer.Room ServerRoom(Client c)
@@ -55,13 +39,6 @@ public class BattlePanelTests : IDisposable
     static GameServer.Player Player(Client c, string id)
     {
         lock (c.server) return ServerRoom(c).players.First(p => p.id == id);
-    }
-
-    // TEMPORARY: the rooms part gives the summoner skill S001 in both slots the operate panel builds, which it cannot
-    // take twice; the second slot gets S002 until the rooms and battle parts agree on the slots.
-    static void TwoSummonerSkills(Client c)
-    {
-        lock (c.server) Player(c, "test").data.SelectedSkills[0] = "S002";
     }
 
     // The player picks Hero01 and locks it in.
@@ -94,7 +71,6 @@ public class BattlePanelTests : IDisposable
         Pump(() => false, 2);
         Do("click " + content + "modeButtons1");
         Assert.True(Pump(() => Shown(room + "startGameButton")));
-        TwoSummonerSkills(c);
         Do("click " + room + "startGameButton");
         PickHero();
         return InTheFight(c);
@@ -111,7 +87,6 @@ public class BattlePanelTests : IDisposable
         string id = bob.Wait<PBJoinGameResponse>(113).GameName;
         Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"" + id + "\",\"gatewayIp\":\"127.0.0.1\",\"gatewayPort\":" + c.server.gatewayPort + "}");
         Assert.True(Pump(() => Text(V + "TeamPrepareRoomView/teamListGrid/2/nameLbl") == "Tess"));
-        TwoSummonerSkills(c);
         // The rooms part puts a match's players in one camp; Bob is moved to the other for the jobs that need an enemy.
         lock (c.server) Player(c, "bob").data.SelectedCamp = camp;
         bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = id });

@@ -36,8 +36,6 @@ public class LobbyJobTests
     // command listeners of an earlier test's LobbyManager (its DoShutdown removes none).
     static Client Start(Account[] accounts, Action<GameServer> setup = null, bool toLobby = true)
     {
-        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
-            ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         foreach (NativeMessage m in MessageModel.Instance.Message.ToList()) MessageModel.Instance.RemoveMessage(m.GetMessageHashCode());
         UIFriendView.m_DictChat.Clear(); UIFriendView.m_DictChatNum.Clear(); FriendData.all.Clear();
         new ProxyDailyBonus();

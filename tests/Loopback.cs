@@ -96,10 +96,16 @@ class Client : IDisposable
         Assert.True(Pump(() => EngineLoop.Find(V + "LobbyView/playerNameLbl") != null && Constant.Phase_Current == "LOBBY"));
     }
 
-    // The login model (a static) as a fresh process has it, also for the tests that log in without this helper.
+    // The statics as a fresh process has them, also for the tests that log in without this helper: no login kept by
+    // the login model, and no listeners of an earlier client's components (LobbyManager removes none of its own).
     static void ForgetLogin()
     {
         foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
+        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler), typeof(NativeResponseHandler), typeof(PushMessageSystemHandler) })
+        {
+            System.Collections.IDictionary d = (System.Collections.IDictionary)t.GetField("listeners", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            foreach (object k in d.Keys.Cast<object>().ToList()) d[k] = null;
+        }
     }
 
     public void Dispose()

@@ -29,8 +29,6 @@ public class ReplayJobTests
     // A fresh process's state (no listeners of an earlier test's managers, no replay window id), short room timers, the client in the lobby.
     static Client Start()
     {
-        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
-            ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         new ProxyDailyBonus();
         typeof(ProxyNewRecordModule).GetField("_windowId", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
         Client c = new Client("kay", "pw", Accounts());

@@ -8,7 +8,7 @@ using Xunit;
 // The jobs from the lobby's StartGame tab to the battle's start (team room, matching, pick phase, robot rooms,
 // loading), driven like a user against the stand-in server; a second player is a protocol client.
 [Collection("engine")]
-public class RoomJobTests : IDisposable
+public class RoomJobTests
 {
     const string V = Client.V, Lobby = V + "LobbyView/", Room = V + "TeamPrepareRoomView/", Pick = V + "TeamRoomBeginningView/",
         Content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/", Module = Client.Modules + "Module/";
@@ -27,25 +27,9 @@ public class RoomJobTests : IDisposable
         };
     }
 
-    // A fresh process has no network listeners yet, but LobbyManager never removes its own (the game
-    // quits instead), so an earlier client's would handle every message again: the tables are emptied
-    // (they fill again on the first add).
     static Client NewClient(string user)
     {
-        ClearListeners();
         return new Client(user, "pw", Accounts());
-    }
-
-    static void ClearListeners()
-    {
-        foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler) })
-            ((System.Collections.IDictionary)t.GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-    }
-
-    // Leaves no listeners of these clients behind for the tests that follow.
-    public void Dispose()
-    {
-        ClearListeners();
     }
 
     // A new client in the lobby with short waits on the server.
@@ -182,12 +166,12 @@ public class RoomJobTests : IDisposable
             Do("click " + talents + "0000000002");
             Do("click " + Module + "TalentSelectPanelContainer/confirmButton");
             Assert.True(Pump(() => ServerRoom(c, "test").players[0].data.SelectedInborn == "T002"));
-            Do("click " + Pick + "skillCell1");
+            Do("click " + Pick + "skillCell2");
             string skills = Module + "SkillSelectPanelContainer/";
             Assert.True(Pump(() => Shown(skills + "skillScrollView/skillGrid/0000000001")));
             Do("click " + skills + "skillScrollView/skillGrid/0000000001");
             Do("click " + skills + "confirmButton");
-            Assert.True(Pump(() => ServerRoom(c, "test").players[0].data.SelectedSkills[1] == "S002"));
+            Assert.True(Pump(() => ServerRoom(c, "test").players[0].data.SelectedSkills[2] == "S002"));
 
             Do("click " + Pick + "selectHeroButton");
             string skins = Pick + "selectSkinGroup/heroSkinGrid/";

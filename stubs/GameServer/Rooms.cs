@@ -123,8 +123,9 @@ public partial class GameServer
         };
         d.Heros.AddRange(p.account.heroes);
         d.FreeHeros.AddRange(heroIds);
-        // Slots 1 and 2 are the two summoner skills the screens show and #16 changes; slot 0 is not shown.
-        d.SelectedSkills.AddRange(new[] { userSkills[0], userSkills[0], userSkills[Math.Min(1, userSkills.Count - 1)] });
+        // Slots 1 and 2 are the two summoner skills the pick screen shows and #16 changes; the battle's buttons take
+        // slots 0 and 1, one skill each, so these two differ.
+        d.SelectedSkills.AddRange(new[] { userSkills[0], userSkills[Math.Min(1, userSkills.Count - 1)], userSkills[0] });
         foreach (string t in talents) d.InbornList.Add(new PBStringIntEntry { Key = t, Value = 1 });
         return d;
     }
