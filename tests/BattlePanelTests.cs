@@ -204,7 +204,9 @@ public class BattlePanelTests
             Assert.True(Pump(() => Shown(Module + "GameStateModule")));
             portrait.SendMessage("OnPress", false);
             Assert.True(Pump(() => !Shown(props)));
-
+            // The skill preview names the hero's skills and its passive.
+            Do("click " + Fight + "showSkillBtn");
+            Assert.True(Pump(() => Text(Module + "ShowSkillModule/skillName4") == Utility.LocalString("900222")));
         }
     }
 

@@ -61,8 +61,7 @@ public class ShowSkill : UIModule
 
 		HeroPassiveBasicData pData  = LitJson.JsonMapper.ToObject<HeroPassiveBasicData>(strdata);
 		
-		// The passive name is shown as stored and not passed through LocalString.
-		skillName4.text = pData.chinesename;
+		skillName4.text = Utility.LocalString(pData.chinesename);
 		Head4.mainTexture = Game.assetsComponent.cacheComponent.getImage(heroPassive.iconBig);
 		
 		skillDes4.text = Utility.LocalString(pData.instruction);
