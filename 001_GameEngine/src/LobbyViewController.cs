@@ -746,7 +746,7 @@ public class LobbyViewController : UIViewController {
 	/**
 	 * 游戏模式选择后的回调
 	 */
-	private void OnCreateCallback(string mapId, int playerSize, int gameMode) {
+	internal static void OnCreateCallback(string mapId, int playerSize, int gameMode) {
 		if (playerSize <= 0) {
 			return;
 		}
@@ -786,7 +786,7 @@ public class LobbyViewController : UIViewController {
 	/**
 	 * 显示等待对话框
 	 */
-	private void ShowWaitDialog() {
+	private static void ShowWaitDialog() {
 		int processId = ProxyCirclineProgressDialog.Open(Utility.LocalString("110205"));
 		WindowEventManager.RegisterWindow ("EnterTeamPrepareRoom", processId);
 	}

@@ -188,45 +188,16 @@ public class NewLobbyViewController : UIViewController
     }
 
     /// <summary>
-    /// The start-game content creates rooms through OnCreateCallback, as the old lobby's mode
-    /// dialog did.
+    /// The start-game content creates rooms through the callback the old lobby gave its mode dialog.
     /// </summary>
     private void TAB_EVENT_Content_Init(string tabAlias, GameObject itemObj)
     {
         switch (tabAlias)
         {
             case CHANNEL_ALIAS_START_GAME:
-                itemObj.GetComponent<GameModeSelectDialog>().onCreateCallback = OnCreateCallback;
+                itemObj.GetComponent<GameModeSelectDialog>().onCreateCallback = LobbyViewController.OnCreateCallback;
                 break;
         }
-    }
-
-    /// <summary>
-    /// Mode -1 opens the robot rooms; any other mode asks the server for a team room of that size.
-    /// </summary>
-    private void OnCreateCallback(string mapId, int playerSize, int gameMode)
-    {
-        if (playerSize <= 0)
-        {
-            return;
-        }
-        if (string.IsNullOrEmpty(mapId))
-        {
-            return;
-        }
-        if (gameMode == -1)
-        {
-            ProxyManMachineModule.Open();
-            return;
-        }
-        // PlayerNum is half the total. For example, a size of 6 gives 3.
-        RoomModel.Instance.PlayerNum = playerSize / 2;
-        int processId = ProxyCirclineProgressDialog.Open(Utility.LocalString("110205"));
-        WindowEventManager.RegisterWindow("EnterTeamPrepareRoom", processId);
-        // The next phase is set before the request, so the response is handled as a move into the
-        // room.
-        Constant.SetNextPhase("INROOM");
-        LobbyRequestHandler.requestCreatePrepareRoom(mapId, playerSize, gameMode);
     }
 
     /// <summary>
