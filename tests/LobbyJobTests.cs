@@ -139,10 +139,11 @@ public class LobbyJobTests
         {
             string strip = Module + "FloatingMessage/RollingSubtitles/messageWidgetGroup/showLabel";
             Assert.True(Pump(() => Text(strip) == "Server restart at noon"));
-            Game.viewComponent.JumpAsync("NicknameRegisterView", null, null);
-            Assert.True(Pump(() => !Shown(Lobby) && !Shown(strip)));
-            Game.viewComponent.JumpAsync("LobbyView", null, null);
-            Assert.True(Pump(() => Shown(strip)));
+            Click(Tabs + "0000000002");
+            Click(Content + "NewGameModeSelectDialog(Clone)/modeButtons1");
+            Assert.True(Pump(() => Shown(V + "TeamPrepareRoomView/exitButton") && !Shown(Lobby) && !Shown(strip)));
+            Click(V + "TeamPrepareRoomView/exitButton");
+            Assert.True(Pump(() => Shown(Lobby) && Text(strip) == "Server restart at noon"));
         }
     }
 
@@ -160,6 +161,68 @@ public class LobbyJobTests
             Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "Bob" + Utility.LocalString("110363")));
             Assert.Contains("bob", Acc(c, "tess").friends);
             Assert.Contains("tess", Acc(c, "bob").friends);
+        }
+    }
+
+    // Bob (a friend) invites Tess (#197 -> #199) to his team room, created first when none is given.
+    static string BobInvitesTess(ProtoClient bob, string room = null)
+    {
+        if (room == null)
+        {
+            bob.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 4, Type = 2 });
+            room = bob.Wait<PBJoinGameResponse>(113).GameName;
+        }
+        bob.Send(197, new PBInviteFriendRequest { Cmd = 197, RoomId = room, UserNames = { "tess" } });
+        Assert.True(Pump(() => Shown(Msg + "InviteFriendMessage/messageLbl") && Text(Msg + "InviteFriendMessage/messageLbl").Contains("[Bob]")));
+        return room;
+    }
+
+    static Account[] Friendly()
+    {
+        Account[] accounts = Accounts();
+        accounts[0].friends.Add("bob");
+        accounts[1].friends.AddRange(new[] { "tess", "ann" });
+        accounts[2].friends.Add("bob");
+        return accounts;
+    }
+
+    [Fact]
+    public void J11RoomInvitationInTheMessageBoxIsAccepted()
+    {
+        using (Client c = Start(Friendly()))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            string room = BobInvitesTess(bob);
+            Click(Msg + "InviteFriendMessage/acceptButton");
+            Assert.True(Pump(() => Text(V + "TeamPrepareRoomView/teamListGrid/2/nameLbl") == "Tess"));
+            Assert.Equal("Bob", Text(V + "TeamPrepareRoomView/teamListGrid/1/nameLbl"));
+            Assert.NotNull(bob.Wait<PBEnterGameResponse>(114, e => e.Data.Name == "tess"));
+            Assert.Empty(MessageModel.Instance.Message);
+            lock (c.server) Assert.Equal(new[] { "bob", "tess" }, c.server.rooms[room].players.Select(p => p.id));
+        }
+    }
+
+    // Refused: the inviter hears of it and the message goes; accepted when the room has filled meanwhile: the prompt, and no room.
+    [Fact]
+    public void RoomInvitationRefusedOrIntoAFullRoom()
+    {
+        using (Client c = Start(Friendly()))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        using (ProtoClient ann = new ProtoClient(c.server, "ann"))
+        {
+            string room = BobInvitesTess(bob);
+            Click(Msg + "InviteFriendMessage/rejectButton");
+            Assert.Equal("tess", bob.Wait<PBRejectInviteResponse>(204).Rejector);
+            Assert.True(Pump(() => !Shown(Msg + "InviteFriendMessage")));
+
+            BobInvitesTess(bob, room);
+            bob.Send(197, new PBInviteFriendRequest { Cmd = 197, RoomId = room, UserNames = { "ann" } });
+            ann.Send(200, new PBAcceptInviteRequest { Cmd = 200, RoomId = ann.Wait<PBInviteFriendResponse>(199).RoomId });
+            Assert.NotNull(bob.Wait<PBEnterGameResponse>(114, e => e.Data.Name == "ann"));
+            Click(Msg + "InviteFriendMessage/acceptButton");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("210101")));
+            Assert.True(Shown(Lobby + "playerNameLbl"));
+            lock (c.server) Assert.Equal(new[] { "bob", "ann" }, c.server.rooms[room].players.Select(p => p.id));
         }
     }
 
@@ -245,6 +308,35 @@ public class LobbyJobTests
             Click(Friends + "LobbySend");
             Assert.NotNull(bob.Wait<PBLobbyChatResponse>(2, m => m.Type == 2 && m.ChatMsg == "hello all"));
             Assert.True(Pump(() => Text(Friends + "LobbyChatList/textLabel") == "[FFFFFF][url=tess][u]Tess[/u][/url] :hello all"));
+        }
+    }
+
+    // In Bob's team room (joined through his invitation) and then in its pick phase, each line reaches the other and comes back.
+    [Fact]
+    public void J13RoomAndPickPhaseChatReachTheOtherPlayerAndComeBack()
+    {
+        using (Client c = Start(Friendly()))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            string room = V + "TeamPrepareRoomView/", pick = V + "TeamRoomBeginningView/", id = BobInvitesTess(bob);
+            c.server.matchDelay = 0.1;
+            Click(Msg + "InviteFriendMessage/acceptButton");
+            Assert.True(Pump(() => Text(room + "teamListGrid/2/nameLbl") == "Tess"));
+            Do("type " + room + "ChatInput hi");
+            Click(room + "Send");
+            PBLobbyChatResponse got = bob.Wait<PBLobbyChatResponse>(2);
+            Assert.Equal(new object[] { 3, "tess", "hi" }, new object[] { got.Type, got.FUid, got.ChatMsg });
+            bob.Send(1, new PBLobbyChatRequest { Cmd = 1, Type = 3, ChatMsg = "yo" });
+            Assert.True(Pump(() => Text(room + "chatList/textLabel") == "[FFFFFF]Tess:hi\n[FFF0BF]Bob:yo"));
+
+            bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = id });
+            Assert.True(Pump(() => Shown(pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)")));
+            Do("type " + pick + "ChatInPut go");
+            Click(pick + "Send");
+            PBGameChatResponse heard = bob.Wait<PBGameChatResponse>(4);
+            Assert.Equal(new object[] { 4, "tess", "go" }, new object[] { heard.Type, heard.FUid, heard.ChatMsg });
+            bob.Send(3, new PBGameChatRequest { Cmd = 3, Type = 4, ChatMsg = "ok" });
+            Assert.True(Pump(() => Text(pick + "chatList/textLabel") == "[FFFFFF]Tess:go\n[FFF0BF]Bob:ok"));
         }
     }
 
