@@ -177,11 +177,19 @@ public class LobbyJobTests
         return room;
     }
 
-    static Account[] Friendly()
+    // Tess and Bob are friends.
+    static Account[] TessAndBob()
     {
         Account[] accounts = Accounts();
         accounts[0].friends.Add("bob");
-        accounts[1].friends.AddRange(new[] { "tess", "ann" });
+        accounts[1].friends.Add("tess");
+        return accounts;
+    }
+
+    static Account[] Friendly()
+    {
+        Account[] accounts = TessAndBob();
+        accounts[1].friends.Add("ann");
         accounts[2].friends.Add("bob");
         return accounts;
     }
@@ -229,10 +237,7 @@ public class LobbyJobTests
     [Fact]
     public void J12FriendsListedFoundAddedAndDeleted()
     {
-        Account[] accounts = Accounts();
-        accounts[0].friends.Add("bob");
-        accounts[1].friends.Add("tess");
-        using (Client c = Start(accounts))
+        using (Client c = Start(TessAndBob()))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         using (ProtoClient ann = new ProtoClient(c.server, "ann"))
         {
@@ -266,10 +271,7 @@ public class LobbyJobTests
     [Fact]
     public void J12FriendsProfileOpensInPlaceOfTheList()
     {
-        Account[] accounts = Accounts();
-        accounts[0].friends.Add("bob");
-        accounts[1].friends.Add("tess");
-        using (Client c = Start(accounts))
+        using (Client c = Start(TessAndBob()))
         {
             string profile = Content + "FriendView(Clone)/ZiLiaoNode/FriendZiLiao/";
             OpenSocial();
@@ -286,10 +288,7 @@ public class LobbyJobTests
     [Fact]
     public void J13PrivateAndLobbyChatReachTheOtherPlayerAndComeBack()
     {
-        Account[] accounts = Accounts();
-        accounts[0].friends.Add("bob");
-        accounts[1].friends.Add("tess");
-        using (Client c = Start(accounts))
+        using (Client c = Start(TessAndBob()))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
             OpenSocial();
@@ -344,10 +343,7 @@ public class LobbyJobTests
     [Fact]
     public void FindAFriendsNameOrAnUnknownNameSendsNoRequest()
     {
-        Account[] accounts = Accounts();
-        accounts[0].friends.Add("bob");
-        accounts[1].friends.Add("tess");
-        using (Client c = Start(accounts))
+        using (Client c = Start(TessAndBob()))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
             OpenSocial();
@@ -407,10 +403,7 @@ public class LobbyJobTests
     [Fact]
     public void LastFriendRemovingUsEmptiesTheList()
     {
-        Account[] accounts = Accounts();
-        accounts[0].friends.Add("bob");
-        accounts[1].friends.Add("tess");
-        using (Client c = Start(accounts))
+        using (Client c = Start(TessAndBob()))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
             OpenSocial();

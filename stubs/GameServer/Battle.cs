@@ -132,6 +132,12 @@ public partial class GameServer
         foreach (var res in room.units.Values.Where(u => u.kind != "hero").GroupBy(u => u.resId))
             loading.HeroResIds.Add(new PBResCache { ResId = res.Key, Num = res.Count(), Skin = "" });
         loading.LuaScripts.AddRange(LuaScripts());
+        AddUnits(room, loading);
+    }
+
+    /// <summary>Lists the room's units as they stand now in a loading reply, each kind under its own ADD_* list.</summary>
+    void AddUnits(Room room, PBStartLoadingResponse loading)
+    {
         foreach (Unit u in room.units.Values)
         {
             if (u.kind == "hero") loading.HeroObjs.Add(new PBHeroAddResponse { Cmd = 53, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });

@@ -58,8 +58,7 @@ public partial class GameServer
         On(7, (p, m) => Statistics(p));
         On(210, (p, m) => { p.account.device = Encoding.UTF8.GetString(Read<PBMobileInfoRequest>(m.Content).Content ?? new byte[0]); Save(); });
         // Leaving an ended game; before the end, leaving stays with the rooms part.
-        handlers.TryGetValue(118, out Action<Player, PBMessage> leave);
-        On(118, (p, m) => { if (p.room != null && p.room.finished) LeaveEndedGame(p); else if (leave != null) leave(p, m); });
+        Before(118, (p, m) => { if (p.room == null || !p.room.finished) return false; LeaveEndedGame(p); return true; });
         // The game starts with the last player's loading (the rooms part, then the battle part): its clock and figures start then.
         handlers.TryGetValue(24, out Action<Player, PBMessage> loading);
         On(24, (p, m) =>

@@ -138,6 +138,13 @@ public partial class GameServer
         handlers[cmd] = handler;
     }
 
+    /// <summary>Runs a check before the handler another part registered for that command; it goes on when the check returns false.</summary>
+    void Before(int cmd, Func<Player, PBMessage, bool> check)
+    {
+        handlers.TryGetValue(cmd, out Action<Player, PBMessage> rest);
+        On(cmd, (p, m) => { if (!check(p, m) && rest != null) rest(p, m); });
+    }
+
     /// <summary>Runs an action under the server's lock after that many seconds (match found, countdowns, revives).</summary>
     public void After(double seconds, Action action)
     {
@@ -162,7 +169,13 @@ public partial class GameServer
         if (to == null || to.outgoing.IsAddingCompleted) return;
         byte[] msg = Wrap(cmd, inner);
         Sent(to, cmd, msg);
-        try { to.outgoing.Add(msg); } catch (InvalidOperationException) { }
+        Pass(to, msg);
+    }
+
+    /// <summary>Queues bytes already wrapped (a spectator's copy of another player's message), without recording them again.</summary>
+    static void Pass(Player to, byte[] message)
+    {
+        try { if (!to.outgoing.IsAddingCompleted) to.outgoing.Add(message); } catch (InvalidOperationException) { }
     }
 
     /// <summary>Sends the same message to each of these players.</summary>

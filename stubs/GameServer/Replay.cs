@@ -61,19 +61,6 @@ public partial class GameServer
         left += p => spectators.Remove(p);
     }
 
-    /// <summary>Runs a check before the handler another part registered for that command; it goes on when the check returns false.</summary>
-    void Before(int cmd, Func<Player, PBMessage, bool> check)
-    {
-        handlers.TryGetValue(cmd, out Action<Player, PBMessage> rest);
-        On(cmd, (p, m) => { if (!check(p, m) && rest != null) rest(p, m); });
-    }
-
-    /// <summary>Queues bytes already wrapped for another player (a spectator's copy), without recording them again.</summary>
-    static void Pass(Player to, byte[] message)
-    {
-        try { if (!to.outgoing.IsAddingCompleted) to.outgoing.Add(message); } catch (InvalidOperationException) { }
-    }
-
     static PBClientMsg Stamp(long time, byte[] message)
     {
         return new PBClientMsg { Timestamp = time, Msg = Read<PBMessage>(message) };
@@ -146,13 +133,7 @@ public partial class GameServer
     {
         PBStartLoadingResponse loading = Read<PBStartLoadingResponse>(game.view.LoadingResp.Content);
         loading.HeroObjs.Clear(); loading.BaseObjs.Clear(); loading.TowerObjs.Clear(); loading.SoldierObjs.Clear();
-        foreach (Unit u in game.room.units.Values)
-        {
-            if (u.kind == "hero") loading.HeroObjs.Add(new PBHeroAddResponse { Cmd = 53, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });
-            else if (u.kind == "base") loading.BaseObjs.Add(new PBBaseAddResponse { Cmd = 54, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });
-            else if (u.kind == "tower") loading.TowerObjs.Add(new PBTowerAddResponse { Cmd = 57, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });
-            else loading.SoldierObjs.Add(new PBSoldierAddResponse { Cmd = 58, Name = u.name, Resourceid = u.resId, Camp = u.camp, Property = Property(u, true), OriginalProperty = Original(u) });
-        }
+        AddUnits(game.room, loading);
         return loading;
     }
 
