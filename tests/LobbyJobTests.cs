@@ -244,6 +244,7 @@ public class LobbyJobTests
             OpenSocial();
             Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem/state") == Utility.LocalString("200221")));
             Assert.Equal("Bob", Text(Friends + "friendList/grid/FriendItem/name"));
+            Assert.False(Shown(Friends + "friendList/grid/FriendItem/m_uiWatchBattleBtn"));
             Click(Friends + "OpenFind");
             Do("type " + Friends + "findFriend/FindInput Ann");
             Click(Friends + "findFriend/findButtonYes");

@@ -191,6 +191,11 @@ public class RoomJobTests
             ChooseMode(3);
             string tables = Module + "Man-Machine/itemView/itemGrid/";
             Assert.True(Pump(() => Shown(tables + "1") && Shown(Module + "Man-Machine/buttonScrollView/buttonTable/00")));
+            string rooms = Module + "Man-Machine/buttonScrollView/buttonTable/";
+            Do("click " + rooms + "01");
+            Do("click " + rooms + "01");
+            Assert.True(Pump(() => !Shown(Client.Modules + "Dialog/WaitingDialog")));
+            Assert.Equal(new[] { false, true }, new[] { "00", "01" }.Select(b => EngineLoop.Find(rooms + b).GetComponent<UIToggle>().value));
             Do("click " + tables + "1");
             Assert.True(Pump(() => Shown(Client.Modules + "Toppest/BeginTime")));
             Assert.True(Pump(() => Shown(Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)")));
