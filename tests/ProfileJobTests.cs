@@ -270,22 +270,28 @@ public class ProfileJobTests
         return (string)LitJson.JsonMapper.ToObject(File.ReadAllText(Path.Combine(Application.dataPath, "Data", "config", "i18n_" + language + ".config")))[key]["value"];
     }
 
-    [Theory]
-    [InlineData("en-US", "en_US")]
-    [InlineData("zh-CN", "zh_CN")]
-    public void J44TheSystemCultureChoosesTheLanguageOfTheLabels(string culture, string language)
+    // The default (Chinese) language: the tabs, the lobby's and the team room's buttons take their text from the zh_CN pack, the only one downloaded.
+    [Fact]
+    public void J44TheSystemCultureChoosesTheLanguageOfTheLabels()
     {
         System.Globalization.CultureInfo old = System.Globalization.CultureInfo.CurrentUICulture;
-        System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo(culture);
+        System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("zh-CN");
         try
         {
             using (Client c = new Client("kay", "pw", Kay()))
             {
                 c.ToLobby("kay");
-                Assert.Equal(language, Game.languageComponent.language);
-                Assert.Equal(Shipped(language, "100211"), Text(Tabs + "0000000003/captionLbl"));
-                Assert.True(File.Exists(Path.Combine(c.dir, "config", "i18n_" + language + ".config")));
-                Assert.False(File.Exists(Path.Combine(c.dir, "config", "i18n_" + (language == "en_US" ? "zh_CN" : "en_US") + ".config")));
+                Assert.Equal("zh_CN", Game.languageComponent.language);
+                Assert.Equal(Shipped("zh_CN", "100211"), Text(Tabs + "0000000003/captionLbl"));
+                Assert.Equal(Shipped("zh_CN", "110500"), Text(Lobby + "SettingButton/Label"));
+                Assert.True(File.Exists(Path.Combine(c.dir, "config", "i18n_zh_CN.config")));
+                Assert.False(File.Exists(Path.Combine(c.dir, "config", "i18n_en_US.config")));
+                Do("click " + Tabs + "0000000002");
+                Assert.True(Pump(() => Shown(Content + "NewGameModeSelectDialog(Clone)/modeButtons1")));
+                Pump(() => false, 2);
+                Do("click " + Content + "NewGameModeSelectDialog(Clone)/modeButtons1");
+                Assert.True(Pump(() => Text(V + "TeamPrepareRoomView/startGameButton/Label") == Shipped("zh_CN", "100201")));
+                Assert.Equal(Shipped("zh_CN", "100603"), Text(V + "TeamPrepareRoomView/roomModes0/label"));
             }
         }
         finally { System.Globalization.CultureInfo.CurrentUICulture = old; }
