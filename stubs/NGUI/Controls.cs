@@ -12,7 +12,6 @@ public class UIButtonColor : MonoBehaviour
 
 public class UIButton : UIButtonColor
 {
-	public static UIButton current;
 	public List<EventDelegate> onClick = new List<EventDelegate>();
 
 	/// <summary>A button takes clicks while it is enabled and its collider (if any) is enabled.</summary>
@@ -30,9 +29,7 @@ public class UIButton : UIButtonColor
 
 	void OnClick()
 	{
-		if (!isEnabled) return;
-		current = this;
-		try { EventDelegate.Execute(onClick); } finally { current = null; }
+		if (isEnabled) EventDelegate.Execute(onClick);
 	}
 
 	public override string Describe() { return isEnabled ? "enabled" : "disabled"; }
@@ -79,10 +76,8 @@ public class UIToggle : MonoBehaviour
 public class UIInput : MonoBehaviour
 {
 	public delegate char OnValidate(string text, int charIndex, char addedChar);
-	public static UIInput current;
 	public UILabel label;
 	public OnValidate onValidate;
-	public List<EventDelegate> onSubmit = new List<EventDelegate>();
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 	string mValue = "", mDefaultText;
 
@@ -96,7 +91,7 @@ public class UIInput : MonoBehaviour
 			if (mValue == value) return;
 			mValue = value;
 			UpdateLabel();
-			Fire(onChange);
+			EventDelegate.Execute(onChange);
 		}
 	}
 
@@ -108,14 +103,7 @@ public class UIInput : MonoBehaviour
 		if (label != null) label.text = mValue.Length > 0 ? mValue : mDefaultText ?? "";
 	}
 
-	void Fire(List<EventDelegate> list)
-	{
-		UIInput prev = current;
-		current = this;
-		try { EventDelegate.Execute(list); } finally { current = prev; }
-	}
-
-	/// <summary>Text typed by the engine's `type` command: each character passes onValidate, the result replaces the value and is submitted.</summary>
+	/// <summary>Text typed by the engine's `type` command: each character passes onValidate, the result replaces the value.</summary>
 	void OnTypedText(string text)
 	{
 		string s = text ?? "";
@@ -126,7 +114,6 @@ public class UIInput : MonoBehaviour
 			s = r;
 		}
 		value = s;
-		Fire(onSubmit);
 	}
 
 	public override string Describe() { return mValue; }
@@ -134,7 +121,6 @@ public class UIInput : MonoBehaviour
 
 public class UIProgressBar : MonoBehaviour
 {
-	public static UIProgressBar current;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 	protected float mValue = 1f;
 	public float value
@@ -145,9 +131,7 @@ public class UIProgressBar : MonoBehaviour
 			float v = Mathf.Clamp01(value);
 			if (mValue == v) return;
 			mValue = v;
-			UIProgressBar prev = current;
-			current = this;
-			try { EventDelegate.Execute(onChange); } finally { current = prev; }
+			EventDelegate.Execute(onChange);
 		}
 	}
 
@@ -163,21 +147,7 @@ public class UIScrollBar : UISlider { }
 
 public class UIPopupList : MonoBehaviour
 {
-	public static UIPopupList current;
-	public List<EventDelegate> onChange = new List<EventDelegate>();
-	string mSelected;
-	public string value
-	{
-		get { return mSelected; }
-		set
-		{
-			if (mSelected == value) return;
-			mSelected = value;
-			UIPopupList prev = current;
-			current = this;
-			try { EventDelegate.Execute(onChange); } finally { current = prev; }
-		}
-	}
+	public string value;
 }
 
 /// <summary>Scrolling text list: keeps the paragraphs added, up to paragraphHistory.</summary>

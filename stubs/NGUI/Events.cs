@@ -10,7 +10,6 @@ public class EventDelegate
 	MonoBehaviour mTarget;
 	string mMethodName;
 	Callback mCallback;
-	public bool oneShot;
 
 	public EventDelegate(Callback call) { mCallback = call; }
 	public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
@@ -40,30 +39,17 @@ public class EventDelegate
 	public static void Execute(List<EventDelegate> list)
 	{
 		if (list == null) return;
-		for (int i = 0; i < list.Count; )
-		{
-			EventDelegate d = list[i];
-			if (d != null) d.Execute();
-			if (i < list.Count && list[i] == d && d != null && d.oneShot) list.RemoveAt(i); else ++i;
-		}
+		for (int i = 0; i < list.Count; ++i)
+			if (list[i] != null) list[i].Execute();
 	}
 
-	public static void Set(List<EventDelegate> list, Callback callback) { if (list == null) return; list.Clear(); list.Add(new EventDelegate(callback)); }
-
-	public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
-	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback)
 	{
 		if (list == null) return null;
 		foreach (EventDelegate d in list) if (d != null && d.Equals(callback)) return d;
-		EventDelegate ed = new EventDelegate(callback) { oneShot = oneShot };
+		EventDelegate ed = new EventDelegate(callback);
 		list.Add(ed);
 		return ed;
-	}
-	public static void Add(List<EventDelegate> list, EventDelegate ev)
-	{
-		if (list == null || ev == null) return;
-		foreach (EventDelegate d in list) if (d != null && d.Equals(ev)) return;
-		list.Add(ev);
 	}
 
 	public static bool Remove(List<EventDelegate> list, Callback callback)

@@ -144,7 +144,6 @@ public class UIScrollView : MonoBehaviour
 	public Movement movement = Movement.Horizontal;
 	public bool isDragging, isPressed;
 	Vector2 mDragAmount;
-	public UIPanel panel { get { return GetComponent<UIPanel>(); } }
 	public bool canMoveHorizontally { get { return movement == Movement.Horizontal || movement == Movement.Unrestricted; } }
 	public bool canMoveVertically { get { return movement == Movement.Vertical || movement == Movement.Unrestricted; } }
 

@@ -6,7 +6,6 @@ public abstract class UITweener : MonoBehaviour
 {
 	public enum Method { Linear, EaseIn, EaseOut, EaseInOut, BounceIn, BounceOut }
 	public enum Style { Once, Loop, PingPong }
-	public static UITweener current;
 	public Method method = Method.Linear;
 	public Style style = Style.Once;
 	public float delay, duration = 1f;
@@ -32,9 +31,7 @@ public abstract class UITweener : MonoBehaviour
 			mFactor = Mathf.Clamp01(mFactor);
 			Sample(mFactor, true);
 			enabled = false;
-			UITweener prev = current;
-			current = this;
-			try { EventDelegate.Execute(onFinished); } finally { current = prev; }
+			EventDelegate.Execute(onFinished);
 		}
 		else Sample(mFactor, false);
 	}

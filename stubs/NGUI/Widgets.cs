@@ -200,7 +200,6 @@ public class UIPanel : UIRect
 		float hw = baseClipRegion.z * 0.5f + margin.x, hh = baseClipRegion.w * 0.5f + margin.y;
 		return maxX >= cx - hw && minX <= cx + hw && maxY >= cy - hh && minY <= cy + hh;
 	}
-	public bool IsVisible(Vector3 worldPos) { return IsVisible(worldPos, worldPos, worldPos, worldPos, Vector2.zero); }
 }
 
 public class UIRoot : MonoBehaviour
