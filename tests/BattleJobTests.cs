@@ -350,4 +350,28 @@ public class BattleJobTests
             }
         }
     }
+
+    // Once the server removes the dead soldier (#62), it goes back to the pool and its minimap item goes.
+    [Fact]
+    public void ADeadSoldierLeavesTheMapWithItsMinimapItem()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            c.ToLobby("known");
+            ToBattle(c);
+            HeroComponent hero = (HeroComponent)Unit("known");
+            GameObjectComponent soldier = Unit("soldierB1");
+            string item = Fight + "TopRightTs/MiniMapView(Clone)/mapTransform/MiniMapItem_soldierB1";
+            Do("key W 1");
+            Assert.True(Pump(() => !hero.isMoving() && EngineLoop.Find(item) != null));
+            TapAt(soldier.transform.position);
+            for (int hp = 240; hp >= 0; hp -= 60)
+            {
+                Do("click " + Ops + "attackBtn");
+                Assert.True(Pump(() => soldier.property.hp == hp));
+            }
+            Assert.True(Pump(() => RoomModel.Instance.getComponent("soldierB1") == null));
+            Assert.DoesNotContain("soldierB1", EngineLoop.Execute("tree"));
+        }
+    }
 }
