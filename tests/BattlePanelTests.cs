@@ -356,4 +356,24 @@ public class BattlePanelTests
             lock (c.server) Assert.Null(ServerRoom(c));
         }
     }
+
+    // With moving by a tap checked in the fight's settings, a tap on the shop beside the camp's start opens the shop.
+    [Fact]
+    public void J26ATapOnTheMapsShopOpensTheShop()
+    {
+        using (Client c = Start())
+        {
+            ToBattle(c);
+            string dialog = Module + "SettingDialog/";
+            Do("click " + Bar + "setBtn");
+            Assert.True(Pump(() => Shown(dialog + "ClickButton")));
+            Pump(() => false, 2);
+            if (!Shown(dialog + "ClickButton/check")) Do("click " + dialog + "ClickButton");
+            Do("click " + dialog.TrimEnd('/'));
+            Assert.True(Pump(() => !Shown(dialog)));
+            Vector3 v = Camera.main.WorldToViewportPoint(EngineLoop.Find("Objs/Map/Shops/ShopA").transform.position);
+            Do("tap " + (v.x * Screen.width).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + (v.y * Screen.height).ToString(System.Globalization.CultureInfo.InvariantCulture));
+            Assert.True(Pump(() => Shown(Shop + "buyButton")));
+        }
+    }
 }

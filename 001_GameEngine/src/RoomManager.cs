@@ -253,6 +253,8 @@ public class RoomManager : MonoBehaviour{
 						col.gameObject.SetActive(true);
 						col.isTrigger=true;
 						col.gameObject.layer=Constant.TerrainLayer;
+					} else if(element.type==ElementComponent.TYPE.SHOP){
+						col.gameObject.layer=Constant.ShopLayer;
 					}
 				}
 			}
