@@ -376,4 +376,23 @@ public class BattlePanelTests
             Assert.True(Pump(() => Shown(Shop + "buyButton")));
         }
     }
+
+    // The haste of the summoner skill in the second slot (S002) shows as its buff in the HUD's buff row while it
+    // lasts, and goes when it ends.
+    [Fact]
+    public void J27TheSummonerSkillsHasteShowsAsABuffWhileItLasts()
+    {
+        using (Client c = Start())
+        {
+            ToBattle(c);
+            string icon = Head + "buffGroupComponent/targetTransform/BuffItem(Clone)/mBuffer";
+            Assert.False(Shown(icon));
+            Do("click " + Fight + "BottomRightTs/operateComponent/userSkill1/SkillButton(Clone)");
+            Assert.True(Pump(() => Shown(icon)));
+            Assert.Equal("S002", EngineLoop.Find(icon).GetComponent<UITexture>().mainTexture.name);
+            Assert.Equal(6, RoomModel.Instance.getProperty("test").mov);
+            Assert.True(Pump(() => !Shown(icon), 6000));
+            Assert.Equal(4, RoomModel.Instance.getProperty("test").mov);
+        }
+    }
 }

@@ -302,8 +302,11 @@ public partial class GameServer
         }
         if (s.mov > 0)
         {
+            // The haste is the skill's buff (the first its config lists), on the caster while it lasts (#49), removed at its end (#51).
             u.haste = s.mov;
-            After(s.time / 1000, () => { u.haste = 0; Send(room.players, 167, Values(u)); });
+            string buff = (string)Data(Path.Combine("config", req.SkillId + ".config"))["buffs"][0]["name"], name = buff + "_" + u.name;
+            Send(room.players, 49, new PBBuffAddResponse { Cmd = 49, Buffid = buff, Name = name, FName = u.name, TName = u.name, CountDown = (int)s.time, Position = Point(u.x, u.z) });
+            After(s.time / 1000, () => { u.haste = 0; Send(room.players, 51, new PBDeleteBuffResponse { Cmd = 51, Name = name }); Send(room.players, 167, Values(u)); });
         }
         values.Properties.Add(new PBStringPBGameObjectPropertyEntry { Key = u.name, Value = new PBGameObjectProperty { Name = u.name, Mp = u.mp, Mov = u.mov } });
         Send(room.players, 167, values);
