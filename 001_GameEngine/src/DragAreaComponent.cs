@@ -3,23 +3,14 @@ using UnityEngine;
 /// <summary>
 /// Button input for an area skill. Dragging moves the aim point out from the hero, a full
 /// maxDrag pixels reaching the skill's range, and releasing casts there. A plain click casts on
-/// the selected unit, pulled in to the range, or at the hero when nothing is selected.
+/// the selected unit, pulled in to the range, or at the hero when nothing is selected. The press
+/// and drag are the direction skill's; the marker is the range circle around the hero.
 /// </summary>
-public class DragAreaComponent : SkillReleaseComponent
+public class DragAreaComponent : DragDirectionSkillComponent
 {
-    private const float dragThreshold = 20f;
-
     private const float maxDrag = 100f;
 
-    private bool isPressBegin = false;
-
-    private bool isDragging = false;
-
-    private Vector2 dragOffset = Vector2.zero;
-
-    SkillHelpComponent helpComponent = new SkillRangeHelpComponent();
-
-    void Update()
+    protected override void Update()
     {
         if (isPressBegin)
         {
@@ -29,54 +20,14 @@ public class DragAreaComponent : SkillReleaseComponent
 
     public override void init(string skillid)
     {
+        helpComponent = new SkillRangeHelpComponent();
         base.init(skillid);
-        helpComponent.init(skillid);
-        heroTransform = component.ROOTTransform;
-        basicData = component.getSkillBasicData(skillid);
     }
 
-    public override void updateBasicData(SkillBasicData p_basicData)
+    protected override void release()
     {
-        base.updateBasicData(p_basicData);
-        helpComponent.updateSkillData(p_basicData);
-    }
-
-    [System.Reflection.Obfuscation(Exclude = true)]
-    void OnPress(bool flag)
-    {
-        if (operate == null)
-            return;
-
-        operate.cameraFollow();
-        if (flag == true)
-        {
-            isPressBegin = true;
-            isDragging = false;
-            dragOffset = Vector2.zero;
-        }
-        else
-        {
-            isPressBegin = false;
-            helpComponent.finish();
-            if (isDragging)
-            {
-                isDragging = false;
-                float length = Mathf.Min(dragOffset.magnitude / maxDrag, 1f) * getRange();
-                release(heroTransform.position + getDragDirection(dragOffset) * length);
-            }
-        }
-    }
-
-    [System.Reflection.Obfuscation(Exclude = true)]
-    void OnDrag(Vector2 delta)
-    {
-        if (!isPressBegin)
-            return;
-        dragOffset += delta;
-        if (dragOffset.magnitude > dragThreshold)
-        {
-            isDragging = true;
-        }
+        float length = Mathf.Min(dragOffset.magnitude / maxDrag, 1f) * getRange();
+        release(heroTransform.position + getDragDirection(dragOffset) * length);
     }
 
     public void OnClick()

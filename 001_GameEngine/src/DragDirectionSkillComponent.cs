@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Button input for a direction skill: dragging off the button aims an arrow from the hero, and
 /// releasing after a drag casts toward it. A plain click is left to the NoneSkillComponent on the
-/// same button, which casts along the hero's facing.
+/// same button, which casts along the hero's facing. The area skill's input (DragAreaComponent)
+/// takes the same press and drag, with its own marker and cast.
 /// </summary>
 public class DragDirectionSkillComponent : SkillReleaseComponent
 {
@@ -12,15 +13,15 @@ public class DragDirectionSkillComponent : SkillReleaseComponent
     /// </summary>
     private const float dragThreshold = 20f;
 
-    private bool isPressBegin = false;
+    protected bool isPressBegin = false;
 
-    private bool isDragging = false;
+    protected bool isDragging = false;
 
-    private Vector2 dragOffset = Vector2.zero;
+    protected Vector2 dragOffset = Vector2.zero;
 
-    SkillHelpComponent helpComponent = new SkillHelpComponent();
+    protected SkillHelpComponent helpComponent = new SkillHelpComponent();
 
-    void Update()
+    protected virtual void Update()
     {
         if (isDragging)
         {
@@ -82,7 +83,7 @@ public class DragDirectionSkillComponent : SkillReleaseComponent
     /// <summary>
     /// Requests the cast at the point one range ahead of the hero along the aimed direction.
     /// </summary>
-    private void release()
+    protected virtual void release()
     {
         if (!canRelease())
             return;
