@@ -15,7 +15,6 @@ public class ThrowDirectionScript : MonoBehaviour
     float range;
     float distance = 0;
     bool finish = false;
-    string key = string.Empty;
 
     public void init(ThrowResource p_resource, GameObjectComponent p_farComponent, Vector3 p_direction, float p_speed, float p_range)
     {
@@ -52,22 +51,6 @@ public class ThrowDirectionScript : MonoBehaviour
             return;
         }
         GameObjectComponent targetComponent = targetObj != null ? targetObj.GetComponent<GameObjectComponent>() : null;
-        if (targetComponent != null && !string.IsNullOrEmpty(resource.hitAsset) && !string.IsNullOrEmpty(resource.bindPoint))
-        {
-            if (!string.IsNullOrEmpty(farComponent.key))
-            {
-                key = farComponent.key + "." + resource.hitAsset;
-            }
-            else
-            {
-                key = resource.hitAsset;
-            }
-            targetComponent.showCommondSkillEffect(key, resource.bindPoint);
-        }
-        if (resource.stopable)
-        {
-            finish = true;
-            Utility.stopEffect(gameObject);
-        }
+        finish = ThrowScript.hit(gameObject, resource, farComponent, targetComponent, null);
     }
 }

@@ -17,7 +17,6 @@ public class ThrowPointScript : MonoBehaviour
     float fullTime;
     float curTime = 0;
     bool finish = false;
-    string key = string.Empty;
 
     public void init(ThrowResource p_resource, GameObjectComponent p_farComponent, Vector3 p_point, float p_speed, float p_hspeed)
     {
@@ -44,7 +43,7 @@ public class ThrowPointScript : MonoBehaviour
         if (curTime >= fullTime)
         {
             myTransform.position = targetP;
-            hit();
+            ThrowScript.hit(gameObject, resource, farComponent, null, targetP);
             finish = true;
             return;
         }
@@ -53,25 +52,5 @@ public class ThrowPointScript : MonoBehaviour
         p.y += hspeed * curTime * (1 - t);
         myTransform.LookAt(p);
         myTransform.position = p;
-    }
-
-    void hit()
-    {
-        if (!string.IsNullOrEmpty(resource.hitAsset))
-        {
-            if (!string.IsNullOrEmpty(farComponent.key))
-            {
-                key = farComponent.key + "." + resource.hitAsset;
-            }
-            else
-            {
-                key = resource.hitAsset;
-            }
-            Utility.releaseEffect(key, targetP);
-        }
-        if (resource.stopable)
-        {
-            Utility.stopEffect(gameObject);
-        }
     }
 }

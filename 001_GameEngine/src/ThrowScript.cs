@@ -14,7 +14,6 @@ public class ThrowScript : MonoBehaviour
     Transform myTransform;
     float speed;
     bool finish = false;
-    string key = string.Empty;
 
     public void init(ThrowResource p_resource, Transform p_targetTs, GameObjectComponent p_targetComponent, GameObjectComponent p_farComponent, float p_speed)
     {
@@ -47,7 +46,7 @@ public class ThrowScript : MonoBehaviour
         if (Vector3.Distance(myTransform.position, targetP) <= step)
         {
             myTransform.position = targetP;
-            hit();
+            hit(gameObject, resource, farComponent, targetComponent, null);
             finish = true;
             return;
         }
@@ -56,26 +55,28 @@ public class ThrowScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Same as FlyParabola: the hit effect plays on the target's bind point, and a stopable
-    /// projectile is removed.
+    /// The hit of a thrown object, for this and the direction and point throws, as FlyParabola's:
+    /// the hit effect, keyed under the thrower's skin, plays on the target's bind point, or at the
+    /// point for a throw at a point; a stopable projectile is removed, and true returned.
     /// </summary>
-    void hit()
+    public static bool hit(GameObject throwObj, ThrowResource resource, GameObjectComponent farComponent, GameObjectComponent targetComponent, Vector3? point)
     {
-        if (!string.IsNullOrEmpty(resource.hitAsset) && !string.IsNullOrEmpty(resource.bindPoint) && targetComponent != null)
+        if (!string.IsNullOrEmpty(resource.hitAsset))
         {
-            if (!string.IsNullOrEmpty(farComponent.key))
+            string key = string.IsNullOrEmpty(farComponent.key) ? resource.hitAsset : farComponent.key + "." + resource.hitAsset;
+            if (targetComponent != null && !string.IsNullOrEmpty(resource.bindPoint))
             {
-                key = farComponent.key + "." + resource.hitAsset;
+                targetComponent.showCommondSkillEffect(key, resource.bindPoint);
             }
-            else
+            else if (point.HasValue)
             {
-                key = resource.hitAsset;
+                Utility.releaseEffect(key, point.Value);
             }
-            targetComponent.showCommondSkillEffect(key, resource.bindPoint);
         }
         if (resource.stopable)
         {
-            Utility.stopEffect(gameObject);
+            Utility.stopEffect(throwObj);
         }
+        return resource.stopable;
     }
 }
