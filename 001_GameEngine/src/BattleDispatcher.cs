@@ -399,6 +399,10 @@ public class BattleDispatcher : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The game is over, in a played game as in a watched one: the units stop and the result
+    /// panel opens, a win when the winning camp is the player's side.
+    /// </summary>
     private void onWin(CommondData data)
     {
         CommondGameWinResponse response = (CommondGameWinResponse)data;
@@ -411,6 +415,7 @@ public class BattleDispatcher : MonoBehaviour
         {
             component.gameFinish(response.Camp);
         }
+        ProxyGameResultModule.Open(Utility.IsFriendSide(response.Camp), null);
     }
 
     private void onDelete(CommondData data)

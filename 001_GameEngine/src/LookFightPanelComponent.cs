@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// In-match overlay for watching a replay: minimap, hero head buttons, push message handling and the
-/// result panel at the game's end.
+/// In-match overlay for watching a replay: minimap, hero head buttons and push message handling.
 /// </summary>
 public class LookFightPanelComponent : UIViewController
 {
@@ -41,26 +40,6 @@ public class LookFightPanelComponent : UIViewController
     void Update()
     {
       
-    }
-
-    void OnEnable()
-    {
-        RoomResponseHandler.addListener(CommondData.GAME_WIN, onCommondGameWin);
-    }
-
-    void OnDisable()
-    {
-        RoomResponseHandler.removeListener(CommondData.GAME_WIN, onCommondGameWin);
-    }
-
-    /// <summary>
-    /// The end of the watched game (#149) opens the result panel, as in a played game; its continue
-    /// leads to the end screen (a replay's figures come from the replay file).
-    /// </summary>
-    private void onCommondGameWin(CommondData data)
-    {
-        CommondGameWinResponse command = data as CommondGameWinResponse;
-        ProxyGameResultModule.Open(Utility.IsFriendSide(command.Camp), null);
     }
 
     private void initOperateArea()

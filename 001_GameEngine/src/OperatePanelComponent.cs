@@ -84,7 +84,6 @@ public class OperatePanelComponent : MonoBehaviour
         RoomResponseHandler.addListener(150, onCommondHeroLevelUp);
         RoomResponseHandler.addListener(166, onCommondDie);
         RoomResponseHandler.addListener(168, onCommondRevive);
-        RoomResponseHandler.addListener(CommondData.GAME_WIN, onCommondGameWin);
     }
 
 
@@ -96,7 +95,6 @@ public class OperatePanelComponent : MonoBehaviour
         RoomResponseHandler.removeListener(150, onCommondHeroLevelUp);
         RoomResponseHandler.removeListener(166, onCommondDie);
         RoomResponseHandler.removeListener(168, onCommondRevive);
-        RoomResponseHandler.removeListener(CommondData.GAME_WIN, onCommondGameWin);
     }
 
 
@@ -332,16 +330,6 @@ public class OperatePanelComponent : MonoBehaviour
             }
             ProxyDieUIModule.Close();
         }
-    }
-
-    /// <summary>
-    /// Listens for the end of the game (#149): the result panel shows a win when the winning camp
-    /// is the local player's.
-    /// </summary>
-    private void onCommondGameWin(CommondData data)
-    {
-        CommondGameWinResponse command = data as CommondGameWinResponse;
-        ProxyGameResultModule.Open(Utility.IsFriendSide(command.Camp), null);
     }
 
 
