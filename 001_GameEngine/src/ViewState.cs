@@ -1,6 +1,6 @@
 /// <summary>
-/// Replay playback state. NetSimulationManager runs the game clock only at VIEWSTATE_END, so that
-/// is the first value and the default.
+/// Replay playback state. NetSimulationManager runs the game clock in every state but State_Stop,
+/// which holds the replay still; VIEWSTATE_END, the first value, is the default.
 /// </summary>
 public enum ViewState
 {
