@@ -7,11 +7,12 @@ using UnityEngine;
 using Xunit;
 
 // The battle jobs (J22-J25) from the program's start, through a room's loading, into the fight; then the
-// paths of the battle messages the jobs rest on. A second player (the foe, camp B) is a protocol client.
+// paths of the battle messages the jobs rest on. A second player (the foe, camp B, matched with the player's room)
+// is a protocol client.
 [Collection("engine")]
 public class BattleJobTests
 {
-    const string Lobby = Client.V + "LobbyView/", TeamRoom = Client.V + "TeamPrepareRoomView/", Pick = Client.V + "TeamRoomBeginningView/",
+    const string Lobby = Client.V + "LobbyView/", Content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/", TeamRoom = Client.V + "TeamPrepareRoomView/", Pick = Client.V + "TeamRoomBeginningView/",
         Skills = Client.Modules + "Module/SkillSelectPanelContainer/", Fight = Client.V + "FightView/", Ops = Fight + "BottomRightTs/operateComponent/";
     static bool Pump(Func<bool> done, int frames = 3000) { return Client.Pump(done, frames); }
     static void Do(string command) { Client.Do(command); }
@@ -56,40 +57,45 @@ public class BattleJobTests
         lock (c.server) return c.server.rooms.Values.First(r => r.players.Any(p => p.id == "known"));
     }
 
-    // From the lobby into a battle as a user gets there: the StartGame tab's matching, the pick phase, the loading.
+    // The StartGame tab's matching: a team room of the matching mode, then its start button.
+    static void StartMatching()
+    {
+        Do("click " + Lobby + "tabView/_tabItemParentObject/0000000002");
+        Assert.True(Pump(() => EngineLoop.Find(Content + "modeButtons1") != null));
+        Pump(() => false, 2);
+        Do("click " + Content + "modeButtons1");
+        Assert.True(Pump(() => EngineLoop.Find(TeamRoom + "startGameButton") != null));
+        Do("click " + TeamRoom + "startGameButton");
+    }
+
+    // From the lobby into a battle as a user gets there: the StartGame tab's matching (no other room of the mode
+    // waits, so the player's room plays alone), the pick phase, the loading.
     static GameServer.Room ToBattle(Client c)
     {
         c.server.matchDelay = 0.3;
         c.server.adjustSeconds = 1;
-        string content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/";
-        Do("click " + Lobby + "tabView/_tabItemParentObject/0000000002");
-        Assert.True(Pump(() => EngineLoop.Find(content + "modeButtons1") != null));
-        Pump(() => false, 2);
-        Do("click " + content + "modeButtons1");
-        Assert.True(Pump(() => EngineLoop.Find(TeamRoom + "startGameButton") != null));
-        Do("click " + TeamRoom + "startGameButton");
+        StartMatching();
         PickHero();
         return InTheFight(c);
     }
 
-    // Into a battle against the foe (a protocol client): the player joins the foe's team room through the match
-    // notification and the foe starts the matching; the rooms part matches players within one camp, so the foe is
-    // put in camp B for the fight.
+    // Into a battle against the foe (a protocol client): the player's room waits in the matching, the foe makes its
+    // own team room of the same mode and starts matching, and the two are matched: the player in camp A, the foe in B.
     static GameServer.Room ToBattleWithFoe(Client c, ProtoClient foe)
     {
-        c.server.matchDelay = 0.3;
+        c.server.matchDelay = 600;
         c.server.adjustSeconds = 1;
-        foe.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 4, Type = 2 });
-        string id = foe.Wait<PBJoinGameResponse>(113).GameName;
-        Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"" + id + "\",\"gatewayIp\":\"127.0.0.1\",\"gatewayPort\":" + c.server.gatewayPort + "}");
-        Assert.True(Pump(() => Client.Text(TeamRoom + "teamListGrid/2/nameLbl") == "Kay"));
-        lock (c.server) c.server.rooms[id].players.First(p => p.id == "foe").data.SelectedCamp = "CAMPB";
-        foe.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = id });
+        StartMatching();
+        Assert.True(Pump(() => EngineLoop.Find(Content + "cancelMatchButton") != null));
+        foe.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 2, Type = 2 });
+        foe.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = foe.Wait<PBJoinGameResponse>(113).GameName });
         Assert.NotNull(foe.Wait<PBChangeSelHeroPanelResponse>(12));
         foe.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
         foe.Send(22, new PBUserReadyRequest { Cmd = 22 });
         PickHero();
         Assert.NotNull(foe.Wait<PBStartLoadingResponse>(27));
+        // The loading screen holds the foe's card on the other side until the foe has loaded too.
+        Assert.True(Pump(() => Client.Text(Client.V + "RoomLoadingView/purpleCampTrans/HeroLoadingPreviewCell(Clone)/playerNameLabel") == "Foe"));
         foe.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
         return InTheFight(c);
     }
@@ -250,6 +256,8 @@ public class BattleJobTests
             {
                 GameServer.Room room = ToBattleWithFoe(c, foe);
                 Assert.IsType<RemoteHeroComponent>(Unit("foe"));
+                Assert.NotNull(EngineLoop.Find("UIRoot/HUDRoot/foeblood"));
+                Assert.NotNull(EngineLoop.Find(Fight + "TopRightTs/MiniMapView(Clone)/mapTransform/MiniMapItem_foe"));
                 // The foe orders the other side's hero: the server answers nothing.
                 PBMoveRequest theirs = new PBMoveRequest { Cmd = 153, FName = "known", P = P(0, -10) };
                 theirs.Targets.Add(P(5, -10));

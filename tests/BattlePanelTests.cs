@@ -6,8 +6,9 @@ using UnityEngine;
 using Xunit;
 
 // The battle's panels and the end of a game (J26-J32) from the program's start, through the StartGame tab's
-// matching and the pick phase, into the fight (a second player, when a job needs one, is a protocol client in the
-// same room); then the error paths of the shop and the surrender vote.
+// matching and the pick phase, into the fight (other players, when a job needs them, are protocol clients: on the
+// player's side in one team room, on the other side in a team room of their own matched with the player's); then
+// the error paths of the shop and the surrender vote, and a spectator's end screen.
 [Collection("engine")]
 public class BattlePanelTests
 {
@@ -21,7 +22,8 @@ public class BattlePanelTests
 
     static Account[] Accounts()
     {
-        return new[] { new Account { id = "test", password = "pw", nickname = "Tess", icon = "0" }, new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0" } };
+        return new[] { new Account { id = "test", password = "pw", nickname = "Tess", icon = "0", friends = { "bob" } }, new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0", friends = { "test" } },
+            new Account { id = "carol", password = "pw", nickname = "Carol", icon = "0" } };
     }
 
     // A fresh process has no units of an earlier game.
@@ -34,11 +36,6 @@ public class BattlePanelTests
     static GameServer.Room ServerRoom(Client c)
     {
         lock (c.server) return c.server.rooms.Values.FirstOrDefault(r => r.players.Any(p => p.id == "test"));
-    }
-
-    static GameServer.Player Player(Client c, string id)
-    {
-        lock (c.server) return ServerRoom(c).players.First(p => p.id == id);
     }
 
     // The player picks Hero01 and locks it in.
@@ -59,56 +56,114 @@ public class BattlePanelTests
         return ServerRoom(c);
     }
 
-    // From the start into a battle of one: the StartGame tab's matching, the pick phase, loading, the fight.
-    static GameServer.Room ToBattle(Client c)
+    // A protocol player's team room (#194) of the matching mode, and the others of the list in it (#127); the first is its owner.
+    static string RoomOf(ProtoClient[] ps)
     {
-        c.server.matchDelay = 0.3;
+        ps[0].Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 6, Type = 2 });
+        string id = ps[0].Wait<PBJoinGameResponse>(113).GameName;
+        foreach (ProtoClient p in ps.Skip(1))
+        {
+            p.Send(127, new PBAcceptOfflineMatchRequest { Cmd = 127, MatchingRoomId = id });
+            Assert.NotNull(p.Wait<PBJoinGameResponse>(113));
+        }
+        return id;
+    }
+
+    // From the start into a battle as the players get there: the player's team room from the StartGame tab, or that of
+    // its mates (joined through the match notification), starts matching; with foes it waits until their own team
+    // room of the same mode starts matching and is matched with it (the foes in camp B), without it plays alone.
+    // Everyone picks Hero01 and loads.
+    static GameServer.Room ToBattle(Client c, ProtoClient[] mates = null, ProtoClient[] foes = null)
+    {
+        mates = mates ?? new ProtoClient[0];
+        foes = foes ?? new ProtoClient[0];
+        c.server.matchDelay = foes.Length > 0 ? 600 : 0.3;
         c.server.adjustSeconds = 1;
         c.ToLobby("test");
         string content = Lobby + "tabView/_tabContentParentObject/NewGameModeSelectDialog(Clone)/", room = V + "TeamPrepareRoomView/";
-        Do("click " + Lobby + "tabView/_tabItemParentObject/0000000002");
-        Assert.True(Pump(() => Shown(content + "modeButtons1")));
-        Pump(() => false, 2);
-        Do("click " + content + "modeButtons1");
-        Assert.True(Pump(() => Shown(room + "startGameButton")));
-        Do("click " + room + "startGameButton");
+        if (mates.Length == 0)
+        {
+            Do("click " + Lobby + "tabView/_tabItemParentObject/0000000002");
+            Assert.True(Pump(() => Shown(content + "modeButtons1")));
+            Pump(() => false, 2);
+            Do("click " + content + "modeButtons1");
+            Assert.True(Pump(() => Shown(room + "startGameButton")));
+            Do("click " + room + "startGameButton");
+        }
+        else
+        {
+            string id = RoomOf(mates);
+            Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"" + id + "\",\"gatewayIp\":\"127.0.0.1\",\"gatewayPort\":" + c.server.gatewayPort + "}");
+            Assert.True(Pump(() => Text(room + "teamListGrid/" + (mates.Length + 1) + "/nameLbl") == "Tess"));
+            mates[0].Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = id });
+        }
+        if (foes.Length > 0)
+        {
+            Assert.True(mates.Length > 0 ? mates[0].Wait<PBPrepareOverResponse>(208) != null : Pump(() => Shown(content + "cancelMatchButton")));
+            foes[0].Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = RoomOf(foes) });
+        }
+        ProtoClient[] others = mates.Concat(foes).ToArray();
+        foreach (ProtoClient p in others)
+        {
+            Assert.NotNull(p.Wait<PBChangeSelHeroPanelResponse>(12));
+            p.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
+            p.Send(22, new PBUserReadyRequest { Cmd = 22 });
+        }
         PickHero();
+        foreach (ProtoClient p in others)
+        {
+            Assert.NotNull(p.Wait<PBStartLoadingResponse>(27));
+            p.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
+        }
         return InTheFight(c);
     }
 
-    // From the start into a battle with Bob (a protocol client) in that camp: Bob's team room, joined through the
-    // match notification, Bob starts the matching, both pick Hero01 and load.
-    static GameServer.Room ToBattleWithBob(Client c, ProtoClient bob, string camp)
+    static PBPoint3D At(float x, float z) { return new PBPoint3D { X = x, Y = 0, Z = z }; }
+
+    // A protocol player's hero walks from its point to another and stops there (the server takes the points on the
+    // path it gave), and the player's screen shows it there.
+    static void Walk(ProtoClient p, string hero, PBPoint3D from, PBPoint3D to)
     {
-        c.server.matchDelay = 0.3;
-        c.server.adjustSeconds = 1;
-        c.ToLobby("test");
-        bob.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 4, Type = 2 });
-        string id = bob.Wait<PBJoinGameResponse>(113).GameName;
-        Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"" + id + "\",\"gatewayIp\":\"127.0.0.1\",\"gatewayPort\":" + c.server.gatewayPort + "}");
-        Assert.True(Pump(() => Text(V + "TeamPrepareRoomView/teamListGrid/2/nameLbl") == "Tess"));
-        // The rooms part puts a match's players in one camp; Bob is moved to the other for the jobs that need an enemy.
-        lock (c.server) Player(c, "bob").data.SelectedCamp = camp;
-        bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = id });
-        Assert.NotNull(bob.Wait<PBChangeSelHeroPanelResponse>(12));
-        bob.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
-        bob.Send(22, new PBUserReadyRequest { Cmd = 22 });
-        PickHero();
-        Assert.NotNull(bob.Wait<PBStartLoadingResponse>(27));
-        bob.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
-        return InTheFight(c);
+        PBMoveRequest move = new PBMoveRequest { Cmd = 153, FName = hero, P = from };
+        move.Targets.Add(to);
+        p.Send(153, move);
+        p.Send(156, new PBStopRequest { Cmd = 156, FName = hero, P = to, D = At(0, 1) });
+        Transform seen = RoomModel.Instance.getComponent(hero).transform;
+        Assert.True(Pump(() => new Vector2(seen.position.x - to.X, seen.position.z - to.Z).magnitude < 0.1f));
+    }
+
+    // A protocol player's hero, standing there, attacks that unit so many times.
+    static void Attack(ProtoClient p, string hero, PBPoint3D at, string target, int times)
+    {
+        for (int i = 0; i < times; i++) p.Send(160, new PBCastSkillRequest { Cmd = 160, FName = hero, SkillId = "Hero01_Attack", TName = target, P = at });
     }
 
     // Bob walks up to the player's hero (just short of it) and attacks it until it falls.
     static void BobKillsTheHero(ProtoClient bob)
     {
-        PBPoint3D near = new PBPoint3D { X = 0, Y = 0, Z = -9 };
-        PBMoveRequest move = new PBMoveRequest { Cmd = 153, FName = "bob", P = new PBPoint3D { X = 0, Y = 0, Z = 10 } };
-        move.Targets.Add(near);
-        bob.Send(153, move);
-        Assert.NotNull(bob.Wait<PBMoveResponse>(154, m => m.FName == "bob"));
-        for (int i = 0; i < 9; i++) bob.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "bob", SkillId = "Hero01_Attack", TName = "test", P = near });
+        Walk(bob, "bob", At(0, 10), At(0, -9));
+        Attack(bob, "bob", At(0, -9), "test", 9);
         Assert.NotNull(bob.Wait<PBGameObjectDieResponse>(166, d => d.Name == "test"));
+    }
+
+    // A tap on the screen where a world point shows.
+    static void TapAt(Vector3 world)
+    {
+        Vector3 v = Camera.main.WorldToViewportPoint(world);
+        Do("tap " + (v.x * Screen.width).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + (v.y * Screen.height).ToString(System.Globalization.CultureInfo.InvariantCulture));
+    }
+
+    // The player taps a unit and clicks the attack button that many times, each once the last hit has shown.
+    static void PlayerAttacks(string unit, int times)
+    {
+        GameObjectComponent target = RoomModel.Instance.getComponent(unit);
+        TapAt(target.transform.position);
+        for (int i = 0; i < times; i++)
+        {
+            float hp = target.property.hp;
+            Do("click " + Fight + "BottomRightTs/operateComponent/attackBtn");
+            Assert.True(Pump(() => target.property.hp < hp));
+        }
     }
 
     static void OpenAllItems()
@@ -124,63 +179,55 @@ public class BattlePanelTests
         LongSword = Tabs + "_tabContentParentObject/EquipmentListContent(Clone)/parentTableObject/0000000002";
 
     [Fact]
-    public void J26ShopBuysAnItemWithThePartItCarriesAndSellsItBack()
+    public void J26ShopBuysTwoItemsWithTheGoldOfAKillAndSellsOne()
     {
         using (Client c = Start())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
-            GameServer.Unit hero = ToBattle(c).units["test"];
-            // The gold a fight would have paid the hero (its kills), put on the server's hero.
-            lock (c.server) hero.gold = 1000;
+            ToBattle(c, foes: new[] { bob });
+            // Bob comes up to the player's hero, which kills him: the gold the data gives for a hero.
+            Walk(bob, "bob", At(0, 10), At(0, -8));
+            PlayerAttacks("bob", 9);
+            Assert.True(Pump(() => Text(Head + "goldText") == "100"));
             OpenAllItems();
-            Assert.Equal("700", Text(LongSword + "/Money"));
+            Assert.Equal("100", Text(LongSword + "/Money"));
             // The Iron Sword (a part of the Long Sword) first: the Long Sword then costs only its own gold, and takes the part.
             Do("click " + IronSword);
             Do("click " + Shop + "buyButton");
-            Assert.True(Pump(() => Text(LongSword + "/Money") == "400"));
-            lock (c.server) Assert.Equal((700f, "E1001"), (hero.gold, Player(c, "test").equments.Single().EqumentId));
+            Assert.True(Pump(() => Text(LongSword + "/Money") == "50" && Text(Head + "goldText") == "50"));
             Do("click " + LongSword);
-            Assert.Equal("400", Text(Shop + "coinLabel"));
+            Assert.Equal("50", Text(Shop + "coinLabel"));
             Do("click " + Shop + "buyButton");
             Assert.True(Pump(() => Shown(Shop + "equipCells0")));
-            Assert.Equal((Utility.LocalString("900305"), "490"), (Text(Shop + "equipCells0/Name"), Text(Shop + "equipCells0/Money")));
-            lock (c.server) Assert.Equal((300f, "E1002"), (hero.gold, Player(c, "test").equments.Single().EqumentId));
-            Assert.True(Pump(() => Text(Head + "goldText") == "300"));
+            Assert.Equal((Utility.LocalString("900305"), "70"), (Text(Shop + "equipCells0/Name"), Text(Shop + "equipCells0/Money")));
+            Assert.True(Pump(() => Text(Head + "goldText") == "0"));
 
             Do("click " + Shop + "equipCells0");
-            Assert.Equal("280", Text(Shop + "SellLabel"));
+            Assert.Equal("35", Text(Shop + "SellLabel"));
             Do("click " + Shop + "sellButton");
-            Assert.True(Pump(() => !Shown(Shop + "equipCells0")));
-            lock (c.server) Assert.Equal((790f, 0), (hero.gold, Player(c, "test").equments.Count));
-            Assert.True(Pump(() => Text(Head + "goldText") == "790"));
+            Assert.True(Pump(() => !Shown(Shop + "equipCells0") && Text(Head + "goldText") == "70"));
+            // The sold item stays picked: a second sell asks for an item the hero no longer carries, and pays nothing.
+            Do("click " + Shop + "sellButton");
+            Pump(() => false, 100);
+            Assert.Equal("70", Text(Head + "goldText"));
             Do("click " + Shop + "closeButton");
             Assert.True(Pump(() => !Shown(Shop)));
         }
     }
 
     [Fact]
-    public void ShopRefusesABuyShortOfGoldAndTheSaleOfAnItemNoLongerCarried()
+    public void ShopRefusesABuyShortOfGold()
     {
         using (Client c = Start())
         {
-            GameServer.Unit hero = ToBattle(c).units["test"];
+            ToBattle(c);
             OpenAllItems();
             Do("click " + LongSword);
             Assert.Equal(Color.red, EngineLoop.Find(Shop + "coinLabel").GetComponent<UILabel>().color);
             Do("click " + Shop + "buyButton");
             Pump(() => false, 100);
             Assert.False(Shown(Shop + "equipCells0"));
-            lock (c.server) Assert.Equal((0f, 0), (hero.gold, Player(c, "test").equments.Count));
-
-            // With the gold the buy goes through; the sold item stays picked, so a second sell asks for an item it no longer carries.
-            lock (c.server) hero.gold = 700;
-            Do("click " + Shop + "buyButton");
-            Assert.True(Pump(() => Shown(Shop + "equipCells0")));
-            Do("click " + Shop + "equipCells0");
-            Do("click " + Shop + "sellButton");
-            Assert.True(Pump(() => !Shown(Shop + "equipCells0")));
-            Do("click " + Shop + "sellButton");
-            Pump(() => false, 100);
-            lock (c.server) Assert.Equal((490f, 0), (hero.gold, Player(c, "test").equments.Count));
+            Assert.Equal("0", Text(Head + "goldText"));
         }
     }
 
@@ -204,6 +251,8 @@ public class BattlePanelTests
             Assert.True(Pump(() => Shown(Module + "GameStateModule")));
             portrait.SendMessage("OnPress", false);
             Assert.True(Pump(() => !Shown(props)));
+            Do("click " + Module + "GameStateModule");
+            Assert.True(Pump(() => !Shown(Module + "GameStateModule")));
             // The skill preview names the hero's skills and its passive.
             Do("click " + Fight + "showSkillBtn");
             Assert.True(Pump(() => Text(Module + "ShowSkillModule/skillName4") == Utility.LocalString("900222")));
@@ -211,20 +260,27 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J28ScoreboardCountsEachSidesKillsAndDeaths()
+    public void J28ScoreboardListsBothTeamsWithKillsDeathsAssistsAndItems()
     {
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        using (ProtoClient carol = new ProtoClient(c.server, "carol"))
         {
-            ToBattleWithBob(c, bob, "CAMPB");
+            ToBattle(c, foes: new[] { bob, carol });
             Do("click " + Bar + "countBtn");
             string board = Module + "GameStateModule/";
-            Assert.True(Pump(() => Text(board + "own/m_item10/dieNum") == "0" && Text(board + "other/m_item20/killNum") == "0"));
-            Assert.Equal((Utility.LocalString("900201"), "Tess", "Bob"), (Text(board + "own/m_item10/name"), Text(board + "own/m_item10/nickName"), Text(board + "other/m_item20/nickName")));
+            Assert.True(Pump(() => Text(board + "own/m_item10/dieNum") == "0" && Text(board + "other/m_item21/HelpNum") == "0"));
+            Assert.Equal((Utility.LocalString("900201"), "Tess", "Bob", "Carol"),
+                (Text(board + "own/m_item10/name"), Text(board + "own/m_item10/nickName"), Text(board + "other/m_item20/nickName"), Text(board + "other/m_item21/nickName")));
             Assert.False(Shown(board + "own/m_item11"));
+            // Carol hurts the player's hero, Bob kills it (Carol's assist), then buys an item with the gold of the kill.
+            Walk(carol, "carol", At(-3, 10), At(-1, -9));
+            Attack(carol, "carol", At(-1, -9), "test", 1);
             BobKillsTheHero(bob);
-            Assert.True(Pump(() => Text(board + "own/m_item10/dieNum") == "1" && Text(board + "other/m_item20/killNum") == "1"));
-            lock (c.server) Assert.Equal((1, 1), (Player(c, "test").deaths, Player(c, "bob").kills));
+            bob.Send(143, new PBBuyEquipmentRequest { Cmd = 143, Name = "E1001" });
+            Assert.True(Pump(() => Text(board + "own/m_item10/dieNum") == "1" && Text(board + "other/m_item20/killNum") == "1" && Text(board + "other/m_item21/HelpNum") == "1"
+                && EngineLoop.Find(board + "other/m_item20/equip1").GetComponent<UITexture>().alpha == 1));
+            Assert.Equal(("0", "0", 0f), (Text(board + "other/m_item20/HelpNum"), Text(board + "other/m_item21/killNum"), EngineLoop.Find(board + "other/m_item21/equip1").GetComponent<UITexture>().alpha));
             Do("click " + Module + "GameStateModule");
             Assert.True(Pump(() => !Shown(board)));
         }
@@ -236,7 +292,7 @@ public class BattlePanelTests
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
-            GameServer.Room room = ToBattleWithBob(c, bob, "CAMPA");
+            GameServer.Room room = ToBattle(c, mates: new[] { bob });
             Do("click " + Bar + "setBtn");
             Assert.True(Pump(() => Shown(Module + "SettingDialog/SurrenderButton")));
             Do("click " + Module + "SettingDialog/SurrenderButton");
@@ -257,7 +313,7 @@ public class BattlePanelTests
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
-            GameServer.Room room = ToBattleWithBob(c, bob, "CAMPA");
+            GameServer.Room room = ToBattle(c, mates: new[] { bob });
             bob.Send(134, new PBLeaveGameRequest { Cmd = 134 });
             string vote = Module + "SurrendDialog/";
             Assert.True(Pump(() => Shown(vote + "agreeBtn")));
@@ -283,7 +339,7 @@ public class BattlePanelTests
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
-            ToBattleWithBob(c, bob, "CAMPB");
+            ToBattle(c, foes: new[] { bob });
             BobKillsTheHero(bob);
             string die = Module + "DieUI/";
             Assert.True(Pump(() => Shown(die + "button")));
@@ -320,40 +376,95 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J32EndScreenShowsTheGamesFiguresAndRewardsThenLeavesForTheLobby()
+    public void J32EndScreenShowsTheGamesFiguresAndRewardsThenTheLobbyTheNewGold()
     {
         using (Client c = Start())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        using (ProtoClient carol = new ProtoClient(c.server, "carol"))
         {
-            GameServer.Room room = ToBattle(c);
+            ToBattle(c, mates: new[] { bob }, foes: new[] { carol });
+            // Carol comes up; the player hits her once, Bob (beside the player) kills her, then walks to the tower and destroys it.
+            Walk(carol, "carol", At(0, 10), At(0, -8));
+            PlayerAttacks("carol", 1);
+            Attack(bob, "bob", At(-3, -10), "carol", 8);
+            Assert.NotNull(bob.Wait<PBGameObjectDieResponse>(166, d => d.Name == "carol"));
+            Walk(bob, "bob", At(-3, -10), At(0, 9));
+            Attack(bob, "bob", At(0, 9), "towerB1", 25);
+            Assert.NotNull(bob.Wait<PBGameObjectDieResponse>(166, d => d.Name == "towerB1"));
+            // The player's side surrenders: the player asks, Bob agrees.
             Do("click " + Bar + "setBtn");
             Assert.True(Pump(() => Shown(Module + "SettingDialog/SurrenderButton")));
             Do("click " + Module + "SettingDialog/SurrenderButton");
+            Assert.NotNull(bob.Wait<PBSurrenderResponse>(136));
+            bob.Send(135, new PBSurrenderRequest { Cmd = 135, Tongyi = 1 });
             Assert.True(Pump(() => Shown(Module + "GameResultPanel/continueButton")));
             Do("click " + Module + "GameResultPanel/continueButton");
-            string end = V + "GameEndView/";
+            string end = V + "GameEndView/", rows = end + "HeroData/row", figures = end + "MeshData/row";
             Assert.True(Pump(() => Text(end + "m_labelLastExp") == "100"));
-            Assert.Equal((Utility.LocalString("900101"), Utility.LocalString("110443"), "50"), (Text(end + "m_labelMapName"), Text(end + "m_labelMode"), Text(end + "m_labelLastMoney")));
+            Assert.Equal((Utility.LocalString("900101"), Utility.LocalString("110444"), "50"), (Text(end + "m_labelMapName"), Text(end + "m_labelMode"), Text(end + "m_labelLastMoney")));
             Assert.True(Shown(end + "m_spriteLose") && !Shown(end + "m_spriteWin"));
-            Assert.True(Pump(() => Text(end + "HeroData/row0/m_labelHeroTitle0") == "Tess"));
-            Assert.Equal(("0", "0"), (Text(end + "HeroData/row0/m_labelKillNum0"), Text(end + "MeshData/row0/m_DieNum0")));
-            Assert.False(Shown(end + "HeroData/row3/m_labelHeroTitle3"));
-            Account test = c.server.accounts[0];
-            Assert.True(Pump(() => { lock (c.server) return test.device != null; }));
-            lock (c.server) Assert.Equal((50, false, room.gameId), (test.gold, test.games.Single().win, test.games.Single().gameId));
+            Assert.True(Pump(() => Text(rows + "0/m_labelHeroTitle0") == "Tess" && Text(rows + "1/m_labelHeroTitle1") == "Bob" && Text(rows + "3/m_labelHeroTitle3") == "Carol"));
+            // The player: an assist and the blood it took from a hero; Bob: the kill, the tower and all he hit; Carol: the death and the blood she lost.
+            Assert.Equal(("0", "1", "60", "60", "0"), (Text(rows + "0/m_labelKillNum0"), Text(rows + "0/m_labelZhuGonhNum0"), Text(figures + "0/m_HeroHurt0"), Text(figures + "0/m_AllHurt0"), Text(figures + "0/m_Ta0")));
+            Assert.Equal(("1", "0", "440", "1940", "1", "1940"), (Text(rows + "1/m_labelKillNum1"), Text(rows + "1/m_labelZhuGonhNum1"), Text(figures + "1/m_HeroHurt1"), Text(figures + "1/m_AllHurt1"), Text(figures + "1/m_Ta1"), Text(figures + "1/m_AllWuliHurt1")));
+            Assert.Equal(("1", "500"), (Text(figures + "3/m_DieNum3"), Text(figures + "3/m_BeHurt3")));
 
-            // Save names the replay and fetches the game's record from the server (the replay part keeps it; without
-            // that part the fetch fails): either way the name box closes and the outcome is told.
+            // Save names the replay and fetches the game's record from the server, which the replay part keeps.
             Do("click " + end + "m_SaveLuXiang");
             Assert.True(Pump(() => Shown(V + "FileName/nameInput")));
             Do("type " + V + "FileName/nameInput final");
             Do("click " + V + "FileName/confirmButton");
             string told = Client.Modules + "Dialog/ConfirmDialog/messageLabel";
             Assert.True(Pump(() => Shown(told) && !Shown(V + "FileName")));
-            Assert.True(Text(told).StartsWith(Utility.LocalString("110214")) || Text(told).StartsWith(Utility.LocalString("110215")));
+            Assert.Equal(Utility.LocalString("110214"), Text(told));
             Do("click " + Client.Modules + "Dialog/ConfirmDialog/leftButton");
+            // Back in the lobby, the header shows the gold of the reward.
             Do("click " + end + "m_LeaveGameEnd");
             Assert.True(Pump(() => Shown(Lobby + "playerNameLbl") && Constant.Phase_Current == "LOBBY"));
+            Assert.True(Pump(() => Text(Lobby + "coinLbl") == "50"));
             lock (c.server) Assert.Null(ServerRoom(c));
+        }
+    }
+
+    [Fact]
+    public void ASpectatorsEndScreenShowsTheWatchedGamesFigures()
+    {
+        using (Client c = Start())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            c.server.matchDelay = 0.1;
+            c.server.adjustSeconds = 0;
+            c.ToLobby("test");
+            // Bob plays alone; the player watches him from the friends tab.
+            bob.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", Type = 2, GameSize = 2 });
+            bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = bob.Wait<PBJoinGameResponse>(113).GameName });
+            Assert.NotNull(bob.Wait<PBChangeSelHeroPanelResponse>(12));
+            bob.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
+            bob.Send(22, new PBUserReadyRequest { Cmd = 22 });
+            Assert.NotNull(bob.Wait<PBStartLoadingResponse>(27));
+            bob.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
+            Assert.NotNull(bob.Wait<PBGameStartResponse>(26));
+            string friends = Lobby + "tabView/_tabContentParentObject/FriendView(Clone)/Root/", look = V + "LookSystemUI/";
+            Do("click " + Lobby + "tabView/_tabItemParentObject/0000000006");
+            Assert.True(Pump(() => Shown(friends + "friendList/grid/FriendItem")));
+            Pump(() => false, 2);
+            Do("click " + friends + "friendList/grid/FriendItem");
+            Assert.True(Pump(() => EngineLoop.Find(friends + "GuanZhanButton").GetComponent<BoxCollider>().enabled));
+            Do("click " + friends + "GuanZhanButton");
+            Assert.True(Pump(() => Shown(look + "topInfo/backBtn") && RoomModel.Instance.getComponent("bob") != null));
+            // Bob destroys the other side's base: the watcher's result panel, then its end screen with the game's figures.
+            Walk(bob, "bob", At(0, -10), At(0, 21));
+            Attack(bob, "bob", At(0, 21), "baseB", 42);
+            Assert.True(Pump(() => Shown(Module + "GameResultPanel/continueButton")));
+            Pump(() => false, 2);
+            Do("click " + Module + "GameResultPanel/continueButton");
+            string end = V + "GameEndView/";
+            Assert.True(Pump(() => Text(end + "HeroData/row0/m_labelHeroTitle0") == "Bob"));
+            Assert.Equal(("100", "2500", "1"), (Text(end + "m_labelLastMoney"), Text(end + "MeshData/row0/m_AllHurt0"), Text(end + "MeshData/row0/m_KillBetman0")));
+            Assert.True(Shown(end + "m_spriteWin"));
+            Do("click " + end + "m_LeaveGameEnd");
+            Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
+            Assert.Equal(1, Constant.GAME_MODLE);
         }
     }
 }

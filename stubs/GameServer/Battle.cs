@@ -2,8 +2,9 @@
 // players' heroes and the units the map data names: bases, towers and soldiers), answers each order
 // (#153 move, #156 stop, #160 skill, #158 skill level-up) with the broadcasts it implies, computed from
 // the units' data in the shipped data folder (speed, range, damage, cooldown, mana), and pushes what
-// follows: the blood of the hit, death at zero (gold and experience to the killer, level-up), a hero's
-// revive after its delay, the removal of other dead units, and the win (#149) when a base falls.
+// follows: the blood of the hit, death at zero (with the heroes that assisted; gold and experience to the
+// killer, level-up), a hero's revive after its delay, the removal of other dead units, and the win (#149)
+// when a base falls.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,6 +44,8 @@ public partial class GameServer
         /// <summary>Skill id to level (the hero's config skills, then its summoner skills), and when each is ready again.</summary>
         public readonly Dictionary<string, int> skills = new Dictionary<string, int>();
         public readonly Dictionary<string, DateTime> ready = new Dictionary<string, DateTime>();
+        /// <summary>The heroes that hurt this hero since its last revive.</summary>
+        public readonly HashSet<Unit> hurtBy = new HashSet<Unit>();
         public UnitLevel stats { get { return levels[Math.Min(level, levels.Length) - 1]; } }
         public float mov { get { return stats.mov + haste; } }
     }
@@ -117,14 +120,7 @@ public partial class GameServer
         }
         // The battle's screens read each hero's final pick (hero, skin, summoner skills) from the room info only,
         // so it goes to the players again, ahead of the loading reply.
-        PBRoomInfo info = new PBRoomInfo { RoomID = room.id, RoomName = room.id, MapID = room.mapId };
-        foreach (Player p in room.players)
-        {
-            info.PlayerInGame.Add(p.data);
-            PBHeroGameData hero = new PBHeroGameData { HeroID = p.data.SelectedHero, SelectedSkin = p.data.SelectedSkin, ControledPlayerId = p.data.Name, SelectedInborn = p.data.SelectedInborn };
-            hero.SelectedSkills.AddRange(p.data.SelectedSkills);
-            info.HeroInfoInGame.Add(hero);
-        }
+        PBRoomInfo info = RoomInfo(room);
         info.LuaScripts.AddRange(LuaScripts());
         Send(room.players, 6, new PBRoomInfoResponse { Cmd = 6, RoomInfo = info });
         loading.Mapid = room.mapId;
@@ -163,6 +159,7 @@ public partial class GameServer
     partial void StartGame(Room room)
     {
         room.playing = true;
+        room.started = DateTime.UtcNow;
     }
 
     /// <summary>Ends the room's game with that camp's win (a base fell, or the other side surrendered).</summary>
@@ -289,6 +286,8 @@ public partial class GameServer
             {
                 float lost = Math.Min(target.hp, s.damage);
                 target.hp -= lost;
+                if (u.kind == "hero" && target.kind == "hero") target.hurtBy.Add(u);
+                Hurt(u, target, lost);
                 effect.Result.Add(new PBCastSkillEffectResponse.PBEffectData { SkillId = req.SkillId, TName = target.name, Lb = (int)lost, Ab = 0, Crit = 0, LbType = 0 });
                 values.Properties.Add(new PBStringPBGameObjectPropertyEntry { Key = target.name, Value = new PBGameObjectProperty { Name = target.name, Hp = target.hp } });
             }
@@ -298,6 +297,7 @@ public partial class GameServer
         {
             float added = Math.Min(u.stats.hp - u.hp, s.heal);
             u.hp += added;
+            Healed(u, added);
             Send(room.players, 169, new PBAddBloodResponse { Cmd = 169, FName = u.name, Blood = (int)added });
         }
         if (s.mov > 0)
@@ -310,14 +310,22 @@ public partial class GameServer
         foreach (Unit target in targets.Where(o => o.hp <= 0)) Die(room, target, u);
     }
 
-    /// <summary>A unit at zero: death (#166) with the killer's gold and experience, the killer's new values and level;
-    /// a hero revives at its start point after its delay (#168), another unit is removed (#62); a base ends the game.</summary>
+    /// <summary>The assists of a hero's death: the heroes of the killer's side, but the killer, that hurt it since its last revive.</summary>
+    static List<Unit> Assists(Unit dead, Unit killer)
+    {
+        return dead.hurtBy.Where(h => h != killer && h.camp == killer.camp).ToList();
+    }
+
+    /// <summary>A unit at zero: death (#166) with the killer, the assists, the killer's gold and experience, the killer's
+    /// new values and level; a hero revives at its start point after its delay (#168), another unit is removed (#62);
+    /// a base ends the game.</summary>
     void Die(Room room, Unit u, Unit killer)
     {
         u.dead = true;
         u.hp = 0;
         u.path.Clear();
         PBGameObjectDieResponse death = new PBGameObjectDieResponse { Cmd = 166, Name = u.name, Killer = killer.name };
+        death.Assists.AddRange(Assists(u, killer).Select(h => h.name));
         death.GoldAdd.Add(new PBStringIntEntry { Key = killer.name, Value = (int)u.stats.deadGold });
         death.XpAdd.Add(new PBStringIntEntry { Key = killer.name, Value = (int)u.stats.deadXP });
         Send(room.players, 166, death);
@@ -338,6 +346,7 @@ public partial class GameServer
             {
                 if (room.finished) return;
                 u.dead = false;
+                u.hurtBy.Clear();
                 u.hp = u.stats.hp;
                 u.mp = u.stats.mp;
                 u.x = u.homeX; u.z = u.homeZ;

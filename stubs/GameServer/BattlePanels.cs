@@ -1,8 +1,9 @@
 // Stand-in game server, battle panels part (not the real server): the item shop of a game (#143 buy, #145 sell
 // -> #144 and the gold in #167) against the hero's gold and the item data, the surrender vote (#134 -> #136 to the
 // camp, #135 votes, #137 the result; a passed vote ends the game), the end of a game (#149 to the room, a record
-// on each account), its statistics (#7 -> #8 with each player's figures and rewards), the device info (#210) and
-// leaving the ended game (#118 -> #119).
+// on each account, the new gold to each header, #209), its statistics (#7 -> #8 with each player's figures and
+// rewards; a spectator gets those of the game it watches), the device info (#210) and leaving the ended game
+// (#118 -> #119).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,7 +35,9 @@ public partial class GameServer
         /// <summary>The items the player's hero carries in the current game, each with a unique name (#144).</summary>
         public readonly List<PBGameObjectProperty.PBEqument> equments = new List<PBGameObjectProperty.PBEqument>();
         /// <summary>The player's figures in the current game (sent in #167 as they change, and in #8), and the rewards of its end.</summary>
-        public int kills, deaths, lastHits, totalGold, rewardGold, rewardXp;
+        public int kills, deaths, assists, lastHits, towers, totalGold, rewardGold, rewardXp;
+        /// <summary>The blood the player's hero took from others (to all, to heroes), lost and healed in the current game.</summary>
+        public float dealt, dealtHeroes, taken, healed;
     }
 
     /// <summary>A camp's surrender vote: who started it, who voted so far and how (1 yes, 0 no).</summary>
@@ -59,15 +62,14 @@ public partial class GameServer
         On(210, (p, m) => { p.account.device = Encoding.UTF8.GetString(Read<PBMobileInfoRequest>(m.Content).Content ?? new byte[0]); Save(); });
         // Leaving an ended game; before the end, leaving stays with the rooms part.
         Before(118, (p, m) => { if (p.room == null || !p.room.finished) return false; LeaveEndedGame(p); return true; });
-        // The game starts with the last player's loading (the rooms part, then the battle part): its clock and figures start then.
-        handlers.TryGetValue(24, out Action<Player, PBMessage> loading);
-        On(24, (p, m) =>
+        // A player's figures start anew with the loading of its next game.
+        Before(24, (p, m) =>
         {
-            bool was = p.room != null && p.room.playing;
-            if (loading != null) loading(p, m);
-            if (was || p.room == null || !p.room.playing) return;
-            p.room.started = DateTime.UtcNow;
-            foreach (Player x in p.room.players) { x.kills = x.deaths = x.lastHits = x.totalGold = 0; x.equments.Clear(); }
+            if (p.room == null || p.room.phase != "loading") return false;
+            p.kills = p.deaths = p.assists = p.lastHits = p.towers = p.totalGold = 0;
+            p.dealt = p.dealtHeroes = p.taken = p.healed = 0;
+            p.equments.Clear();
+            return false;
         });
     }
 
@@ -146,20 +148,39 @@ public partial class GameServer
 
     // ---- figures ----
 
-    /// <summary>The battle part calls these when a unit died and when its game ended.</summary>
+    /// <summary>The battle part calls these when a unit hurt another, healed itself, died, and when its game ended.</summary>
+    partial void Hurt(Unit from, Unit to, float lost);
+    partial void Healed(Unit unit, float added);
     partial void Died(Room room, Unit dead, Unit killer);
     partial void GameEnded(Room room);
 
-    /// <summary>Called by the battle part after a unit died: the killing player's kills (or last hits) and gold, the dead
-    /// hero's deaths; the room hears them (#167).</summary>
+    partial void Hurt(Unit from, Unit to, float lost)
+    {
+        if (from.player != null) { from.player.dealt += lost; if (to.kind == "hero") from.player.dealtHeroes += lost; }
+        if (to.player != null) to.player.taken += lost;
+    }
+
+    partial void Healed(Unit unit, float added)
+    {
+        if (unit.player != null) unit.player.healed += added;
+    }
+
+    /// <summary>Called by the battle part after a unit died: the killing player's kills (or last hits, and towers) and
+    /// gold, the assisting players' assists, the dead hero's deaths; the room hears them (#167).</summary>
     partial void Died(Room room, Unit dead, Unit killer)
     {
         PBPropertyBroadcastResponse values = new PBPropertyBroadcastResponse { Cmd = 167 };
         if (killer.player != null)
         {
             if (dead.kind == "hero") killer.player.kills++; else killer.player.lastHits++;
+            if (dead.kind == "tower") killer.player.towers++;
             killer.player.totalGold += (int)dead.stats.deadGold;
             values.Properties.Add(Figures(killer));
+        }
+        foreach (Unit helper in Assists(dead, killer).Where(h => h.player != null))
+        {
+            helper.player.assists++;
+            values.Properties.Add(Figures(helper));
         }
         if (dead.player != null)
         {
@@ -169,11 +190,14 @@ public partial class GameServer
         if (values.Properties.Count > 0) Send(room.players, 167, values);
     }
 
+    /// <summary>The hero's figures; every hit is physical (#164 says so), so the physical damage columns are the totals.</summary>
     static PBStringPBGameObjectPropertyEntry Figures(Unit hero)
     {
         Player p = hero.player;
         return new PBStringPBGameObjectPropertyEntry { Key = hero.name, Value = new PBGameObjectProperty { Name = hero.name, KillCount = p.kills, DeadCount = p.deaths,
-            AssistsCount = 0, LastHitCount = p.lastHits, TotalGold = p.totalGold, Level = hero.level, Gold = hero.gold } };
+            AssistsCount = p.assists, LastHitCount = p.lastHits, DotaCount = p.towers, TotalGold = p.totalGold, Level = hero.level, Gold = hero.gold,
+            Shanghaishuchu = p.dealt, ShanghaishuchuAd = p.dealt, ShanghaishuchuHero = p.dealtHeroes, ShanghaishuchuAdHero = p.dealtHeroes,
+            Chengshoushanghai = p.taken, ChengshoushanghaiAd = p.taken, Huifushengming = p.healed } };
     }
 
     // ---- surrender ----
@@ -222,7 +246,8 @@ public partial class GameServer
 
     // ---- the end ----
 
-    /// <summary>Called by the battle part when its game ended (#149 sent): the rewards to each account, and a record of the game.</summary>
+    /// <summary>Called by the battle part when its game ended (#149 sent): the rewards to each account, a record of the
+    /// game, and the new gold to each player's header (#209).</summary>
     partial void GameEnded(Room room)
     {
         room.ended = DateTime.UtcNow;
@@ -234,16 +259,19 @@ public partial class GameServer
             p.rewardXp = win ? winXp : loseXp;
             p.account.gold += p.rewardGold;
             p.account.games.Add(new GameRecord { gameId = room.gameId, type = room.type, win = win, playTime = (long)(room.started - DateTime.UnixEpoch).TotalMilliseconds,
-                map = room.mapId, hero = p.data.SelectedHero, kill = p.kills, deaths = p.deaths, gold = p.rewardGold });
+                map = room.mapId, hero = p.data.SelectedHero, kill = p.kills, deaths = p.deaths, assists = p.assists, gold = p.rewardGold });
         }
         Save();
+        foreach (Player p in room.players) Refresh(p);
     }
 
-    /// <summary>#7 after the end: the players, each one's figures of the game, its length, mode and winner, and the asker's rewards.</summary>
-    void Statistics(Player player)
+    /// <summary>#7 after the end: the players, each one's figures of the game, its length, mode and winner, and the asker's
+    /// rewards; a spectator's are those of the watched game with its friend's rewards, as its screens take the friend for itself.</summary>
+    void Statistics(Player asker)
     {
-        Room room = player.room;
-        if (room == null || !room.finished) return;
+        Room room = asker.room;
+        Player player = asker;
+        if (room == null && !Watching(asker, out room, out player) || !room.finished) return;
         PBChangeStatisticalPanelResponse res = new PBChangeStatisticalPanelResponse { Cmd = 8, GameTime = (int)(room.ended - room.started).TotalMilliseconds,
             MapId = room.mapId, GameType = Mode(room), GameId = room.gameId, WinCamp = room.winner };
         foreach (Player p in room.players)
@@ -252,11 +280,11 @@ public partial class GameServer
             Unit hero = room.units.Values.FirstOrDefault(u => u.player == p && u.kind == "hero");
             if (hero != null) res.StatisticalInfo.Add(Figures(hero));
         }
-        PBChangeStatisticalPanelResponse.PBRewardInfo reward = new PBChangeStatisticalPanelResponse.PBRewardInfo { Uid = player.data.Uid, Level = 0 };
+        PBChangeStatisticalPanelResponse.PBRewardInfo reward = new PBChangeStatisticalPanelResponse.PBRewardInfo { Uid = player.id, Level = 0 };
         reward.RewardGold.Add(player.rewardGold);
         reward.RewardXp.Add(player.rewardXp);
         res.Rewards.Add(reward);
-        Send(player, 8, res);
+        Send(asker, 8, res);
     }
 
     /// <summary>The mode (1 5v5, 2 3v3, 3 1v1) by the larger camp's size.</summary>

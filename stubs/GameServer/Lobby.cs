@@ -76,9 +76,16 @@ public partial class GameServer
         }
         a.packages.Clear();
         Save();
-        // The new balance goes to the header.
+        Refresh(player);
+    }
+
+    /// <summary>The account's new balance (and a hero or skin just bought) to the player's header (#209).</summary>
+    void Refresh(Player player, string hero = null, string skin = null)
+    {
+        Account a = player.account;
         PBPlayerInfo info = Info(a);
-        Send(player, 209, new RefreshPBUserGameData { Cmd = 209, UserInfo = new PBPlayerGameData { Uid = a.id, Icon = a.icon, NickName = a.nickname, Level = info.Level, Exp = info.Exp, Gold = a.gold, Coupon = a.coupon, GameStat = 1 } });
+        Send(player, 209, new RefreshPBUserGameData { Cmd = 209, UserInfo = new PBPlayerGameData { Uid = a.id, Icon = a.icon, NickName = a.nickname, Level = info.Level, Exp = info.Exp,
+            Gold = a.gold, Coupon = a.coupon, GameStat = 1, AddHero = hero, AddSkin = skin } });
     }
 
     PBUserGameData Friend(Account f)

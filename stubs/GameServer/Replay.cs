@@ -61,6 +61,15 @@ public partial class GameServer
         left += p => spectators.Remove(p);
     }
 
+    /// <summary>Whether the player watches a game: that game's room and the friend it watches there.</summary>
+    bool Watching(Player p, out Room room, out Player friend)
+    {
+        bool watching = spectators.TryGetValue(p, out Watch w);
+        room = watching ? w.game.room : null;
+        friend = watching ? w.friend : null;
+        return watching;
+    }
+
     static PBClientMsg Stamp(long time, byte[] message)
     {
         return new PBClientMsg { Timestamp = time, Msg = Read<PBMessage>(message) };

@@ -2,7 +2,9 @@
 // others), invitations (#197 -> #199 and #198, #200 accept, #203 reject -> #204, #202 kick, #205 authorize -> #206),
 // matching (#207 -> #208, a match found after matchDelay seconds; #117 cancel -> #113), the offline-match accept
 // (#127), robot rooms and tables (#174-#185), the pick phase with its countdown (#6, #9-#23, #15, #142 each second)
-// and loading (#27, #24 -> #25, #26). A match is the room's own players, all in CAMPA; robots take no seat in it.
+// and loading (#27, #24 -> #25, #26). A room that starts matching while another room of its mode waits is matched
+// with it: the waiting room's players are camp A, the newcomer's camp B; a room that meets none within the match
+// delay plays alone, all in camp A. Robots take no seat in a game.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -271,7 +273,25 @@ public partial class GameServer
         room.phase = "matching";
         int step = ++room.step;
         Send(room.players, 208, new PBPrepareOverResponse { Cmd = 208, WaitTime = (long)(matchDelay * 1000), IsSingle = room.players.Count == 1 });
-        After(matchDelay, () => { if (room.step == step) StartPick(room); });
+        Room waiting = rooms.Values.FirstOrDefault(r => r != room && r.phase == "matching" && r.type == room.type);
+        if (waiting != null) Match(waiting, room);
+        else After(matchDelay, () => { if (room.step == step) StartPick(room); });
+    }
+
+    /// <summary>Two rooms of a mode make one game: the second room's players join the first's, in camp B.</summary>
+    void Match(Room first, Room second)
+    {
+        foreach (Player p in second.players)
+        {
+            p.room = first;
+            p.data.SelectedCamp = "CAMPB";
+            first.players.Add(p);
+        }
+        second.players.Clear();
+        second.step++;
+        rooms.Remove(second.id);
+        first.step++;
+        StartPick(first);
     }
 
     void CancelMatching(Player player, PBMessage msg)
@@ -297,25 +317,38 @@ public partial class GameServer
     /// <summary>The match is found: the room's info (#6, the only source of the map and the heroes' data), then bans (ranked) or picks.</summary>
     void StartPick(Room room)
     {
+        foreach (Player p in room.players) { p.ready = false; p.loading = 0; }
+        Send(room.players, 6, new PBRoomInfoResponse { Cmd = 6, RoomInfo = RoomInfo(room) });
+        if (room.type == 1) StartBan(room); else StartSelect(room);
+    }
+
+    /// <summary>The room's info: its map, its players and their heroes' picks as they stand (the two lists line up).</summary>
+    PBRoomInfo RoomInfo(Room room)
+    {
         PBRoomInfo info = new PBRoomInfo { RoomID = room.id, RoomName = room.id, MapID = room.mapId };
         foreach (Player p in room.players)
         {
-            p.ready = false;
-            p.loading = 0;
             info.PlayerInGame.Add(p.data);
-            PBHeroGameData hero = new PBHeroGameData { HeroID = "", SelectedSkin = "", ControledPlayerId = p.id, SelectedInborn = p.data.SelectedInborn };
+            PBHeroGameData hero = new PBHeroGameData { HeroID = p.data.SelectedHero, SelectedSkin = p.data.SelectedSkin, ControledPlayerId = p.id, SelectedInborn = p.data.SelectedInborn };
             hero.SelectedSkills.AddRange(p.data.SelectedSkills);
             info.HeroInfoInGame.Add(hero);
         }
-        Send(room.players, 6, new PBRoomInfoResponse { Cmd = 6, RoomInfo = info });
-        if (room.type == 1) StartBan(room); else StartSelect(room);
+        return info;
+    }
+
+    /// <summary>Whose turn it is to ban: the first player of camp A, then the first of camp B; null once both have banned.</summary>
+    Player Banner(Room room)
+    {
+        return room.banB.Count > 0 ? null : room.players.FirstOrDefault(p => p.data.SelectedCamp == (room.banA.Count == 0 ? "CAMPA" : "CAMPB"));
     }
 
     void StartBan(Room room)
     {
         room.phase = "ban";
-        PBChangeBanHeroPanelResponse ban = new PBChangeBanHeroPanelResponse { Cmd = 9, WhoseTurn = room.players[0].id };
+        PBChangeBanHeroPanelResponse ban = new PBChangeBanHeroPanelResponse { Cmd = 9, WhoseTurn = Banner(room).id };
         ban.Data.AddRange(Datas(room));
+        ban.HeroBanA.AddRange(room.banA);
+        ban.HeroBanB.AddRange(room.banB);
         Send(room.players, 9, ban);
         Countdown(room, banSeconds, () => StartSelect(room));
     }
@@ -324,13 +357,14 @@ public partial class GameServer
     {
         PBBanHeroRequest req = Read<PBBanHeroRequest>(msg.Content);
         Room room = player.room;
-        if (room == null || room.phase != "ban" || player != room.players[0] || !heroIds.Contains(req.HeroName)) return;
-        room.banA.Add(req.HeroName);
+        if (room == null || room.phase != "ban" || player != Banner(room) || !heroIds.Contains(req.HeroName)) return;
+        (player.data.SelectedCamp == "CAMPA" ? room.banA : room.banB).Add(req.HeroName);
         PBBanHeroResponse ban = new PBBanHeroResponse { Cmd = 11, Name = player.id, WhoseTurn = "", Data = player.data };
         ban.HeroBanA.AddRange(room.banA);
         ban.HeroBanB.AddRange(room.banB);
         Send(room.players, 11, ban);
-        StartSelect(room);
+        // The other camp's turn comes as a new ban panel (#9).
+        if (Banner(room) == null) StartSelect(room); else StartBan(room);
     }
 
     List<string> NotReady(Room room)
@@ -446,8 +480,8 @@ public partial class GameServer
         room.step++;
         PBStartLoadingResponse loading = new PBStartLoadingResponse { Cmd = 27, Mapid = room.mapId };
         loading.Data.AddRange(Datas(room));
-        foreach (var g in room.players.GroupBy(p => p.data.SelectedHero + "/" + p.data.SelectedSkin))
-            loading.HeroResIds.Add(new PBResCache { ResId = g.First().data.SelectedHero, Skin = g.First().data.SelectedSkin, Num = g.Count(), Camp = "CAMPA" });
+        foreach (var g in room.players.GroupBy(p => p.data.SelectedHero + "/" + p.data.SelectedSkin + "/" + p.data.SelectedCamp))
+            loading.HeroResIds.Add(new PBResCache { ResId = g.First().data.SelectedHero, Skin = g.First().data.SelectedSkin, Num = g.Count(), Camp = g.First().data.SelectedCamp });
         FillLoading(room, loading);
         Send(room.players, 27, loading);
     }

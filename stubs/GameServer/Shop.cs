@@ -83,9 +83,7 @@ public partial class GameServer
             bool hero = (int)g["type"] == 1;
             (hero ? a.heroes : a.skins).Add((string)g["name"]);
             Save();
-            PBPlayerInfo info = Info(a);
-            Send(player, 209, new RefreshPBUserGameData { Cmd = 209, UserInfo = new PBPlayerGameData { Uid = a.id, Icon = a.icon, NickName = a.nickname, Level = info.Level, Exp = info.Exp,
-                Gold = a.gold, Coupon = a.coupon, AddHero = hero ? (string)g["name"] : null, AddSkin = hero ? null : (string)g["name"] } });
+            Refresh(player, hero ? (string)g["name"] : null, hero ? null : (string)g["name"]);
         }
         Send(player, 193, new PBBuyGoodsResponse { Cmd = 193, Result = result, BuyType = req.BuyType, Gid = req.Gid, Pic = result == 0 ? price : 0 });
     }
