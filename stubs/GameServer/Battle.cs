@@ -82,9 +82,7 @@ public partial class GameServer
     /// <summary>The Lua scripts the client runs for the units, by file name; they ship beside this server.</summary>
     List<PBStringStringEntry> LuaScripts()
     {
-        string dir = AppContext.BaseDirectory;
-        while (dir != null && !File.Exists(Path.Combine(dir, "Game.sln"))) dir = Path.GetDirectoryName(dir);
-        dir = Path.Combine(dir ?? ".", "stubs", "GameServer", "lua");
+        string dir = Path.Combine(root, "stubs", "GameServer", "lua");
         return Directory.GetFiles(dir, "*.lua").OrderBy(f => f)
             .Select(f => new PBStringStringEntry { Key = "lua/" + Path.GetFileName(f), Value = File.ReadAllText(f) }).ToList();
     }

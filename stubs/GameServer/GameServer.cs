@@ -28,6 +28,8 @@ public partial class GameServer
 {
     public int httpPort, assetPort, gatewayPort, heartbeatStep = 30000;
     public string accountsFile, dataDir, viewDir;
+    /// <summary>The repository's folder (the one holding Game.sln above this program), or the current one.</summary>
+    string root;
     public List<Account> accounts;
     readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
     readonly Dictionary<int, Action<Player, PBMessage>> handlers = new Dictionary<int, Action<Player, PBMessage>>();
@@ -95,11 +97,11 @@ public partial class GameServer
 
     public void Start()
     {
-        string root = Path.GetFullPath(AppContext.BaseDirectory);
+        root = Path.GetFullPath(AppContext.BaseDirectory);
         while (root != null && !File.Exists(Path.Combine(root, "Game.sln"))) root = Path.GetDirectoryName(root);
-        for (root = root ?? Directory.GetCurrentDirectory(); root != null && !File.Exists(Path.Combine(root, "Game.sln")); root = Path.GetDirectoryName(root)) { }
-        if (dataDir == null) dataDir = Path.Combine(root ?? ".", "001_GameEngine", "Data");
-        if (viewDir == null) viewDir = Path.Combine(root ?? ".", "run", "views");
+        root = root ?? ".";
+        if (dataDir == null) dataDir = Path.Combine(root, "001_GameEngine", "Data");
+        if (viewDir == null) viewDir = Path.Combine(root, "run", "views");
         Directory.CreateDirectory(viewDir);
         if (accounts == null)
             accounts = accountsFile != null && File.Exists(accountsFile)
