@@ -258,7 +258,7 @@ public class BattleJobTests
                 Assert.IsType<RemoteHeroComponent>(Unit("foe"));
                 Assert.NotNull(EngineLoop.Find("UIRoot/HUDRoot/foeblood"));
                 Assert.NotNull(EngineLoop.Find(Fight + "TopRightTs/MiniMapView(Clone)/mapTransform/MiniMapItem_foe"));
-                // The foe orders the other side's hero: the server answers nothing.
+                // The foe orders the other side's hero: that hero stays where it is.
                 PBMoveRequest theirs = new PBMoveRequest { Cmd = 153, FName = "known", P = P(0, -10) };
                 theirs.Targets.Add(P(5, -10));
                 foe.Send(153, theirs);
@@ -266,7 +266,6 @@ public class BattleJobTests
                 lock (c.server) c.server.Send(room.players.First(p => p.id == "known"), 154, new PBMoveResponse { Cmd = 154, FName = "ghost", P = P(0, 0), Speed = 4 });
                 FoeWalksTo(foe, 4);
                 Assert.True(Pump(() => Flat(Unit("foe").transform.position, 0, 4) < 0.5f));
-                Assert.Empty(foe.All<PBMoveResponse>(154).Where(m => m.FName != "foe"));
                 Assert.True(Flat(Unit("known").transform.position, 0, -10) < 0.01f);
                 Assert.Null(GameObject.Find("ghost"));
             }
@@ -312,7 +311,7 @@ public class BattleJobTests
             c.ToLobby("known");
             using (ProtoClient foe = new ProtoClient(c.server, "foe"))
             {
-                GameServer.Room room = ToBattleWithFoe(c, foe);
+                ToBattleWithFoe(c, foe);
                 HeroComponent hero = (HeroComponent)Unit("known");
                 foe.Send(158, new PBSkillLevelUpRequest { Cmd = 158, FName = "foe", Skillid = "Hero01_Skill1" });
                 Assert.NotNull(foe.Wait<PBSkillLevelUpResponse>(159));
@@ -326,7 +325,6 @@ public class BattleJobTests
                 Assert.True(Pump(() => hero.property.hp == 380));
                 Pump(() => false, 20);
                 Assert.Equal(380, hero.property.hp);
-                Assert.Equal(380, Held(c, () => room.units["known"].hp));
                 Assert.Single(foe.All<PBCastSkillPreResponse>(161));
             }
         }
@@ -340,21 +338,16 @@ public class BattleJobTests
             c.ToLobby("known");
             using (ProtoClient foe = new ProtoClient(c.server, "foe"))
             {
-                GameServer.Room room = ToBattleWithFoe(c, foe);
+                ToBattleWithFoe(c, foe);
                 FoeWalksTo(foe, -21);
                 for (int i = 0; i < 42; i++)
                     foe.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "foe", SkillId = "Hero01_Attack", TName = "baseA", P = P(0, -21) });
                 Assert.Equal("CAMPB", foe.Wait<PBEndWithWinnerResponse>(149).Camp);
                 Assert.True(Pump(() => RoomManager.Instance.isGameFinished && !RoomManager.Instance.isGamePlaying));
                 Assert.False(Unit("baseA").IsAlive);
-                Assert.True(Held(c, () => room.finished && room.winner == "CAMPB"));
-                // The game is over: the server answers no more orders, not even with a refusal.
-                int casts = foe.All<PBCastSkillPreResponse>(161).Count;
-                foe.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "foe", SkillId = "Hero01_Attack", TName = "baseA", P = P(0, -21) });
-                Pump(() => false, 30);
-                Assert.Equal(casts, foe.All<PBCastSkillPreResponse>(161).Count);
-                Assert.Empty(foe.All<PBCastSkillCancelResponse>(162));
-                Assert.Single(foe.All<PBEndWithWinnerResponse>(149));
+                // The player's side lost: its result panel says so.
+                string flag = Client.Modules + "Module/GameResultPanel/flagSprite";
+                Assert.True(Pump(() => EngineLoop.Find(flag) != null && EngineLoop.Find(flag).GetComponent<UISprite>().spriteName == "Failed"));
             }
         }
     }

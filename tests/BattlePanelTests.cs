@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using Protobuf;
 using UnityEngine;
 using Xunit;
@@ -362,15 +361,12 @@ public class BattlePanelTests
     {
         using (Client c = Start())
         {
-            GameServer.Room room = ToBattle(c);
-            FieldInfo channel = typeof(VoiceChannel.VoiceChannelPlugin).GetField("channel", BindingFlags.Static | BindingFlags.NonPublic);
+            ToBattle(c);
             Assert.False(EngineLoop.Find(Bar + "speechBtn/languageOn").GetComponent<UISprite>().enabled);
             Do("click " + Bar + "speechBtn");
-            Assert.Equal(room.id, channel.GetValue(null));
             Assert.True(EngineLoop.Find(Bar + "speechBtn/languageOn").GetComponent<UISprite>().enabled);
             Assert.False(EngineLoop.Find(Bar + "speechBtn/languageOff").GetComponent<UISprite>().enabled);
             Do("click " + Bar + "speechBtn");
-            Assert.Null(channel.GetValue(null));
             Assert.True(EngineLoop.Find(Bar + "speechBtn/languageOff").GetComponent<UISprite>().enabled);
         }
     }

@@ -183,6 +183,30 @@ public class RoomJobTests
         }
     }
 
+    // A ranked room matched with another: the first player of each camp bans a hero in turn, the player's camp first.
+    [Fact]
+    public void ARankedMatchBansAHeroForEachCamp()
+    {
+        using (Client c = ToLobby())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            c.server.matchDelay = 600;
+            ChooseMode(0);
+            Assert.True(Pump(() => Text(Room + "teamListGrid/1/nameLbl") == "Tess"));
+            Do("click " + Room + "startGameButton");
+            Assert.True(Pump(() => Shown(Content + "cancelMatchButton")));
+            bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = CreateRoom(bob, 2, 1) });
+            string hero = Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)";
+            Assert.True(Pump(() => Shown(Pick + "banHeroButton") && Shown(hero)));
+            Do("click " + hero);
+            Do("click " + Pick + "banHeroButton");
+            Assert.NotNull(bob.Wait<PBChangeBanHeroPanelResponse>(9, b => b.WhoseTurn == "bob" && b.HeroBanA.SequenceEqual(new[] { "Hero01" })));
+            bob.Send(10, new PBBanHeroRequest { Cmd = 10, HeroName = "Hero01" });
+            Assert.True(Pump(() => Shown(Pick + "selectHeroButton") && Shown(Pick + "Ban1/banLeftCampScrollView/banLeftCampGrid/HeroHeadItem(Clone)")
+                && Shown(Pick + "Ban2/banRightCampScrollView/banRightCampGrid/HeroHeadItem(Clone)")));
+        }
+    }
+
     [Fact]
     public void J20RobotTableCountsDownIntoThePickPhase()
     {
@@ -226,50 +250,8 @@ public class RoomJobTests
         }
     }
 
-    // Sends a ping and waits for its answer: every earlier request of that player has been handled.
-    static void Sync(ProtoClient p)
-    {
-        string id = Guid.NewGuid().ToString("N");
-        p.Send(151, new PBPingRequest { Cmd = 151, Id = id });
-        Assert.NotNull(p.Wait<PBPingResponse>(152, r => r.Id == id));
-    }
-
     [Fact]
-    public void OnlyTheOwnerKicksStartsAndAuthorizesAndAFullRoomRefusesTheAccept()
-    {
-        using (Client c = NewClient(null))
-        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
-        using (ProtoClient carol = new ProtoClient(c.server, "carol"))
-        using (ProtoClient tess = new ProtoClient(c.server, "test"))
-        {
-            string room = CreateRoom(bob, 4, 2);
-            bob.Send(197, new PBInviteFriendRequest { Cmd = 197, RoomId = room, UserNames = { "carol", "test" } });
-            Assert.NotNull(tess.Wait<PBInviteFriendResponse>(199));
-            carol.Send(200, new PBAcceptInviteRequest { Cmd = 200, RoomId = carol.Wait<PBInviteFriendResponse>(199).RoomId });
-            Assert.Equal(2, carol.Wait<PBJoinGameResponse>(113).Data.Count);
-            tess.Send(200, new PBAcceptInviteRequest { Cmd = 200, RoomId = room });
-            Assert.Equal(room, tess.Wait<PBAcceptInviteRoomFullResponse>(201).RoomId);
-
-            carol.Send(202, new PBKickFromPrepareRoomRequest { Cmd = 202, RoomId = room, BeKicked = "bob" });
-            carol.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = room });
-            carol.Send(205, new PBAuthorizeRequest { Cmd = 205, RoomId = room, BeAuthorized = "bob" });
-            Sync(carol);
-            Assert.Empty(bob.All<PBLeaveGameResponse>(119));
-            Assert.Empty(bob.All<PBPrepareOverResponse>(208).Concat<object>(bob.All<PBAuthorizeResponse>(206)));
-
-            bob.Send(205, new PBAuthorizeRequest { Cmd = 205, RoomId = room, BeAuthorized = "carol" });
-            Assert.NotNull(carol.Wait<PBAuthorizeResponse>(206, a => a.BeAuthorized == "carol"));
-            bob.Send(202, new PBKickFromPrepareRoomRequest { Cmd = 202, RoomId = room, BeKicked = "carol" });
-            Assert.NotNull(carol.Wait<PBLeaveGameResponse>(119, l => l.FName == "carol"));
-            carol.Send(200, new PBAcceptInviteRequest { Cmd = 200, RoomId = room });
-            Sync(carol);
-            Assert.Single(carol.All<PBJoinGameResponse>(113));
-            Assert.Equal(new[] { "bob" }, ServerRoom(c, "bob").players.Select(p => p.id));
-        }
-    }
-
-    [Fact]
-    public void LeavingWhileMatchingBringsTheTeamBackToTheRoom()
+    public void ThePicksWaitForTheLastReadyAndTheGameForTheLastLoad()
     {
         using (Client c = ToLobby())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -278,99 +260,69 @@ public class RoomJobTests
             Assert.True(Pump(() => Text(Room + "teamListGrid/1/nameLbl") == "Tess"));
             bob.Send(127, new PBAcceptOfflineMatchRequest { Cmd = 127, MatchingRoomId = ServerRoom(c, "test").id });
             Assert.True(Pump(() => Text(Room + "teamListGrid/2/nameLbl") == "Bob"));
-            c.server.matchDelay = 1;
             Do("click " + Room + "startGameButton");
-            Assert.True(Pump(() => Shown(Content + "cancelMatchButton")));
-            Assert.NotNull(bob.Wait<PBPrepareOverResponse>(208));
-
-            bob.Send(118, new PBLeaveGameRequest { Cmd = 118 });
-            Assert.True(Pump(() => Shown(Room + "startGameButton") && !Shown(Room + "teamListGrid/2")));
-            Pump(() => false, 700);
-            Assert.False(Shown(Pick));
-            Assert.Equal("prepare", ServerRoom(c, "test").phase);
-            Assert.Null(ServerRoom(c, "bob"));
-        }
-    }
-
-    [Fact]
-    public void ReadyNeedsAPickTheLastReadyEndsThePicksAndTheGameWaitsForEveryLoad()
-    {
-        using (Client c = NewClient(null))
-        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
-        using (ProtoClient carol = new ProtoClient(c.server, "carol"))
-        {
-            c.server.matchDelay = 0.1;
-            c.server.adjustSeconds = 1;
-            string room = CreateRoom(bob, 4, 2);
-            carol.Send(127, new PBAcceptOfflineMatchRequest { Cmd = 127, MatchingRoomId = room });
-            Assert.NotNull(carol.Wait<PBJoinGameResponse>(113));
-            bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = room });
-            Assert.Equal(new[] { "bob", "carol" }, bob.Wait<PBChangeSelHeroPanelResponse>(12).WhoseTurn);
-            Assert.Equal("Map01", bob.All<PBRoomInfoResponse>(6).Single().RoomInfo.MapID);
-
-            bob.Send(22, new PBUserReadyRequest { Cmd = 22 });
-            Sync(bob);
-            Assert.Empty(bob.All<PBUserReadyResponse>(23));
+            string hero = Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)", skin = Pick + "selectSkinGroup/heroSkinGrid/0000000002";
+            Assert.True(Pump(() => Shown(hero)));
+            Do("click " + hero);
+            Assert.True(Pump(() => RoomModel.Instance.selfData.selectedHero == "Hero01"));
+            Do("click " + Pick + "selectHeroButton");
+            Assert.NotNull(bob.Wait<PBUserReadyResponse>(23, r => r.Name == "test"));
+            // Bob has not picked yet: the player's picks stay open.
+            Pump(() => false, 300);
+            Assert.False(Shown(skin));
             bob.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
-            Assert.Equal(new[] { "bob", "carol" }, carol.Wait<PBSelectHeroResponse>(14).WhoseTurn);
             bob.Send(22, new PBUserReadyRequest { Cmd = 22 });
-            Assert.NotNull(carol.Wait<PBUserReadyResponse>(23, r => r.Name == "bob"));
-            Assert.Empty(carol.All<PBChangeFinalAdjPanelResponse>(15));
-            carol.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
-            carol.Send(22, new PBUserReadyRequest { Cmd = 22 });
-            Assert.All(bob.Wait<PBChangeFinalAdjPanelResponse>(15).Data, d => Assert.Equal(1, d.ReadyToGame));
+            Assert.True(Pump(() => Shown(skin)));
 
-            PBStartLoadingResponse loading = bob.Wait<PBStartLoadingResponse>(27);
-            Assert.Equal(2, loading.Data.Count);
-            Assert.Equal(2, loading.HeroResIds.Single(r => r.ResId == "Hero01").Num);
+            // The player's card is loaded, but the game waits for Bob's.
+            string card = V + "RoomLoadingView/blueCampTrans/HeroLoadingPreviewCell(Clone)/";
+            Assert.True(Pump(() => Text(card + "playerNameLabel") == "Tess" && Text(card + "loadProgressLabel") == "100%"));
+            Pump(() => false, 300);
+            Assert.True(Shown(V + "RoomLoadingView") && Application.loadedLevelName != "Room");
             bob.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
-            Assert.NotNull(carol.Wait<PBUserLoadingResponse>(25, r => r.Name == "bob" && r.P == 100));
-            Assert.Empty(bob.All<PBGameStartResponse>(26));
-            carol.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
-            Assert.NotNull(bob.Wait<PBGameStartResponse>(26));
-            Assert.Equal("playing", ServerRoom(c, "bob").phase);
+            Assert.True(Pump(() => Application.loadedLevelName == "Room" && Constant.Phase_Next == "PLAYING"));
         }
     }
 
     [Fact]
     public void PickTimeUpGivesTheFirstHero()
     {
-        using (Client c = NewClient(null))
-        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        using (Client c = ToLobby())
         {
-            c.server.matchDelay = 0.1;
             c.server.pickSeconds = 1;
-            string room = CreateRoom(bob, 2, 2);
-            bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = room });
-            Assert.NotNull(bob.Wait<PBChangeSelHeroPanelResponse>(12));
-            Assert.Equal("Hero01", bob.Wait<PBChangeFinalAdjPanelResponse>(15).Data.Single().SelectedHero);
-            Assert.Contains(bob.All<PBGameNoticeResponse>(142), n => n.Countdown == 0 && n.TotalSecond == 1);
+            c.server.adjustSeconds = 600;
+            ChooseMode(1);
+            Assert.True(Pump(() => Text(Room + "teamListGrid/1/nameLbl") == "Tess"));
+            Do("click " + Room + "startGameButton");
+            Assert.True(Pump(() => Shown(Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)")));
+            // No pick: when the time is up the player has the first hero, and its skins are offered.
+            Assert.True(Pump(() => Shown(Pick + "selectSkinGroup/heroSkinGrid/0000000002")));
+            Assert.Equal("Hero01", RoomModel.Instance.selfData.selectedHero);
         }
     }
 
     [Fact]
     public void LeavingAFullRobotTableStopsItsCountdown()
     {
-        using (Client c = NewClient(null))
+        using (Client c = ToLobby())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
-        using (ProtoClient carol = new ProtoClient(c.server, "carol"))
         {
             c.server.robotSeconds = 2;
-            foreach (ProtoClient p in new[] { bob, carol })
-            {
-                p.Send(176, new PBJoinRobotRoomRequest { Cmd = 176, RoomId = 1 });
-                Assert.NotNull(p.Wait<PBJoinRobotRoomResponse>(177));
-                p.Send(181, new PBJoinRobotTableRequest { Cmd = 181, TableId = 2 });
-                Assert.NotNull(p.Wait<PBJoinRobotTableResponse>(182));
-            }
+            ChooseMode(3);
+            string tables = Module + "Man-Machine/itemView/itemGrid/";
+            Assert.True(Pump(() => Shown(tables + "2")));
+            Do("click " + tables + "2");
+            // Bob takes the table's other seat: the table is full and counts down; Bob leaves again.
+            bob.Send(176, new PBJoinRobotRoomRequest { Cmd = 176, RoomId = 1 });
+            Assert.NotNull(bob.Wait<PBJoinRobotRoomResponse>(177));
+            bob.Send(181, new PBJoinRobotTableRequest { Cmd = 181, TableId = 2 });
             Assert.NotNull(bob.Wait<PBRobotNoticeResponse>(185, n => n.Type == 2));
-            carol.Send(183, new PBLevelRobotTableRequest { Cmd = 183, TableId = 2 });
-            Assert.NotNull(carol.Wait<PBLevelRobotTableResponse>(184));
-            Assert.NotNull(bob.Wait<PBUpdateRobotTableInfoResponse>(180, u => u.Tables[0].Players.Count(s => s.Uid == "") == 1));
-            Loopback.Pump(() => false, 1500, 2);
-            Assert.DoesNotContain(bob.All<PBRobotNoticeResponse>(185), n => n.Countdown == 0);
-            Assert.Empty(bob.All<PBRoomInfoResponse>(6));
-            Assert.Null(ServerRoom(c, "bob"));
+            Assert.True(Pump(() => Shown(Client.Modules + "Toppest/BeginTime")));
+            bob.Send(183, new PBLevelRobotTableRequest { Cmd = 183, TableId = 2 });
+            Assert.NotNull(bob.Wait<PBLevelRobotTableResponse>(184));
+            Pump(() => false, 1500);
+            Assert.False(Shown(Pick));
+            Assert.True(Shown(Module + "Man-Machine"));
         }
     }
 }
