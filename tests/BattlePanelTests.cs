@@ -192,8 +192,8 @@ public class BattlePanelTests
             ToBattle(c);
             Assert.Equal(("1", "500/500", "200/200", "0"), (Text(Head + "levelText"), Text(Head + "bloodText"), Text(Head + "mpText"), Text(Head + "goldText")));
             // A finger on the portrait: the property panel stays up while it is held, and the scoreboard still opens over it.
-            GameObject portrait = EngineLoop.Find(Head + "iconEventListener");
-            portrait.SendMessage("OnPress", true);
+            Do("press " + Head + "iconEventListener 5");
+            Do("wait 1");
             string props = Module + "HeroPropertyModule/";
             Assert.True(Pump(() => Shown(props + "gongjiliTitleLbl")));
             Assert.Equal(Utility.LocalString("100814") + ":", Text(props + "gongjiliTitleLbl"));
@@ -202,7 +202,6 @@ public class BattlePanelTests
             Assert.Equal(Utility.LocalString("900212"), Text(props + "skillGrid/0000000001/skillNameLbl"));
             Do("click " + Bar + "countBtn");
             Assert.True(Pump(() => Shown(Module + "GameStateModule")));
-            portrait.SendMessage("OnPress", false);
             Assert.True(Pump(() => !Shown(props)));
             // The skill preview names the hero's skills and its passive.
             Do("click " + Fight + "showSkillBtn");

@@ -256,15 +256,17 @@ public class LobbyJobTests
             Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "Ann" + Utility.LocalString("110363")));
             Click(Prompt + "okButton");
 
-            Click(Friends + "friendList/grid/FriendItem");
+            // The second row, Ann, is the one deleted.
+            Assert.Equal("Ann", Text(Friends + "friendList/grid/FriendItem#2/name"));
+            Click(Friends + "friendList/grid/FriendItem#2");
             Assert.True(Pump(() => Enabled(Friends + "DeleteFriendButton")));
             Click(Friends + "DeleteFriendButton");
             Click(Confirm);
             Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110369")));
             Assert.True(Pump(() => EngineLoop.Find(Friends + "friendList/grid").transform.childCount == 1));
-            Assert.Equal("Ann", Text(Friends + "friendList/grid/FriendItem/name"));
-            Assert.Equal(new[] { "ann" }, Acc(c, "tess").friends);
-            Assert.Empty(Acc(c, "bob").friends);
+            Assert.Equal("Bob", Text(Friends + "friendList/grid/FriendItem/name"));
+            Assert.Equal(new[] { "bob" }, Acc(c, "tess").friends);
+            Assert.Empty(Acc(c, "ann").friends);
         }
     }
 
@@ -288,12 +290,15 @@ public class LobbyJobTests
     [Fact]
     public void J13PrivateAndLobbyChatReachTheOtherPlayerAndComeBack()
     {
-        using (Client c = Start(TessAndBob()))
+        Account[] accounts = TessAndBob();
+        accounts[0].friends.Insert(0, "ann");
+        accounts[2].friends.Add("tess");
+        using (Client c = Start(accounts))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
             OpenSocial();
-            Assert.True(Pump(() => Shown(Friends + "friendList/grid/FriendItem")));
-            Click(Friends + "friendList/grid/FriendItem");
+            Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem#2/name") == "Bob"));
+            Click(Friends + "friendList/grid/FriendItem#2");
             Do("type " + Friends + "ChatInPut hi");
             Assert.True(Pump(() => Enabled(Friends + "Send")));
             Click(Friends + "Send");

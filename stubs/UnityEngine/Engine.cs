@@ -22,7 +22,7 @@ namespace UnityEngine
         internal static readonly List<Coroutine> s_routines = new List<Coroutine>();
         internal static readonly List<Invocation> s_invokes = new List<Invocation>();
         internal static readonly List<Object> s_destroyQueue = new List<Object>();
-        static readonly List<KeyValuePair<float, Action>> s_timers = new List<KeyValuePair<float, Action>>();
+        static readonly List<KeyValuePair<float, Action>> s_timers = new List<KeyValuePair<float, Action>>(), s_realTimers = new List<KeyValuePair<float, Action>>();
         internal static volatile bool s_quit;
         internal class Invocation { public MonoBehaviour owner; public string method; public float at, rate; }
 
@@ -31,13 +31,18 @@ namespace UnityEngine
         static bool s_shutDown;
         /// <summary>True once Application.Quit() or the `quit` command was seen.</summary>
         public static bool quitRequested { get { return s_quit; } }
-        internal static void After(float seconds, Action a) { s_timers.Add(new KeyValuePair<float, Action>(Time.time + seconds, a)); }
+        /// <summary>Runs the action once that many seconds of game time (or, unscaled, of frames) have passed.</summary>
+        internal static void After(float seconds, Action a, bool unscaled = false)
+        {
+            (unscaled ? s_realTimers : s_timers).Add(new KeyValuePair<float, Action>((unscaled ? Time.unscaledTime : Time.time) + seconds, a));
+        }
 
         /// <summary>Runs one frame of 1/30 s of game time (scaled by Time.timeScale).</summary>
         public static void Step()
         {
             Time.Advance(FrameTime);
             foreach (var t in s_timers.Where(t => t.Key <= Time.time).ToArray()) { s_timers.Remove(t); t.Value(); }
+            foreach (var t in s_realTimers.Where(t => t.Key <= Time.unscaledTime).ToArray()) { s_realTimers.Remove(t); t.Value(); }
             MonoBehaviour[] bs = s_behaviours.ToArray();
             foreach (MonoBehaviour b in bs)
                 if (b.m_live && !b.m_started && !b.m_destroyed)
@@ -82,19 +87,22 @@ namespace UnityEngine
             while (Time.unscaledTime < end && !s_quit) Step();
         }
 
-        /// <summary>The active object at a path of names from a scene root joined by '/', or null.</summary>
+        /// <summary>The active object at a path of names from a scene root joined by '/', or null; a name written `name#n` is the n-th
+        /// active one of that name among its siblings (from 1, in the order `tree` lists them).</summary>
         public static GameObject Find(string path)
         {
-            string[] p = path.Trim().Trim('/').Split('/');
-            foreach (GameObject go in s_objects.ToArray())
-                if (go.m_tr.m_parent == null && go.name == p[0] && go.activeInHierarchy) { GameObject r = Walk(go, p, 1); if (r != null) return r; }
-            return null;
+            return Walk(s_objects.Where(go => go.m_tr.m_parent == null).ToArray(), path.Trim().Trim('/').Split('/'), 0);
         }
-        static GameObject Walk(GameObject go, string[] p, int i)
+        static GameObject Walk(GameObject[] level, string[] p, int i)
         {
-            if (i == p.Length) return go;
-            foreach (Transform c in go.m_tr.m_children.ToArray())
-                if (c.m_go.name == p[i] && c.m_go.activeInHierarchy) { GameObject r = Walk(c.m_go, p, i + 1); if (r != null) return r; }
+            int hash = p[i].LastIndexOf('#'), n = 0, k = 0;
+            string name = hash > 0 && int.TryParse(p[i].Substring(hash + 1), out n) && n > 0 ? p[i].Substring(0, hash) : p[i];
+            foreach (GameObject go in level)
+                if (go.name == name && go.activeInHierarchy && (n == 0 || ++k == n))
+                {
+                    GameObject r = i + 1 == p.Length ? go : Walk(go.m_tr.m_children.Select(c => c.m_go).ToArray(), p, i + 1);
+                    if (r != null || n > 0) return r;
+                }
             return null;
         }
 
@@ -123,15 +131,14 @@ namespace UnityEngine
                         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
                         return "clicked " + a[0];
                     }
-                case "press": // press <path> <seconds>: OnPress(true), then OnPress(false) after that long
+                case "press": // press <path> <seconds>: OnPress(true) now, OnPress(false) once that many seconds of frames have run
                     {
                         string[] a = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                         GameObject go = a.Length == 2 ? Find(a[0]) : null;
                         if (go == null || !float.TryParse(a[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float s)) return "error: press <path> <seconds>";
                         lastHit = new RaycastHit { point = go.m_tr.position, collider = go.GetComponent<Collider>() };
                         go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
-                        Wait(s);
-                        if (Object.Alive(go)) go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+                        After(s - FrameTime / 2, () => { if (Object.Alive(go)) go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver); }, true);
                         return "pressed " + a[0];
                     }
                 case "message": // message <path> <method> <text>: what a native plugin does when it calls the game by method name
@@ -227,7 +234,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (GameObject go in s_objects.ToArray()) if (go.m_tr.m_parent == null) Life.DestroyNow(go);
-            s_objects.Clear(); s_behaviours.Clear(); s_routines.Clear(); s_invokes.Clear(); s_destroyQueue.Clear(); s_timers.Clear();
+            s_objects.Clear(); s_behaviours.Clear(); s_routines.Clear(); s_invokes.Clear(); s_destroyQueue.Clear(); s_timers.Clear(); s_realTimers.Clear();
             s_quit = s_shutDown = false; lastHit = default(RaycastHit); Time.Reset(); Input.EndFrame(); Input.SetTouch(Vector2.zero, TouchPhase.Canceled); Resources.s_cache.Clear(); Application.ResetLevel();
         }
     }
