@@ -67,24 +67,30 @@ public class LobbyJobTests
                 Click(Tabs + "000000000" + tab[0]);
                 Assert.True(Pump(() => Shown(Content + tab[1] + "(Clone)") && EngineLoop.Find(Content).transform.childCount == 1));
             }
+            Assert.True(Pump(() => EngineLoop.Find(Content + "NewMainPageContent(Clone)/ADScrollView/ADGridParent/0000000003/adTex")?.GetComponent<UITexture>().mainTexture != null));
             Click(Lobby + "SettingButton");
             Assert.True(Pump(() => Shown(Module + "SettingDialog")));
         }
     }
 
+    // The second icon of the list (Tess has the first), saved and shown in the header.
     [Fact]
     public void J06HeadIconPickedFromTheHeaderIsSaved()
     {
-        using (Client c = Start(Accounts()))
+        Account[] accounts = Accounts();
+        accounts[0].icon = "0";
+        using (Client c = Start(accounts))
         {
             Click(Lobby + "playerHeaderTex");
-            Assert.True(Pump(() => Shown(Module + "HeadView/view/table/HeadItem")));
+            Assert.True(Pump(() => Shown(Module + "HeadView/view/table/HeadItem#2")));
             Assert.Equal(Utility.LocalString("110463"), Text(Module + "HeadView/m_uiTitleLabel"));
-            Click(Module + "HeadView/view/table/HeadItem");
+            Assert.NotNull(EngineLoop.Find(Module + "HeadView/view/table/HeadItem#2/head").GetComponent<UITexture>().mainTexture);
+            Click(Module + "HeadView/view/table/HeadItem#2");
             Click(Module + "HeadView/Yes");
             Assert.True(Pump(() => !Shown(Module + "HeadView")));
-            Assert.True(Pump(() => PlayerModel.Instance.playerData.Icon == "0"));
-            Assert.Equal("0", Acc(c, "tess").icon);
+            Assert.True(Pump(() => PlayerModel.Instance.playerData.Icon == "1"));
+            Assert.Equal("1", Acc(c, "tess").icon);
+            Assert.True(Pump(() => EngineLoop.Find(Lobby + "playerHeaderTex").GetComponent<UITexture>().mainTexture != null));
         }
     }
 

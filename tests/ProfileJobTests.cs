@@ -140,8 +140,6 @@ public class ProfileJobTests
         using (Client c = new Client("kay", "pw", kay, bob, ann))
         {
             c.ToLobby("kay");
-            Directory.CreateDirectory(Path.Combine(c.dir, "image"));
-            File.WriteAllBytes(Path.Combine(c.dir, "image", "icon1.png"), new byte[] { 0 });
             Do("click " + Tabs + "0000000005");
             string panel = Content + "PvPUIPanel(Clone)/", pvp = panel + "m_uiPvPScrollView/m_uiPvPGrid", match = panel + "m_uiMatchScrollView/m_uiMatchGrid";
             Assert.True(Pump(() => Shown(panel + "m_uiPvPSelfScrollView/m_uiPvPSelfGrid/PvPRankingItem")));
