@@ -74,6 +74,48 @@ public class ProfileJobTests
         }
     }
 
+    // A skin of an owned hero, bought from the buy view's strip, is owned there and chosen in a matched game's pick phase.
+    [Fact]
+    public void J35SkinBoughtFromTheStripIsOwnedAndChosenInThePickPhase()
+    {
+        Account kay = Kay();
+        kay.heroes.Add("Hero01");
+        using (Client c = new Client("kay", "pw", kay))
+        {
+            c.server.matchDelay = 0.3; c.server.adjustSeconds = 600;
+            c.ToLobby("kay");
+            Do("click " + Tabs + "0000000004");
+            string tile = Content + "Shopview(Clone)/scrollView/grid/ShopItem", skin = Buy + "uiScrollView/uiGrid/BuyItem#2/Item";
+            Assert.True(Pump(() => Shown(tile)));
+            Do("click " + tile);
+            Assert.True(Pump(() => Shown(skin) && !Shown(Client.Modules + "Module/WaitingDialog")));
+            Do("click " + skin);
+            Assert.True(Pump(() => Text(Buy + "GoldGroup/Gold") == "300"));
+            Do("click " + Buy + "GoldGroup/uiBuyJB");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110189")));
+            Assert.True(Pump(() => Text(Buy + "allDingW") == Utility.LocalString("100707") && !Shown(Buy + "GoldGroup")));
+            Assert.Equal("700", Text(Lobby + "coinLbl"));
+            Do("click " + Prompt + "okButton");
+            Do("click " + Buy + "close");
+
+            string mode = Content + "NewGameModeSelectDialog(Clone)/modeButtons1", pick = V + "TeamRoomBeginningView/", hero = pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)";
+            Do("click " + Tabs + "0000000002");
+            Assert.True(Pump(() => Shown(mode)));
+            Pump(() => false, 2);
+            Do("click " + mode);
+            Assert.True(Pump(() => Shown(V + "TeamPrepareRoomView/startGameButton")));
+            Do("click " + V + "TeamPrepareRoomView/startGameButton");
+            Assert.True(Pump(() => Shown(hero)));
+            Do("click " + hero);
+            Assert.True(Pump(() => RoomModel.Instance.selfData.selectedHero == "Hero01"));
+            Do("click " + pick + "selectHeroButton");
+            string skins = pick + "selectSkinGroup/heroSkinGrid/0000000002";
+            Assert.True(Pump(() => Text(skins + "/skinStatusLbl") == Utility.LocalString("110191")));
+            Do("click " + skins);
+            Assert.True(Pump(() => RoomModel.Instance.selfData.selectedSkin == "Hero01_S1"));
+        }
+    }
+
     static long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); } }
     static GameRecord Played(int type, bool win, long playTime, int kill) { return new GameRecord { gameId = "g" + kill, type = type, win = win, playTime = playTime, map = "Map01", hero = "Hero01", kill = kill, deaths = 1, assists = 2, gold = 300 }; }
 
