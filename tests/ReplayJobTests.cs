@@ -106,10 +106,13 @@ public class ReplayJobTests
     public void J34RecordedGameIsListedDownloadedAndPlayedToItsEnd()
     {
         using (Client c = Start())
-        using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
-            Play(amy);
-            string game = Win(amy);
+            string game;
+            using (ProtoClient amy = new ProtoClient(c.server, "amy"))
+            {
+                Play(amy);
+                game = Win(amy);
+            }
             OpenRecords();
             Click(Records + "tabs1");
             Assert.True(Pump(() => Text(Remote + "recordNameLbl") == game));
@@ -137,7 +140,21 @@ public class ReplayJobTests
             Click(end + "m_LeaveGameEnd");
             Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
             Assert.Equal(1, Constant.GAME_MODLE);
-            Assert.False(Replay.getState());
+
+            // The replay is over: a friend's game watched next is left by the watch's back button, and goes on without the watcher.
+            using (ProtoClient amy = new ProtoClient(c.server, "amy"))
+            {
+                Play(amy);
+                Click(Tabs + "0000000006");
+                Click(Friends + "friendList/grid/FriendItem");
+                Assert.True(Pump(() => EngineLoop.Find(Friends + "GuanZhanButton").GetComponent<BoxCollider>().enabled));
+                Click(Friends + "GuanZhanButton");
+                Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && RoomModel.Instance.getComponent("amy") != null));
+                Click(Look + "topInfo/backBtn");
+                Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
+                Walk(amy, At(0, -10), At(0, -5));
+                Assert.Null(RoomModel.Instance.getComponent("amy"));
+            }
         }
     }
 

@@ -183,7 +183,10 @@ public class GameEndUIMainData : UIModule {
             msg.CMD = "CMD_Enter_Lobby";
             NativeResponseHandler.dealCommond(msg);
             PlayerModel.Instance.simulationManager.disableSimulationManager();
-            // Back to the normal mode, as the replay's back button does, so the next match is played.
+            // The replay is let go and the mode goes back to 1, as the replay's back button does, so the next
+            // match is played and a later watch's back button leaves its game.
+            GameObject.Destroy(PlayerModel.Instance.simulationManager.gameObject);
+            PlayerModel.Instance.simulationManager = null;
             Constant.GAME_MODLE = 1;
         }
         else
