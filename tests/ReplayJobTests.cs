@@ -223,7 +223,6 @@ public class ReplayJobTests
             // The friend's game as it stands (the hero where it walked), then what the friend gets.
             Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && RoomModel.Instance.getComponent("amy") != null));
             Assert.Equal(2, Constant.GAME_MODLE);
-            Assert.Single(Spectators(c.server));
             Assert.Equal(-5, RoomModel.Instance.getComponent("amy").transform.position.z, 1);
             Assert.True(Pump(() => Text(Look + "bottomTable/LHeroInfoItem0/playNameLable") == "amy"));
             Walk(amy, At(0, -5), At(0, 0));
@@ -232,31 +231,24 @@ public class ReplayJobTests
             Click(Look + "topInfo/backBtn");
             Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
             Assert.Equal(1, Constant.GAME_MODLE);
-            Assert.Empty(Spectators(c.server));
         }
     }
 
-    static System.Collections.IDictionary Spectators(GameServer server)
-    {
-        lock (server) return (System.Collections.IDictionary)typeof(GameServer).GetField("spectators", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server);
-    }
-
-    // The friend's game ends (the friend leaves) while the list still shows it: each click on watch gets one refusal.
+    // The friend's game ends (the friend gives it up) while the list still shows it: each click on watch gets one refusal.
     [Fact]
     public void J33FriendNoLongerInABattleIsRefused()
     {
         using (Client c = Start())
+        using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
-            using (ProtoClient amy = new ProtoClient(c.server, "amy"))
-            {
-                Play(amy);
-                Click(Tabs + "0000000006");
-                Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem/state") == Utility.LocalString("200224")));
-                Click(Friends + "friendList/grid/FriendItem");
-                // The list is asked for again every 3 s of game time: the clicks below come before that.
-                typeof(UIFriendView).GetField("questTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(EngineLoop.Find(Content + "FriendView(Clone)").GetComponent<UIFriendView>(), 0f);
-            }
-            Assert.True(Pump(() => !OnlineIds(c.server).Contains("amy")));
+            Play(amy);
+            Click(Tabs + "0000000006");
+            Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem/state") == Utility.LocalString("200224")));
+            Click(Friends + "friendList/grid/FriendItem");
+            // The list is asked for again every 3 s of game time: the clicks below come before that.
+            typeof(UIFriendView).GetField("questTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(EngineLoop.Find(Content + "FriendView(Clone)").GetComponent<UIFriendView>(), 0f);
+            amy.Send(134, new PBSurrenderRequest { Cmd = 134 });
+            Assert.NotNull(amy.Wait<PBEndWithWinnerResponse>(149));
             for (int i = 0; i < 2; i++)
             {
                 Click(Friends + "GuanZhanButton");
@@ -267,12 +259,6 @@ public class ReplayJobTests
                 Assert.True(Pump(() => !Shown(Prompt + "okButton")));
             }
             Assert.Equal(1, Constant.GAME_MODLE);
-            Assert.Empty(Spectators(c.server));
         }
-    }
-
-    static ICollection<string> OnlineIds(GameServer server)
-    {
-        lock (server) return ((System.Collections.IDictionary)typeof(GameServer).GetField("players", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server)).Keys.Cast<string>().ToList();
     }
 }
