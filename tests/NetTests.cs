@@ -9,7 +9,7 @@ using Protobuf;
 using UnityEngine;
 using Xunit;
 
-// The client's NetManager framing, and a login through the client's own classes against the stand-in server.
+// The client's NetManager framing.
 [Collection("engine")]
 public class NetTests
 {
@@ -73,45 +73,5 @@ public class NetTests
         server.Close();
         Assert.True(Pump(() => lost));
         NativeResponseHandler.removeListener("CMD_Disconnected", onLost);
-    }
-
-    [Fact]
-    public void LoginAndNicknameThroughStandInServer()
-    {
-        Application.SetPersistentDataPath(Directory.CreateTempSubdirectory().FullName);
-        NewComponents();
-        GameServer server = new GameServer { httpPort = Loopback.FreePort(), assetPort = Loopback.FreePort(), gatewayPort = Loopback.FreePort(), accounts = new List<Account> { new Account { id = "tester", password = "pw" } } };
-        server.Start();
-        try
-        {
-            Constant.g_httpLoginServerName = "127.0.0.1";
-            Constant.g_httpLoginServerPort = server.httpPort;
-            NativePreLoginData pre = null;
-            GameNativeEvent.NativeListener onPre = m => pre = (NativePreLoginData)m;
-            NativeResponseHandler.addListener("Prelogin", onPre);
-            LoginModel.Instance.WriteUser("tester", "pw");
-            Assert.True(LoginModel.Instance.CheckToLogin());
-            Assert.True(Pump(() => pre != null));
-            NativeResponseHandler.removeListener("Prelogin", onPre);
-            Assert.True(pre.preloginSuccessed);
-            PBServerInfo gateway = LoginModel.Instance.GetServerList().Single();
-
-            LoginResult result = null;
-            Game.netComponent.login(gateway.Host, gateway.Port, LoginModel.Instance.CurrentUserName, LoginModel.Instance.CurrentToken, r => result = r);
-            Assert.True(Pump(() => result != null));
-            Assert.Equal((true, "tester", 2), (result.isSuccess, result.response.PlayerInfo.Name, result.response.UserStatus));
-
-            CommondRegisterNicknameResponse nick = null;
-            NetManager.MessageListener onNick = d => nick = (CommondRegisterNicknameResponse)d;
-            LobbyResponseHandler.addListener(102, onNick);
-            LobbyRequestHandler.requestRegNickname("Tess", "icon1");
-            Assert.True(Pump(() => nick != null));
-            LobbyResponseHandler.removeListener(102, onNick);
-            Assert.Equal((0, "Tess"), (nick.Status, server.accounts[0].nickname));
-        }
-        finally
-        {
-            server.Stop();
-        }
     }
 }

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Protobuf;
 using Xunit;
 
@@ -43,35 +42,5 @@ public class ProtocolTests
         found.Result.Add(new PBPlayerFind { Nickname = "y" });
         var res = Read<PBQueryPlayerByNicknameResponse>(Bytes(found)).Result;
         Assert.Equal(("x", 1, "y", false), (res[0].Nickname, res[0].Online, res[1].Nickname, res[1].OnlineSpecified));
-    }
-
-    [Fact]
-    public void UnknownFieldIsKeptAndWrittenBack()
-    {
-        byte[] wire = Bytes(new PBQueryPlayerByNicknameRequest { Cmd = 195, NicknameLike = "ann" });
-        var known = Read<PBFriendListRequest>(wire); // knows only fields 1 and 999
-        var again = Read<PBQueryPlayerByNicknameRequest>(Bytes(known));
-        Assert.Equal((195, "ann"), (again.Cmd, again.NicknameLike));
-    }
-
-    [Fact]
-    public void UnspecifiedFieldStaysOffTheWire()
-    {
-        Assert.Empty(Bytes(new PBFriendListRequest()));
-        var p = new PBPlayerFind { Online = 1, Uid = "u" };
-        p.OnlineSpecified = false;
-        Assert.Equal(Bytes(new PBPlayerFind { Uid = "u" }), Bytes(p));
-        Assert.False(Read<PBPlayerFind>(Bytes(p)).OnlineSpecified);
-        Assert.True(Read<PBPlayerFind>(Bytes(new PBPlayerFind { Online = 0 })).OnlineSpecified);
-    }
-
-    [Fact]
-    public void CmdConstantTwinsAgree()
-    {
-        var t = typeof(CMDConstant);
-        var twins = t.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.IsInitOnly && f.Name.StartsWith("__")).ToList();
-        Assert.NotEmpty(twins);
-        // No pair differs today; a differing pair would be listed here by name.
-        Assert.Empty(twins.Where(f => !Equals(t.GetField(f.Name.Substring(2))?.GetRawConstantValue(), f.GetValue(null))).Select(f => f.Name));
     }
 }

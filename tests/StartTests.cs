@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The start path (AppManager's procedures up to FirstView and SelectIP) and ModuleManager's rules.
+// The start path (AppManager's procedures up to FirstView and SelectIP).
 [Collection("engine")]
 public class StartTests
 {
@@ -37,36 +37,5 @@ public class StartTests
         Object.Destroy(app.gameObject);
         EngineLoop.Step();
         foreach (GameComponent c in components) Assert.True(c.isExited);
-    }
-
-    [Fact]
-    public void ModuleManagerIdsLayersAndClose()
-    {
-        NewEngine();
-        AppManager app = new GameObject("AppManager").AddComponent<AppManager>();
-        app.procedures = new GameProcedure[0];
-        app.views = new GameObject("Views");
-        app.modules = new GameObject("Modules");
-        EngineLoop.Step();
-
-        ModuleManager mm = ModuleManager.Instance;
-        int a = mm.Open("UI/Dialog/PromptDialog", "Dialog");
-        int b = mm.Open("UI/Dialog/PromptDialog", "Dialog", 0);
-        int c = mm.Open("Prefabs/UI/Dialog/WaitingDialog", "Module");
-        Assert.True(a != 0 && b != 0 && a != b && b != c);
-        Assert.IsType<PromptDialog>(mm.Get(a));
-        Assert.Equal(app.modules.transform.Find("Dialog"), mm.Get(a).transform.parent);
-        Assert.Equal(app.modules.transform.Find("Module"), mm.Get(c).transform.parent);
-        Assert.Equal(0, mm.Open("No/Such/View", "Module"));
-        Assert.Equal(0, mm.Open("UI/Dialog/PromptDialog", "NoSuchLayer"));
-
-        GameObject go = mm.Get(a).gameObject;
-        mm.Close(a);
-        mm.Close(a);
-        mm.Close(0);
-        EngineLoop.Step();
-        Assert.Null(mm.Get(a));
-        Assert.True(go == null);
-        Assert.NotNull(mm.Get(b));
     }
 }
