@@ -91,8 +91,6 @@ namespace UnityEngine
     {
         public static Camera main { get { return Object.FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera")); } }
         public float fieldOfView { get; set; } = 60f;
-        public bool orthographic { get; set; }
-        public float orthographicSize { get; set; } = 5f;
         public float nearClipPlane { get; set; } = 0.3f;
         public float depth { get; set; }
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
@@ -103,19 +101,19 @@ namespace UnityEngine
         public Vector3 ViewportToWorldPoint(Vector3 v)
         {
             float nx = v.x * 2f - 1f, ny = v.y * 2f - 1f;
-            Vector3 l = orthographic ? new Vector3(nx * orthographicSize * aspect, ny * orthographicSize, v.z) : new Vector3(nx * Tan * aspect * v.z, ny * Tan * v.z, v.z);
+            Vector3 l = new Vector3(nx * Tan * aspect * v.z, ny * Tan * v.z, v.z);
             return transform.position + transform.rotation * l;
         }
         public Vector3 WorldToViewportPoint(Vector3 w)
         {
             Vector3 l = Quaternion.Inverse(transform.rotation) * (w - transform.position);
-            float sx = orthographic ? l.x / (orthographicSize * aspect) : l.x / (l.z * Tan * aspect), sy = orthographic ? l.y / orthographicSize : l.y / (l.z * Tan);
+            float sx = l.x / (l.z * Tan * aspect), sy = l.y / (l.z * Tan);
             return new Vector3((sx + 1f) / 2f, (sy + 1f) / 2f, l.z);
         }
         public Ray ScreenPointToRay(Vector3 s)
         {
             Vector3 near = ViewportToWorldPoint(new Vector3(s.x / Screen.width, s.y / Screen.height, nearClipPlane));
-            return new Ray(near, orthographic ? transform.forward : near - transform.position);
+            return new Ray(near, near - transform.position);
         }
     }
 

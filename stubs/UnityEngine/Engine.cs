@@ -10,7 +10,6 @@ using System.Text;
 using System.Threading;
 namespace UnityEngine
 {
-    public enum LogType { Error, Assert, Warning, Log, Exception }
     public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
 
     /// <summary>Runs the frames and the typed commands (tree, click, type, key, tap, wait, quit) that stand for the screen and mouse.</summary>
@@ -364,7 +363,6 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return s_held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return s_down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return s_up.Contains(key); }
-        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
         /// <summary>Presses (true) or releases (false) a key for the next frame.</summary>
@@ -378,7 +376,7 @@ namespace UnityEngine
         internal static void EndFrame() { s_down.Clear(); s_up.Clear(); }
     }
 
-    /// <summary>Kept as JSON in persistentDataPath/playerprefs.json.</summary>
+    /// <summary>Read from JSON in persistentDataPath/playerprefs.json (an int is written "i:5"); the game only reads them.</summary>
     public static class PlayerPrefs
     {
         internal static Dictionary<string, string> s_data;
@@ -396,13 +394,8 @@ namespace UnityEngine
                 return s_data;
             }
         }
-        static void Set(string key, string v) { Data[key] = v; Save(); }
         static string Get(string key, char t) { return Data.TryGetValue(key, out string v) && v.Length > 0 && v[0] == t ? v.Substring(2) : null; }
-        public static void SetInt(string key, int value) { Set(key, "i:" + value.ToString(CultureInfo.InvariantCulture)); }
-        public static void SetString(string key, string value) { Set(key, "s:" + value); }
         public static int GetInt(string key, int defaultValue = 0) { string v = Get(key, 'i'); return v == null ? defaultValue : int.Parse(v, CultureInfo.InvariantCulture); }
-        public static string GetString(string key, string defaultValue = "") { return Get(key, 's') ?? defaultValue; }
         public static bool HasKey(string key) { return Data.ContainsKey(key); }
-        public static void Save() { File.WriteAllText(FilePath, System.Text.Json.JsonSerializer.Serialize(Data)); }
     }
 }

@@ -156,31 +156,11 @@ namespace UnityEngine
             foreach (Component c in go.m_comps) if (!c.m_destroyed && type.IsInstanceOfType(c)) r.Add(c);
             foreach (Transform ch in go.m_tr.m_children.ToArray()) Collect(ch.m_go, type, inactive, r);
         }
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = m_tr; t != null; t = t.m_parent)
-                if (t.m_go.activeInHierarchy) { T c = t.m_go.GetComponent<T>(); if (c != null) return c; }
-            return default(T);
-        }
-        public Component GetComponentInParent(Type type)
-        {
-            for (Transform t = m_tr; t != null; t = t.m_parent)
-                if (t.m_go.activeInHierarchy) { Component c = t.m_go.GetComponent(type); if (c != null) return c; }
-            return null;
-        }
 
         public void SendMessage(string methodName) { Life.Send(this, methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { Life.Send(this, methodName, value, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, SendMessageOptions options) { Life.Send(this, methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { Life.Send(this, methodName, value, options); }
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-        public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-        {
-            Life.Send(this, methodName, value, SendMessageOptions.DontRequireReceiver);
-            foreach (Transform ch in m_tr.m_children.ToArray()) ch.m_go.BroadcastMessage(methodName, value, options);
-        }
 
         public static GameObject Find(string name)
         {
@@ -227,15 +207,10 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_go.GetComponentsInChildren<T>(includeInactive); }
         public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { m_go.GetComponentsInChildren(includeInactive, results); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return m_go.GetComponentsInChildren(type, includeInactive); }
-        public T GetComponentInParent<T>() { return m_go.GetComponentInParent<T>(); }
-        public Component GetComponentInParent(Type type) { return m_go.GetComponentInParent(type); }
         public void SendMessage(string methodName) { m_go.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { m_go.SendMessage(methodName, value); }
         public void SendMessage(string methodName, SendMessageOptions options) { m_go.SendMessage(methodName, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { m_go.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName) { m_go.BroadcastMessage(methodName); }
-        public void BroadcastMessage(string methodName, object value) { m_go.BroadcastMessage(methodName, value); }
-        public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { m_go.BroadcastMessage(methodName, value, options); }
         public Renderer renderer { get { return m_go.renderer; } }
         public Collider collider { get { return m_go.collider; } }
         public Animation animation { get { return m_go.animation; } }
@@ -288,7 +263,6 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) { EngineLoop.s_invokes.Add(new EngineLoop.Invocation { owner = this, method = methodName, at = Time.time + time, rate = -1f }); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineLoop.s_invokes.Add(new EngineLoop.Invocation { owner = this, method = methodName, at = Time.time + time, rate = repeatRate }); }
         public void CancelInvoke() { EngineLoop.s_invokes.RemoveAll(i => i.owner == this); }
-        public void CancelInvoke(string methodName) { EngineLoop.s_invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
     }
 
     public class YieldInstruction { }

@@ -58,7 +58,6 @@ namespace UnityEngine
         public Texture2D textureNonReadable { get { return texture; } }
         /// <summary>A placeholder bundle, null when the download failed.</summary>
         public AssetBundle assetBundle { get { if (!m_done || m_error != null) return null; return m_bundle ?? (m_bundle = new AssetBundle { name = Path.GetFileNameWithoutExtension(url) }); } }
-        public Dictionary<string, string> responseHeaders { get { return new Dictionary<string, string>(); } }
         public void Dispose() { }
         public static string EscapeURL(string s)
         {
@@ -73,6 +72,5 @@ namespace UnityEngine
             }
             return sb.ToString();
         }
-        public static string UnEscapeURL(string s) { return s == null ? null : System.Web.HttpUtility.UrlDecode(s, Encoding.UTF8); }
     }
 }
