@@ -67,24 +67,30 @@ public class LobbyJobTests
                 Click(Tabs + "000000000" + tab[0]);
                 Assert.True(Pump(() => Shown(Content + tab[1] + "(Clone)") && EngineLoop.Find(Content).transform.childCount == 1));
             }
+            Assert.True(Pump(() => EngineLoop.Find(Content + "NewMainPageContent(Clone)/ADScrollView/ADGridParent/0000000003/adTex")?.GetComponent<UITexture>().mainTexture != null));
             Click(Lobby + "SettingButton");
             Assert.True(Pump(() => Shown(Module + "SettingDialog")));
         }
     }
 
+    // The second icon of the list (Tess has the first), saved and shown in the header.
     [Fact]
     public void J06HeadIconPickedFromTheHeaderIsSaved()
     {
-        using (Client c = Start(Accounts()))
+        Account[] accounts = Accounts();
+        accounts[0].icon = "0";
+        using (Client c = Start(accounts))
         {
             Click(Lobby + "playerHeaderTex");
-            Assert.True(Pump(() => Shown(Module + "HeadView/view/table/HeadItem")));
+            Assert.True(Pump(() => Shown(Module + "HeadView/view/table/HeadItem#2")));
             Assert.Equal(Utility.LocalString("110463"), Text(Module + "HeadView/m_uiTitleLabel"));
-            Click(Module + "HeadView/view/table/HeadItem");
+            Assert.NotNull(EngineLoop.Find(Module + "HeadView/view/table/HeadItem#2/head").GetComponent<UITexture>().mainTexture);
+            Click(Module + "HeadView/view/table/HeadItem#2");
             Click(Module + "HeadView/Yes");
             Assert.True(Pump(() => !Shown(Module + "HeadView")));
-            Assert.True(Pump(() => PlayerModel.Instance.playerData.Icon == "0"));
-            Assert.Equal("0", Acc(c, "tess").icon);
+            Assert.True(Pump(() => PlayerModel.Instance.playerData.Icon == "1"));
+            Assert.Equal("1", Acc(c, "tess").icon);
+            Assert.True(Pump(() => EngineLoop.Find(Lobby + "playerHeaderTex").GetComponent<UITexture>().mainTexture != null));
         }
     }
 
@@ -257,15 +263,17 @@ public class LobbyJobTests
             Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "Ann" + Utility.LocalString("110363")));
             Click(Prompt + "okButton");
 
-            Click(Friends + "friendList/grid/FriendItem");
+            // The second row, Ann, is the one deleted.
+            Assert.Equal("Ann", Text(Friends + "friendList/grid/FriendItem#2/name"));
+            Click(Friends + "friendList/grid/FriendItem#2");
             Assert.True(Pump(() => Enabled(Friends + "DeleteFriendButton")));
             Click(Friends + "DeleteFriendButton");
             Click(Confirm);
             Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == Utility.LocalString("110369")));
             Assert.True(Pump(() => EngineLoop.Find(Friends + "friendList/grid").transform.childCount == 1));
-            Assert.Equal("Ann", Text(Friends + "friendList/grid/FriendItem/name"));
-            Assert.Equal(new[] { "ann" }, Acc(c, "tess").friends);
-            Assert.Empty(Acc(c, "bob").friends);
+            Assert.Equal("Bob", Text(Friends + "friendList/grid/FriendItem/name"));
+            Assert.Equal(new[] { "bob" }, Acc(c, "tess").friends);
+            Assert.Empty(Acc(c, "ann").friends);
         }
     }
 
@@ -289,12 +297,15 @@ public class LobbyJobTests
     [Fact]
     public void J13PrivateAndLobbyChatReachTheOtherPlayerAndComeBack()
     {
-        using (Client c = Start(TessAndBob()))
+        Account[] accounts = TessAndBob();
+        accounts[0].friends.Insert(0, "ann");
+        accounts[2].friends.Add("tess");
+        using (Client c = Start(accounts))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
         {
             OpenSocial();
-            Assert.True(Pump(() => Shown(Friends + "friendList/grid/FriendItem")));
-            Click(Friends + "friendList/grid/FriendItem");
+            Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem#2/name") == "Bob"));
+            Click(Friends + "friendList/grid/FriendItem#2");
             Do("type " + Friends + "ChatInPut hi");
             Assert.True(Pump(() => Enabled(Friends + "Send")));
             Click(Friends + "Send");
