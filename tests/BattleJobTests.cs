@@ -87,6 +87,7 @@ public class BattleJobTests
         c.server.adjustSeconds = 1;
         StartMatching();
         Assert.True(Pump(() => EngineLoop.Find(Content + "cancelMatchButton") != null));
+        c.server.matchDelay = 0.3;
         foe.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 2, Type = 2 });
         foe.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = foe.Wait<PBJoinGameResponse>(113).GameName });
         Assert.NotNull(foe.Wait<PBChangeSelHeroPanelResponse>(12));
@@ -205,7 +206,7 @@ public class BattleJobTests
             Assert.Equal(1, Held(c, () => room.units["known"].skills["Hero01_Skill1"]));
             Assert.Null(EngineLoop.Find(Skill("skillTransform2") + "levelUpBtn"));
 
-            // Held, the skill's button shows what the skill does (as the press command holds it).
+            // Held, the skill's button shows what the skill does, while a finger holds it.
             GameObject button = EngineLoop.Find(Skill("skillTransform1"));
             button.SendMessage("OnPress", true);
             Assert.True(Pump(() => Client.Text(Client.Modules + "Module/SkillInfoWindow/contentGroupTrans/skillNameLbl") == Utility.LocalString("900212") + "I"));

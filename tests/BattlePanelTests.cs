@@ -99,6 +99,7 @@ public class BattlePanelTests
         if (foes.Length > 0)
         {
             Assert.True(mates.Length > 0 ? mates[0].Wait<PBPrepareOverResponse>(208) != null : Pump(() => Shown(content + "cancelMatchButton")));
+            c.server.matchDelay = 0.3;
             foes[0].Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = RoomOf(foes) });
         }
         ProtoClient[] others = mates.Concat(foes).ToArray();

@@ -183,6 +183,26 @@ public class RoomJobTests
         }
     }
 
+    // A room that starts matching while another of its mode waits is matched with it after its own delay: its player
+    // reaches the pick phase in camp B, the waiting room's in camp A.
+    [Fact]
+    public void ANewcomerToMatchingIsMatchedWithTheWaitingRoomAsCampB()
+    {
+        using (Client c = ToLobby())
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            c.server.matchDelay = 600;
+            bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = CreateRoom(bob, 2, 2) });
+            Assert.NotNull(bob.Wait<PBPrepareOverResponse>(208));
+            c.server.matchDelay = 0.3;
+            ChooseMode(1);
+            Assert.True(Pump(() => Shown(Room + "startGameButton")));
+            Do("click " + Room + "startGameButton");
+            Assert.True(Pump(() => Shown(Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)")));
+            Assert.Equal(("CAMPB", "CAMPA"), (RoomModel.Instance.selfData.selectedCamp, RoomModel.Instance.GetPlayer("bob").selectedCamp));
+        }
+    }
+
     // A ranked room matched with another: the first player of each camp bans a hero in turn, the player's camp first.
     [Fact]
     public void ARankedMatchBansAHeroForEachCamp()
@@ -195,6 +215,7 @@ public class RoomJobTests
             Assert.True(Pump(() => Text(Room + "teamListGrid/1/nameLbl") == "Tess"));
             Do("click " + Room + "startGameButton");
             Assert.True(Pump(() => Shown(Content + "cancelMatchButton")));
+            c.server.matchDelay = 0.3;
             bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = CreateRoom(bob, 2, 1) });
             string hero = Pick + "selectOrBanHeroGroup/banOrSelHeroGrid/HeroHeadItem(Clone)";
             Assert.True(Pump(() => Shown(Pick + "banHeroButton") && Shown(hero)));

@@ -273,9 +273,17 @@ public partial class GameServer
         room.phase = "matching";
         int step = ++room.step;
         Send(room.players, 208, new PBPrepareOverResponse { Cmd = 208, WaitTime = (long)(matchDelay * 1000), IsSingle = room.players.Count == 1 });
+        // A room of the mode already waiting stops its own timer and is matched with this one after this one's delay, so
+        // both have heard #208 first; when either stops matching meanwhile, the other plays alone.
         Room waiting = rooms.Values.FirstOrDefault(r => r != room && r.phase == "matching" && r.type == room.type);
-        if (waiting != null) Match(waiting, room);
-        else After(matchDelay, () => { if (room.step == step) StartPick(room); });
+        int waitingStep = waiting == null ? 0 : ++waiting.step;
+        After(matchDelay, () =>
+        {
+            bool mine = room.step == step, theirs = waiting != null && waiting.step == waitingStep;
+            if (mine && theirs) Match(waiting, room);
+            else if (mine) StartPick(room);
+            else if (theirs) StartPick(waiting);
+        });
     }
 
     /// <summary>Two rooms of a mode make one game: the second room's players join the first's, in camp B.</summary>
