@@ -195,11 +195,13 @@ public class BattlePanelTests
             Do("click " + IronSword);
             Do("click " + Shop + "buyButton");
             Assert.True(Pump(() => Text(LongSword + "/Money") == "50" && Text(Head + "goldText") == "50"));
+            Assert.Equal(Utility.LocalString("900301"), Text(Shop + "equipCells0/Name"));
             Do("click " + LongSword);
             Assert.Equal("50", Text(Shop + "coinLabel"));
             Do("click " + Shop + "buyButton");
-            Assert.True(Pump(() => Shown(Shop + "equipCells0")));
-            Assert.Equal((Utility.LocalString("900305"), "70"), (Text(Shop + "equipCells0/Name"), Text(Shop + "equipCells0/Money")));
+            Assert.True(Pump(() => Text(Shop + "equipCells0/Name") == Utility.LocalString("900305")));
+            Assert.Equal("70", Text(Shop + "equipCells0/Money"));
+            Assert.False(Shown(Shop + "equipCells1"));
             Assert.True(Pump(() => Text(Head + "goldText") == "0"));
 
             Do("click " + Shop + "equipCells0");
