@@ -473,14 +473,7 @@ public class BattlePanelTests
             c.server.adjustSeconds = 0;
             c.ToLobby("test");
             // Bob plays alone; the player watches him from the friends tab.
-            bob.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", Type = 2, GameSize = 2 });
-            bob.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = bob.Wait<PBJoinGameResponse>(113).GameName });
-            Assert.NotNull(bob.Wait<PBChangeSelHeroPanelResponse>(12));
-            bob.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
-            bob.Send(22, new PBUserReadyRequest { Cmd = 22 });
-            Assert.NotNull(bob.Wait<PBStartLoadingResponse>(27));
-            bob.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
-            Assert.NotNull(bob.Wait<PBGameStartResponse>(26));
+            bob.Play();
             string friends = Lobby + "tabView/_tabContentParentObject/FriendView(Clone)/Root/", look = V + "LookSystemUI/";
             Do("click " + Lobby + "tabView/_tabItemParentObject/0000000006");
             Assert.True(Pump(() => Shown(friends + "friendList/grid/FriendItem")));

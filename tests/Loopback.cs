@@ -158,6 +158,20 @@ class ProtoClient : IDisposable
         return hit;
     }
 
+    // Creates a team room, is matched alone, picks Hero01 and loads; returns once the game has started (#26).
+    public void Play()
+    {
+        Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", Type = 2, GameSize = 2 });
+        string room = Wait<PBJoinGameResponse>(113).GameName;
+        Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = room });
+        Assert.NotNull(Wait<PBChangeSelHeroPanelResponse>(12));
+        Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
+        Send(22, new PBUserReadyRequest { Cmd = 22 });
+        Assert.NotNull(Wait<PBStartLoadingResponse>(27));
+        Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
+        Assert.NotNull(Wait<PBGameStartResponse>(26));
+    }
+
     public void Dispose()
     {
         tcp.Close();

@@ -37,20 +37,6 @@ public class ReplayJobTests
         return c;
     }
 
-    // The protocol player creates a room, is matched, picks Hero01, loads, and the game starts (#26).
-    static void Play(ProtoClient p)
-    {
-        p.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", Type = 2, GameSize = 2 });
-        string room = p.Wait<PBJoinGameResponse>(113).GameName;
-        p.Send(207, new PBPrepareOverRequest { Cmd = 207, RoomId = room });
-        Assert.NotNull(p.Wait<PBChangeSelHeroPanelResponse>(12));
-        p.Send(13, new PBSelectHeroRequest { Cmd = 13, Hero = "Hero01" });
-        p.Send(22, new PBUserReadyRequest { Cmd = 22 });
-        Assert.NotNull(p.Wait<PBStartLoadingResponse>(27));
-        p.Send(24, new PBUserLoadingRequest { Cmd = 24, P = 100 });
-        Assert.NotNull(p.Wait<PBGameStartResponse>(26));
-    }
-
     static PBPoint3D At(float x, float z) { return new PBPoint3D { X = x, Y = 0, Z = z }; }
 
     // The protocol player's hero walks from one point to another (the move, a moment, the stop there).
@@ -110,7 +96,7 @@ public class ReplayJobTests
             string game;
             using (ProtoClient amy = new ProtoClient(c.server, "amy"))
             {
-                Play(amy);
+                amy.Play();
                 game = Win(amy);
             }
             OpenRecords();
@@ -144,7 +130,7 @@ public class ReplayJobTests
             // The replay is over: a friend's game watched next is left by the watch's back button, and goes on without the watcher.
             using (ProtoClient amy = new ProtoClient(c.server, "amy"))
             {
-                Play(amy);
+                amy.Play();
                 Click(Tabs + "0000000006");
                 Click(Friends + "friendList/grid/FriendItem");
                 Assert.True(Pump(() => EngineLoop.Find(Friends + "GuanZhanButton").GetComponent<BoxCollider>().enabled));
@@ -164,7 +150,7 @@ public class ReplayJobTests
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
-            Play(amy);
+            amy.Play();
             string game = Win(amy);
             // A replay downloaded in an earlier session.
             string file = Path.Combine(c.dir, "view", game + "_0.gxv");
@@ -192,7 +178,7 @@ public class ReplayJobTests
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
-            Play(amy);
+            amy.Play();
             string game = Win(amy);
             // The server's zip holds another file than the one the list's md5 was taken from.
             using (FileStream zip = File.Create(Path.Combine(c.server.viewDir, game + ".zip")))
@@ -214,7 +200,7 @@ public class ReplayJobTests
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
-            Play(amy);
+            amy.Play();
             Walk(amy, At(0, -10), At(0, -5));
             Click(Tabs + "0000000006");
             Click(Friends + "friendList/grid/FriendItem");
@@ -241,7 +227,7 @@ public class ReplayJobTests
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
-            Play(amy);
+            amy.Play();
             Click(Tabs + "0000000006");
             Assert.True(Pump(() => Text(Friends + "friendList/grid/FriendItem/state") == Utility.LocalString("200224")));
             Click(Friends + "friendList/grid/FriendItem");
