@@ -97,10 +97,14 @@ class Client : IDisposable
     }
 
     // The statics as a fresh process has them, also for the tests that log in without this helper: no login kept by
-    // the login model, and no listeners of an earlier client's components (LobbyManager removes none of its own).
+    // the login model, no listeners of an earlier client's components (LobbyManager removes none of its own), and no
+    // window of an earlier client taken for open by its proxy (which would then neither open nor close it).
     static void ForgetLogin()
     {
         foreach (FieldInfo f in typeof(LoginModel).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)) f.SetValue(LoginModel.Instance, null);
+        foreach (Type t in typeof(LoginModel).Assembly.GetTypes().Where(t => t.Name.StartsWith("Proxy")))
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(int) && f.Name.TrimStart('_').ToLower() == "windowid"))
+                f.SetValue(null, 0);
         foreach (Type t in new[] { typeof(LobbyResponseHandler), typeof(RoomResponseHandler), typeof(NativeResponseHandler), typeof(PushMessageSystemHandler) })
         {
             System.Collections.IDictionary d = (System.Collections.IDictionary)t.GetField("listeners", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);

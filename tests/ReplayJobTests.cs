@@ -26,11 +26,10 @@ public class ReplayJobTests
         return new[] { kay, amy };
     }
 
-    // A fresh process's state (no listeners of an earlier test's managers, no replay window id), short room timers, the client in the lobby.
+    // A fresh process's state (no listeners of an earlier test's managers), short room timers, the client in the lobby.
     static Client Start()
     {
         new ProxyDailyBonus();
-        typeof(ProxyNewRecordModule).GetField("_windowId", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
         Client c = new Client("kay", "pw", Accounts());
         c.server.matchDelay = 0.1; c.server.adjustSeconds = 0;
         c.ToLobby("kay");
