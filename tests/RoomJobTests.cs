@@ -237,9 +237,12 @@ public class RoomJobTests
             string tables = Module + "Man-Machine/itemView/itemGrid/";
             Assert.True(Pump(() => Shown(tables + "1") && Shown(Module + "Man-Machine/buttonScrollView/buttonTable/00")));
             string rooms = Module + "Man-Machine/buttonScrollView/buttonTable/";
-            Do("click " + rooms + "01");
-            Do("click " + rooms + "01");
-            Assert.True(Pump(() => !Shown(Client.Modules + "Dialog/WaitingDialog")));
+            // Each click waits for its room's tables (the waiting dialog closes when they are drawn).
+            for (int i = 0; i < 2; i++)
+            {
+                Do("click " + rooms + "01");
+                Assert.True(Pump(() => !Shown(Client.Modules + "Dialog/WaitingDialog")));
+            }
             Assert.Equal(new[] { false, true }, new[] { "00", "01" }.Select(b => EngineLoop.Find(rooms + b).GetComponent<UIToggle>().value));
             Do("click " + tables + "1");
             Assert.True(Pump(() => Shown(Client.Modules + "Toppest/BeginTime")));
