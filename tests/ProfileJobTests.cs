@@ -310,7 +310,7 @@ public class ProfileJobTests
         return (string)LitJson.JsonMapper.ToObject(File.ReadAllText(Path.Combine(Application.dataPath, "Data", "config", "i18n_" + language + ".config")))[key]["value"];
     }
 
-    // The default (Chinese) language: the tabs, the lobby's and the team room's buttons take their text from the zh_CN pack, the only one downloaded.
+    // The default (Chinese) language: the first screen from the built-in pack; the tabs, the lobby's and the team room's buttons from the zh_CN pack, the only one downloaded.
     [Fact]
     public void J44TheSystemCultureChoosesTheLanguageOfTheLabels()
     {
@@ -320,6 +320,11 @@ public class ProfileJobTests
         {
             using (Client c = new Client("kay", "pw", Kay()))
             {
+                // Before any data is downloaded, the first screen takes its text from the pack built into the client.
+                Program.CreateScene();
+                Assert.True(Pump(() => Text(Client.Modules + "Module/SelectIP/title") == Shipped("zh_CN", "110503") && Text(Client.SelectIPOk + "/Label") == Shipped("zh_CN", "100000")));
+                Assert.Equal(Shipped("zh_CN", "110493"), Text(Client.V + "FirstView/playButtonTrans/playButton/Label"));
+                EngineLoop.Reset();
                 c.ToLobby("kay");
                 Assert.Equal("zh_CN", Game.languageComponent.language);
                 Assert.Equal(Shipped("zh_CN", "100211"), Text(Tabs + "0000000003/captionLbl"));
