@@ -396,16 +396,20 @@ public class BattlePanelTests
             Assert.NotNull(bob.Wait<PBSurrenderResponse>(136));
             bob.Send(135, new PBSurrenderRequest { Cmd = 135, Tongyi = 1 });
             Assert.True(Pump(() => Shown(Module + "GameResultPanel/continueButton")));
+            // Carol leaves the ended game before the player asks for the end screen; her row stays on it.
+            carol.Send(118, new PBLeaveGameRequest { Cmd = 118 });
+            Assert.NotNull(carol.Wait<PBLeaveGameResponse>(119));
             Do("click " + Module + "GameResultPanel/continueButton");
             string end = V + "GameEndView/", rows = end + "HeroData/row", figures = end + "MeshData/row";
             Assert.True(Pump(() => Text(end + "m_labelLastExp") == "100"));
             Assert.Equal((Utility.LocalString("900101"), Utility.LocalString("110444"), "50"), (Text(end + "m_labelMapName"), Text(end + "m_labelMode"), Text(end + "m_labelLastMoney")));
             Assert.True(Shown(end + "m_spriteLose") && !Shown(end + "m_spriteWin"));
             Assert.True(Pump(() => Text(rows + "0/m_labelHeroTitle0") == "Tess" && Text(rows + "1/m_labelHeroTitle1") == "Bob" && Text(rows + "3/m_labelHeroTitle3") == "Carol"));
-            // The player: an assist and the blood it took from a hero; Bob: the kill, the tower and all he hit; Carol: the death and the blood she lost.
+            // The player: an assist and the blood it took from a hero; Bob: the kill (his best streak), the tower and all he hit;
+            // Carol: the death, the blood she lost and her revive delay (3 s).
             Assert.Equal(("0", "1", "60", "60", "0"), (Text(rows + "0/m_labelKillNum0"), Text(rows + "0/m_labelZhuGonhNum0"), Text(figures + "0/m_HeroHurt0"), Text(figures + "0/m_AllHurt0"), Text(figures + "0/m_Ta0")));
-            Assert.Equal(("1", "0", "440", "1940", "1", "1940"), (Text(rows + "1/m_labelKillNum1"), Text(rows + "1/m_labelZhuGonhNum1"), Text(figures + "1/m_HeroHurt1"), Text(figures + "1/m_AllHurt1"), Text(figures + "1/m_Ta1"), Text(figures + "1/m_AllWuliHurt1")));
-            Assert.Equal(("1", "500"), (Text(figures + "3/m_DieNum3"), Text(figures + "3/m_BeHurt3")));
+            Assert.Equal(("1", "0", "440", "1940", "1", "1940", "1"), (Text(rows + "1/m_labelKillNum1"), Text(rows + "1/m_labelZhuGonhNum1"), Text(figures + "1/m_HeroHurt1"), Text(figures + "1/m_AllHurt1"), Text(figures + "1/m_Ta1"), Text(figures + "1/m_AllWuliHurt1"), Text(figures + "1/m_KillNum1")));
+            Assert.Equal(("1", "500", "3", "0"), (Text(figures + "3/m_DieNum3"), Text(figures + "3/m_BeHurt3"), Text(figures + "3/m_DieTime3"), Text(figures + "0/m_DieTime0")));
 
             // Save names the replay and fetches the game's record from the server, which the replay part keeps.
             Do("click " + end + "m_SaveLuXiang");

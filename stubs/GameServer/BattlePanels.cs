@@ -28,16 +28,19 @@ public partial class GameServer
         public readonly Dictionary<string, Vote> votes = new Dictionary<string, Vote>();
         /// <summary>Counts the items bought in the game, so each gets a unique name.</summary>
         public int items;
+        /// <summary>Who played the game, each with its entry, kept at its end for the end screen (#8) of those still in it.</summary>
+        public Dictionary<Player, PBUserGameData> played;
     }
 
     public partial class Player
     {
         /// <summary>The items the player's hero carries in the current game, each with a unique name (#144).</summary>
         public readonly List<PBGameObjectProperty.PBEqument> equments = new List<PBGameObjectProperty.PBEqument>();
-        /// <summary>The player's figures in the current game (sent in #167 as they change, and in #8), and the rewards of its end.</summary>
-        public int kills, deaths, assists, lastHits, towers, totalGold, rewardGold, rewardXp;
-        /// <summary>The blood the player's hero took from others (to all, to heroes), lost and healed in the current game.</summary>
-        public float dealt, dealtHeroes, taken, healed;
+        /// <summary>The player's figures in the current game (sent in #167 as they change, and in #8; the kills of heroes since
+        /// its hero's last death and their best), and the rewards of its end.</summary>
+        public int kills, deaths, assists, lastHits, towers, totalGold, streak, bestStreak, rewardGold, rewardXp;
+        /// <summary>The blood the player's hero took from others (to all, to heroes), lost and healed in the current game, and the seconds it lay dead (its revive delays).</summary>
+        public float dealt, dealtHeroes, taken, healed, deadSeconds;
     }
 
     /// <summary>A camp's surrender vote: who started it, who voted so far and how (1 yes, 0 no).</summary>
@@ -66,8 +69,8 @@ public partial class GameServer
         Before(24, (p, m) =>
         {
             if (p.room == null || p.room.phase != "loading") return false;
-            p.kills = p.deaths = p.assists = p.lastHits = p.towers = p.totalGold = 0;
-            p.dealt = p.dealtHeroes = p.taken = p.healed = 0;
+            p.kills = p.deaths = p.assists = p.lastHits = p.towers = p.totalGold = p.streak = p.bestStreak = 0;
+            p.dealt = p.dealtHeroes = p.taken = p.healed = p.deadSeconds = 0;
             p.equments.Clear();
             return false;
         });
@@ -166,13 +169,13 @@ public partial class GameServer
     }
 
     /// <summary>Called by the battle part after a unit died: the killing player's kills (or last hits, and towers) and
-    /// gold, the assisting players' assists, the dead hero's deaths; the room hears them (#167).</summary>
+    /// gold and streak, the assisting players' assists, the dead hero's deaths and time dead; the room hears them (#167).</summary>
     partial void Died(Room room, Unit dead, Unit killer)
     {
         PBPropertyBroadcastResponse values = new PBPropertyBroadcastResponse { Cmd = 167 };
         if (killer.player != null)
         {
-            if (dead.kind == "hero") killer.player.kills++; else killer.player.lastHits++;
+            if (dead.kind == "hero") { killer.player.kills++; killer.player.bestStreak = Math.Max(killer.player.bestStreak, ++killer.player.streak); } else killer.player.lastHits++;
             if (dead.kind == "tower") killer.player.towers++;
             killer.player.totalGold += (int)dead.stats.deadGold;
             values.Properties.Add(Figures(killer));
@@ -185,6 +188,8 @@ public partial class GameServer
         if (dead.player != null)
         {
             dead.player.deaths++;
+            dead.player.streak = 0;
+            dead.player.deadSeconds += dead.stats.revive / 1000;
             values.Properties.Add(Figures(dead));
         }
         if (values.Properties.Count > 0) Send(room.players, 167, values);
@@ -197,7 +202,7 @@ public partial class GameServer
         return new PBStringPBGameObjectPropertyEntry { Key = hero.name, Value = new PBGameObjectProperty { Name = hero.name, KillCount = p.kills, DeadCount = p.deaths,
             AssistsCount = p.assists, LastHitCount = p.lastHits, DotaCount = p.towers, TotalGold = p.totalGold, Level = hero.level, Gold = hero.gold,
             Shanghaishuchu = p.dealt, ShanghaishuchuAd = p.dealt, ShanghaishuchuHero = p.dealtHeroes, ShanghaishuchuAdHero = p.dealtHeroes,
-            Chengshoushanghai = p.taken, ChengshoushanghaiAd = p.taken, Huifushengming = p.healed } };
+            Chengshoushanghai = p.taken, ChengshoushanghaiAd = p.taken, Huifushengming = p.healed, ZuigaoLiansha = p.bestStreak, Siwangshijian = p.deadSeconds } };
     }
 
     // ---- surrender ----
@@ -252,6 +257,7 @@ public partial class GameServer
     {
         room.ended = DateTime.UtcNow;
         room.votes.Clear();
+        room.played = room.players.ToDictionary(p => p, p => p.data);
         foreach (Player p in room.players)
         {
             bool win = p.data.SelectedCamp == room.winner;
@@ -265,7 +271,7 @@ public partial class GameServer
         foreach (Player p in room.players) Refresh(p);
     }
 
-    /// <summary>#7 after the end: the players, each one's figures of the game, its length, mode and winner, and the asker's
+    /// <summary>#7 after the end: those who played, each one's figures of the game, its length, mode and winner, and the asker's
     /// rewards; a spectator's are those of the watched game with its friend's rewards, as its screens take the friend for itself.</summary>
     void Statistics(Player asker)
     {
@@ -274,10 +280,10 @@ public partial class GameServer
         if (room == null && !Watching(asker, out room, out player) || !room.finished) return;
         PBChangeStatisticalPanelResponse res = new PBChangeStatisticalPanelResponse { Cmd = 8, GameTime = (int)(room.ended - room.started).TotalMilliseconds,
             MapId = room.mapId, GameType = Mode(room), GameId = room.gameId, WinCamp = room.winner };
-        foreach (Player p in room.players)
+        foreach (KeyValuePair<Player, PBUserGameData> p in room.played)
         {
-            res.Data.Add(p.data);
-            Unit hero = room.units.Values.FirstOrDefault(u => u.player == p && u.kind == "hero");
+            res.Data.Add(p.Value);
+            Unit hero = room.units.Values.FirstOrDefault(u => u.player == p.Key && u.kind == "hero");
             if (hero != null) res.StatisticalInfo.Add(Figures(hero));
         }
         PBChangeStatisticalPanelResponse.PBRewardInfo reward = new PBChangeStatisticalPanelResponse.PBRewardInfo { Uid = player.id, Level = 0 };
@@ -287,10 +293,10 @@ public partial class GameServer
         Send(asker, 8, res);
     }
 
-    /// <summary>The mode (1 5v5, 2 3v3, 3 1v1) by the larger camp's size.</summary>
+    /// <summary>The mode (1 5v5, 2 3v3, 3 1v1) by the larger camp's size among those who played.</summary>
     static int Mode(Room room)
     {
-        int side = room.players.GroupBy(p => p.data.SelectedCamp).Max(g => g.Count());
+        int side = room.played.Values.GroupBy(d => d.SelectedCamp).Max(g => g.Count());
         return side <= 1 ? 3 : side <= 3 ? 2 : 1;
     }
 
