@@ -199,8 +199,16 @@ public class ReplayJobTests
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
         {
+            string coins = Text(Lobby + "coinLbl");
             amy.Play();
             Walk(amy, At(0, -10), At(0, -5));
+            // The friend's hero kills the soldier in its way before the watch: the watch shows the gold it took in total.
+            while (amy.All<PBGameObjectDieResponse>(166).Count == 0)
+            {
+                int n = amy.All<PBPropertyBroadcastResponse>(167).Count;
+                amy.Send(160, new PBCastSkillRequest { Cmd = 160, FName = "amy", SkillId = "Hero01_Attack", TName = "soldierB1", P = At(0, -5) });
+                Assert.NotNull(amy.Wait<PBPropertyBroadcastResponse>(167, m => amy.All<PBPropertyBroadcastResponse>(167).Count > n));
+            }
             Click(Tabs + "0000000006");
             Click(Friends + "friendList/grid/FriendItem");
             Assert.True(Pump(() => EngineLoop.Find(Friends + "GuanZhanButton").GetComponent<BoxCollider>().enabled));
@@ -210,12 +218,21 @@ public class ReplayJobTests
             Assert.Equal(2, Constant.GAME_MODLE);
             Assert.Equal(-5, RoomModel.Instance.getComponent("amy").transform.position.z, 1);
             Assert.True(Pump(() => Text(Look + "bottomTable/LHeroInfoItem0/playNameLable") == "amy"));
+            Assert.True(Pump(() => Text(Look + "bottomTable/LHeroInfoItem0/fightInfoItemObj/goldLable") == "20(20)"));
             Walk(amy, At(0, -5), At(0, 0));
             Assert.True(Pump(() => Math.Abs(RoomModel.Instance.getComponent("amy").transform.position.z) < 0.5f));
 
-            Click(Look + "topInfo/backBtn");
+            // The friend gives the game up, still in it while the watcher goes through the end screen back to its own lobby.
+            amy.Send(134, new PBSurrenderRequest { Cmd = 134 });
+            Assert.NotNull(amy.Wait<PBEndWithWinnerResponse>(149));
+            Click(Client.Modules + "Module/GameResultPanel/continueButton");
+            Assert.True(Pump(() => Text(V + "GameEndView/HeroData/row0/m_labelHeroTitle0") == "Amy"));
+            Click(V + "GameEndView/m_LeaveGameEnd");
             Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
             Assert.Equal(1, Constant.GAME_MODLE);
+            Assert.True(Pump(() => Text(Lobby + "playerNameLbl") != ""));
+            Assert.Equal("Kay", Text(Lobby + "playerNameLbl"));
+            Assert.Equal(coins, Text(Lobby + "coinLbl"));
         }
     }
 

@@ -77,8 +77,8 @@ public partial class GameServer
 
     partial void Sent(Player to, int cmd, byte[] message)
     {
-        // What the friend gets while in the watched game goes on to its spectators.
-        foreach (KeyValuePair<Player, Watch> s in spectators.Where(x => x.Value.friend == to && to.room == x.Value.game.room))
+        // What the friend gets while in the watched game goes on to its spectators, but its own header (#209).
+        foreach (KeyValuePair<Player, Watch> s in spectators.Where(x => cmd != 209 && x.Value.friend == to && to.room == x.Value.game.room))
             if (s.Value.held != null) s.Value.held.Add(message); else Pass(s.Key, message);
         if (cmd == 8)
         {
@@ -137,12 +137,16 @@ public partial class GameServer
         Send(player, 27, Standing(game));
     }
 
-    /// <summary>The game's loading reply with its units as they stand now (the battle part's units, read only).</summary>
+    /// <summary>The game's loading reply with its units as they stand now (the battle part's units, read only), the heroes
+    /// with their figures so far (as #167 gives them after a kill).</summary>
     PBStartLoadingResponse Standing(Recording game)
     {
         PBStartLoadingResponse loading = Read<PBStartLoadingResponse>(game.view.LoadingResp.Content);
         loading.HeroObjs.Clear(); loading.BaseObjs.Clear(); loading.TowerObjs.Clear(); loading.SoldierObjs.Clear();
         AddUnits(game.room, loading);
+        // A message read from its bytes and another's after them takes the other's fields over its own.
+        foreach (PBHeroAddResponse h in loading.HeroObjs)
+            h.Property = Read<PBGameObjectProperty>(Bytes(h.Property).Concat(Bytes(Figures(game.room.units[h.Name]).Value)).ToArray());
         return loading;
     }
 
