@@ -343,6 +343,9 @@ public class BattlePanelTests
             ToBattle(c, foes: new[] { bob });
             BobKillsTheHero(bob);
             string die = Module + "DieUI/";
+            // While the hero is dead its portrait counts down the seconds to the revive (3 s at its level).
+            UILabel count = EngineLoop.Find(Head + "countText").GetComponent<UILabel>();
+            Assert.True(Pump(() => count.enabled && count.text == "3"));
             Assert.True(Pump(() => Shown(die + "button")));
             Pump(() => false, 2);
             Do("click " + die + "button");
@@ -352,9 +355,10 @@ public class BattlePanelTests
             Assert.False(Shown(die + "Root/hero2"));
             Do("click " + die + "Root/Close");
             Assert.True(Pump(() => !Shown(die + "Root") && Shown(die + "button")));
-            // The hero comes back after its delay, and the recap goes.
+            Assert.True(Pump(() => count.enabled && count.text == "1"));
+            // The hero comes back after its delay, and the recap and the countdown go.
             Assert.True(Pump(() => !Shown(die)));
-            Assert.True(Pump(() => Text(Head + "bloodText") == "500/500"));
+            Assert.True(Pump(() => Text(Head + "bloodText") == "500/500" && !count.enabled));
         }
     }
 

@@ -318,8 +318,8 @@ public partial class GameServer
     }
 
     /// <summary>A unit at zero: death (#166) with the killer, the assists, the killer's gold and experience, the killer's
-    /// new values and level; a hero revives at its start point after its delay (#168), another unit is removed (#62);
-    /// a base ends the game.</summary>
+    /// new values and level; a hero revives at its start point after its delay (#168), counted down in its values
+    /// meanwhile, another unit is removed (#62); a base ends the game.</summary>
     void Die(Room room, Unit u, Unit killer)
     {
         u.dead = true;
@@ -343,6 +343,7 @@ public partial class GameServer
         Died(room, u, killer);
         if (u.kind == "hero")
         {
+            Countdown(room, u, u.stats.revive);
             After(u.stats.revive / 1000, () =>
             {
                 if (room.finished) return;
@@ -352,6 +353,7 @@ public partial class GameServer
                 u.mp = u.stats.mp;
                 u.x = u.homeX; u.z = u.homeZ;
                 Send(room.players, 168, new PBObjectReviveResponse { Cmd = 168, Name = u.name, P = Point(u.x, u.z), D = Point(u.dx, u.dz), Property = Property(u, false), OriginalProperty = Original(u) });
+                Countdown(room, u, 0);
             });
             return;
         }
@@ -361,6 +363,16 @@ public partial class GameServer
             Send(room.players, 62, new PBDeleteGameObjectResponse { Cmd = 62, Name = u.name });
         });
         if (u.kind == "base") EndGame(room, killer.camp);
+    }
+
+    /// <summary>A dead hero's time left to its revive (ms) in its values (#167), renewed each second while the game runs; the revive sends 0.</summary>
+    void Countdown(Room room, Unit u, float left)
+    {
+        if (room.finished) return;
+        PBPropertyBroadcastResponse values = Values(u);
+        values.Properties[0].Value.ReviveCountdown = left;
+        Send(room.players, 167, values);
+        if (left > 1000) After(1, () => Countdown(room, u, left - 1000));
     }
 
     /// <summary>A skill point spent: the hero's level less the levels of its skills (all but the attack) must leave
