@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Protobuf;
@@ -21,13 +20,6 @@ public class BattleJobTests
     static float Flat(Vector3 a, float x, float z) { return Vector2.Distance(new Vector2(a.x, a.z), new Vector2(x, z)); }
 
     static Account[] Accounts() { return new[] { new Account { id = "known", password = "pw", nickname = "Kay", icon = "0" }, new Account { id = "foe", password = "pw", nickname = "Foe", icon = "0" } }; }
-
-    // A tap on the screen where a world point shows.
-    static void TapAt(Vector3 world)
-    {
-        Vector3 v = Camera.main.WorldToViewportPoint(world);
-        Do("tap " + (v.x * Screen.width).ToString(CultureInfo.InvariantCulture) + " " + (v.y * Screen.height).ToString(CultureInfo.InvariantCulture));
-    }
 
     // What the server holds of a unit, read under its lock.
     static T Held<T>(Client c, Func<T> read) { lock (c.server) return read(); }
@@ -155,7 +147,7 @@ public class BattleJobTests
             Assert.Empty(held.path);
 
             Vector3 target = hero.transform.position + new Vector3(-3, 0, 2);
-            TapAt(target);
+            Client.TapAt(target);
             Assert.True(Pump(() => Held(c, () => held.path.Count) > 0));
             Assert.True(Pump(() => !hero.isMoving() && Flat(hero.transform.position, target.x, target.z) < 1f));
         }
@@ -169,7 +161,7 @@ public class BattleJobTests
             c.ToLobby("known");
             ToBattle(c);
             GameObjectComponent soldier = Unit("soldierB1");
-            TapAt(soldier.transform.position);
+            Client.TapAt(soldier.transform.position);
             Assert.Same(soldier, OperateManager.getOperateManager().getSelectObject());
             Transform red = EngineLoop.Find("RedSelected").transform;
             Assert.True(Pump(() => Flat(red.position, 0, -6) < 0.01f && red.localScale.x > 0));
@@ -193,7 +185,7 @@ public class BattleJobTests
             GameObjectComponent soldier = Unit("soldierB1");
             Do("key W 1");
             Assert.True(Pump(() => !hero.isMoving()));
-            TapAt(soldier.transform.position);
+            Client.TapAt(soldier.transform.position);
             Do("click " + Ops + "attackBtn");
             Assert.True(Pump(() => soldier.property.hp == 240 && Held(c, () => room.units["soldierB1"].hp) == 240));
 
@@ -366,7 +358,7 @@ public class BattleJobTests
             string item = Fight + "TopRightTs/MiniMapView(Clone)/mapTransform/MiniMapItem_soldierB1";
             Do("key W 1");
             Assert.True(Pump(() => !hero.isMoving() && EngineLoop.Find(item) != null));
-            TapAt(soldier.transform.position);
+            Client.TapAt(soldier.transform.position);
             for (int hp = 240; hp >= 0; hp -= 60)
             {
                 Do("click " + Ops + "attackBtn");

@@ -3,6 +3,7 @@ using System.Linq;
 using Protobuf;
 using UnityEngine;
 using Xunit;
+using static ProtoClient;
 
 // The battle's panels and the end of a game (J26-J32) from the program's start, through the StartGame tab's
 // matching and the pick phase, into the fight (other players, when a job needs them, are protocol clients: on the
@@ -118,20 +119,6 @@ public class BattlePanelTests
         return InTheFight(c);
     }
 
-    static PBPoint3D At(float x, float z) { return new PBPoint3D { X = x, Y = 0, Z = z }; }
-
-    // A protocol player's hero walks from its point to another and stops there (the server takes the points on the
-    // path it gave), and the player's screen shows it there.
-    static void Walk(ProtoClient p, string hero, PBPoint3D from, PBPoint3D to)
-    {
-        PBMoveRequest move = new PBMoveRequest { Cmd = 153, FName = hero, P = from };
-        move.Targets.Add(to);
-        p.Send(153, move);
-        p.Send(156, new PBStopRequest { Cmd = 156, FName = hero, P = to, D = At(0, 1) });
-        Transform seen = RoomModel.Instance.getComponent(hero).transform;
-        Assert.True(Pump(() => new Vector2(seen.position.x - to.X, seen.position.z - to.Z).magnitude < 0.1f));
-    }
-
     // A protocol player's hero, standing there, attacks that unit so many times.
     static void Attack(ProtoClient p, string hero, PBPoint3D at, string target, int times)
     {
@@ -141,23 +128,16 @@ public class BattlePanelTests
     // Bob walks up to the player's hero (just short of it) and attacks it until it falls.
     static void BobKillsTheHero(ProtoClient bob)
     {
-        Walk(bob, "bob", At(0, 10), At(0, -9));
+        bob.Walk("bob", At(0, 10), At(0, -9));
         Attack(bob, "bob", At(0, -9), "test", 9);
         Assert.NotNull(bob.Wait<PBGameObjectDieResponse>(166, d => d.Name == "test"));
-    }
-
-    // A tap on the screen where a world point shows.
-    static void TapAt(Vector3 world)
-    {
-        Vector3 v = Camera.main.WorldToViewportPoint(world);
-        Do("tap " + (v.x * Screen.width).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + (v.y * Screen.height).ToString(System.Globalization.CultureInfo.InvariantCulture));
     }
 
     // The player taps a unit and clicks the attack button that many times, each once the last hit has shown.
     static void PlayerAttacks(string unit, int times)
     {
         GameObjectComponent target = RoomModel.Instance.getComponent(unit);
-        TapAt(target.transform.position);
+        Client.TapAt(target.transform.position);
         for (int i = 0; i < times; i++)
         {
             float hp = target.property.hp;
@@ -186,7 +166,7 @@ public class BattlePanelTests
         {
             ToBattle(c, foes: new[] { bob });
             // Bob comes up to the player's hero, which kills him: the gold the data gives for a hero.
-            Walk(bob, "bob", At(0, 10), At(0, -8));
+            bob.Walk("bob", At(0, 10), At(0, -8));
             PlayerAttacks("bob", 9);
             Assert.True(Pump(() => Text(Head + "goldText") == "100"));
             OpenAllItems();
@@ -275,7 +255,7 @@ public class BattlePanelTests
                 (Text(board + "own/m_item10/name"), Text(board + "own/m_item10/nickName"), Text(board + "other/m_item20/nickName"), Text(board + "other/m_item21/nickName")));
             Assert.False(Shown(board + "own/m_item11"));
             // Carol hurts the player's hero, Bob kills it (Carol's assist), then buys an item with the gold of the kill.
-            Walk(carol, "carol", At(-3, 10), At(-1, -9));
+            carol.Walk("carol", At(-3, 10), At(-1, -9));
             Attack(carol, "carol", At(-1, -9), "test", 1);
             BobKillsTheHero(bob);
             bob.Send(143, new PBBuyEquipmentRequest { Cmd = 143, Name = "E1001" });
@@ -363,7 +343,7 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J31SpeechButtonJoinsTheRoomsVoiceChannelAndLeavesIt()
+    public void J31SpeechButtonSwitchesBetweenItsOnAndOffSprites()
     {
         using (Client c = Start())
         {
@@ -386,11 +366,11 @@ public class BattlePanelTests
         {
             ToBattle(c, mates: new[] { bob }, foes: new[] { carol });
             // Carol comes up; the player hits her once, Bob (beside the player) kills her, then walks to the tower and destroys it.
-            Walk(carol, "carol", At(0, 10), At(0, -8));
+            carol.Walk("carol", At(0, 10), At(0, -8));
             PlayerAttacks("carol", 1);
             Attack(bob, "bob", At(-3, -10), "carol", 8);
             Assert.NotNull(bob.Wait<PBGameObjectDieResponse>(166, d => d.Name == "carol"));
-            Walk(bob, "bob", At(-3, -10), At(0, 9));
+            bob.Walk("bob", At(-3, -10), At(0, 9));
             Attack(bob, "bob", At(0, 9), "towerB1", 25);
             Assert.NotNull(bob.Wait<PBGameObjectDieResponse>(166, d => d.Name == "towerB1"));
             // The player's side surrenders: the player asks, Bob agrees.
@@ -446,8 +426,7 @@ public class BattlePanelTests
             if (!Shown(dialog + "ClickButton/check")) Do("click " + dialog + "ClickButton");
             Do("click " + dialog.TrimEnd('/'));
             Assert.True(Pump(() => !Shown(dialog)));
-            Vector3 v = Camera.main.WorldToViewportPoint(EngineLoop.Find("Objs/Map/Shops/ShopA").transform.position);
-            Do("tap " + (v.x * Screen.width).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + (v.y * Screen.height).ToString(System.Globalization.CultureInfo.InvariantCulture));
+            Client.TapAt(EngineLoop.Find("Objs/Map/Shops/ShopA").transform.position);
             Assert.True(Pump(() => Shown(Shop + "buyButton")));
         }
     }
@@ -491,7 +470,7 @@ public class BattlePanelTests
             Do("click " + friends + "GuanZhanButton");
             Assert.True(Pump(() => Shown(look + "topInfo/backBtn") && RoomModel.Instance.getComponent("bob") != null));
             // Bob destroys the other side's base: the watcher's result panel, then its end screen with the game's figures.
-            Walk(bob, "bob", At(0, -10), At(0, 21));
+            bob.Walk("bob", At(0, -10), At(0, 21));
             Attack(bob, "bob", At(0, 21), "baseB", 42);
             Assert.True(Pump(() => Shown(Module + "GameResultPanel/continueButton")));
             Pump(() => false, 2);

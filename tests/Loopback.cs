@@ -68,6 +68,13 @@ class Client : IDisposable
         Assert.DoesNotContain("error", EngineLoop.Execute(command) ?? "");
     }
 
+    // A tap on the screen where a world point shows.
+    public static void TapAt(Vector3 world)
+    {
+        Vector3 v = Camera.main.WorldToViewportPoint(world);
+        Do("tap " + (v.x * Screen.width).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + (v.y * Screen.height).ToString(System.Globalization.CultureInfo.InvariantCulture));
+    }
+
     // Starts the program and passes SelectIP.
     public void Launch()
     {
@@ -160,6 +167,24 @@ class ProtoClient : IDisposable
         T hit = null;
         Loopback.Pump(() => (hit = All<T>(cmd).LastOrDefault(m => match == null || match(m))) != null, 2500, 2);
         return hit;
+    }
+
+    public static PBPoint3D At(float x, float z) { return new PBPoint3D { X = x, Y = 0, Z = z }; }
+
+    // The hero walks from its point to another and stops there (the move, a moment, the stop; the server takes the
+    // points on the path it gave), and the engine's screen, where it shows the hero, shows it there.
+    public void Walk(string hero, PBPoint3D from, PBPoint3D to)
+    {
+        PBMoveRequest move = new PBMoveRequest { Cmd = 153, FName = hero, P = from };
+        move.Targets.Add(to);
+        int n = All<PBStopResponse>(157).Count;
+        Send(153, move);
+        Assert.NotNull(Wait<PBMoveResponse>(154));
+        Loopback.Pump(() => false, 200, 2);
+        Send(156, new PBStopRequest { Cmd = 156, FName = hero, P = to, D = At(0, 1) });
+        Assert.NotNull(Wait<PBStopResponse>(157, m => All<PBStopResponse>(157).Count > n));
+        GameObjectComponent seen = RoomModel.Instance.getComponent(hero);
+        if (seen != null) Assert.True(Loopback.Pump(() => new Vector2(seen.transform.position.x - to.X, seen.transform.position.z - to.Z).magnitude < 0.1f, 3000, 2));
     }
 
     // Creates a team room, is matched alone, picks Hero01 and loads; returns once the game has started (#26).

@@ -6,6 +6,7 @@ using System.Reflection;
 using Protobuf;
 using UnityEngine;
 using Xunit;
+using static ProtoClient;
 
 // Watching a friend's battle (J33) and replays (J34) from the start, driven like a user, with the battle played over the protocol.
 [Collection("engine")]
@@ -36,27 +37,12 @@ public class ReplayJobTests
         return c;
     }
 
-    static PBPoint3D At(float x, float z) { return new PBPoint3D { X = x, Y = 0, Z = z }; }
-
-    // The protocol player's hero walks from one point to another (the move, a moment, the stop there).
-    static void Walk(ProtoClient p, PBPoint3D from, PBPoint3D to)
-    {
-        PBMoveRequest move = new PBMoveRequest { Cmd = 153, FName = "amy", P = from };
-        move.Targets.Add(to);
-        int n = p.All<PBStopResponse>(157).Count;
-        p.Send(153, move);
-        Assert.NotNull(p.Wait<PBMoveResponse>(154));
-        Loopback.Pump(() => false, 200, 2);
-        p.Send(156, new PBStopRequest { Cmd = 156, FName = "amy", P = to, D = At(0, 1) });
-        Assert.NotNull(p.Wait<PBStopResponse>(157, m => p.All<PBStopResponse>(157).Count > n));
-    }
-
     // After a moment, the protocol player's hero walks up to the enemy base and attacks it until it falls (#149); the
     // player's end screen asks for the statistics (#8), which give the game's id.
     static string Win(ProtoClient p)
     {
         Loopback.Pump(() => false, 50, 2);
-        Walk(p, At(0, -10), At(0, 21));
+        p.Walk("amy", At(0, -10), At(0, 21));
         for (float hp = 1; hp > 0; )
         {
             int n = p.All<PBPropertyBroadcastResponse>(167).Count;
@@ -137,7 +123,7 @@ public class ReplayJobTests
                 Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && RoomModel.Instance.getComponent("amy") != null));
                 Click(Look + "topInfo/backBtn");
                 Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
-                Walk(amy, At(0, -10), At(0, -5));
+                amy.Walk("amy", At(0, -10), At(0, -5));
                 Assert.Null(RoomModel.Instance.getComponent("amy"));
             }
         }
@@ -201,7 +187,7 @@ public class ReplayJobTests
         {
             string coins = Text(Lobby + "coinLbl");
             amy.Play();
-            Walk(amy, At(0, -10), At(0, -5));
+            amy.Walk("amy", At(0, -10), At(0, -5));
             // The friend's hero kills the soldier in its way before the watch: the watch shows the gold it took in total.
             while (amy.All<PBGameObjectDieResponse>(166).Count == 0)
             {
@@ -219,7 +205,7 @@ public class ReplayJobTests
             Assert.Equal(-5, RoomModel.Instance.getComponent("amy").transform.position.z, 1);
             Assert.True(Pump(() => Text(Look + "bottomTable/LHeroInfoItem0/playNameLable") == "amy"));
             Assert.True(Pump(() => Text(Look + "bottomTable/LHeroInfoItem0/fightInfoItemObj/goldLable") == "20(20)"));
-            Walk(amy, At(0, -5), At(0, 0));
+            amy.Walk("amy", At(0, -5), At(0, 0));
             Assert.True(Pump(() => Math.Abs(RoomModel.Instance.getComponent("amy").transform.position.z) < 0.5f));
 
             // The friend gives the game up, still in it while the watcher goes through the end screen back to its own lobby.
