@@ -418,7 +418,10 @@ public class GameSoliderComponent : GameObjectComponent
     public override void destroyGameObj()
     {
         base.destroyGameObj();
-        if (miniComponent != null) Destroy(miniComponent.gameObject);
+        if (miniComponent != null)
+        {
+            Destroy(miniComponent.gameObject);
+        }
         Game.assetsComponent.releaseCache(config.mains, gameObject);
     }
 
