@@ -208,9 +208,11 @@ public class ReplayJobTests
             amy.Walk("amy", At(0, -5), At(0, 0));
             Assert.True(Pump(() => Math.Abs(RoomModel.Instance.getComponent("amy").transform.position.z) < 0.5f));
 
-            // The friend gives the game up, still in it while the watcher goes through the end screen back to its own lobby.
+            // The friend gives the game up and leaves it; the watcher goes through the end screen back to its own lobby.
             amy.Send(134, new PBSurrenderRequest { Cmd = 134 });
             Assert.NotNull(amy.Wait<PBEndWithWinnerResponse>(149));
+            amy.Send(118, new PBLeaveGameRequest { Cmd = 118 });
+            Assert.NotNull(amy.Wait<PBLeaveGameResponse>(119));
             Click(Client.Modules + "Module/GameResultPanel/continueButton");
             Assert.True(Pump(() => Text(V + "GameEndView/HeroData/row0/m_labelHeroTitle0") == "Amy"));
             Click(V + "GameEndView/m_LeaveGameEnd");

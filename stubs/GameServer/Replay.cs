@@ -77,8 +77,8 @@ public partial class GameServer
 
     partial void Sent(Player to, int cmd, byte[] message)
     {
-        // What the friend gets while in the watched game goes on to its spectators, but its own header (#209).
-        foreach (KeyValuePair<Player, Watch> s in spectators.Where(x => cmd != 209 && x.Value.friend == to && to.room == x.Value.game.room))
+        // What the friend gets while in the watched game goes on to its spectators, but its own header (#209) and leave (#119).
+        foreach (KeyValuePair<Player, Watch> s in spectators.Where(x => cmd != 209 && cmd != 119 && x.Value.friend == to && to.room == x.Value.game.room))
             if (s.Value.held != null) s.Value.held.Add(message); else Pass(s.Key, message);
         if (cmd == 8)
         {
