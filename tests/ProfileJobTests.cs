@@ -163,6 +163,7 @@ public class ProfileJobTests
             Assert.Equal(Utility.LocalString(last.skill.showName), Text(view + "detailSkillNameLbl"));
             Assert.Equal(Utility.LocalString("100563") + last.levelLimit + Utility.LocalString("100503"), Text(view + "detailSkillLevelLimitLbl"));
             Assert.Equal(Utility.LocalString(Game.assetsComponent.getSkillBasicData(last.skill.basic)[0].instruction), Text(view + "detailDescriptionLbl"));
+            Assert.Equal(Path.GetFileNameWithoutExtension(last.skill.previewPic), EngineLoop.Find(view + "detailSkillDescTex").GetComponent<UITexture>().mainTexture.name);
             Assert.False(Shown(main + "parent/NewSummonerInfoView(Clone)"));
         }
     }
