@@ -189,7 +189,8 @@ namespace UnityEngine
             {
                 if (c is Transform || c.m_destroyed) continue;
                 string d = null;
-                try { d = c.Describe(); } catch (Exception e) { d = "!" + e.GetType().Name; }
+                if (c is Behaviour b && !b.m_enabled) d = "switched off";
+                else try { d = c.Describe(); } catch (Exception e) { d = "!" + e.GetType().Name; }
                 parts.Add(d == null ? c.GetType().Name : c.GetType().Name + ": " + d);
             }
             if (parts.Count > 0) sb.Append(" [").Append(string.Join(", ", parts)).Append(']');
