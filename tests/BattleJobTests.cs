@@ -116,7 +116,7 @@ public class BattleJobTests
             }
             Transform follow = EngineLoop.Find("CameraFollow").transform;
             Assert.True(Pump(() => Flat(follow.position, 0, -10) < 0.1f));
-            Do("key W 1");
+            Client.Key(KeyCode.W, 1f);
             HeroComponent hero = (HeroComponent)Unit("known");
             Assert.True(Pump(() => !hero.isMoving() && Flat(follow.position, hero.transform.position.x, hero.transform.position.z) < 0.1f));
             Assert.True(hero.transform.position.z > -8);
@@ -139,7 +139,7 @@ public class BattleJobTests
             Assert.True(Pump(() => EngineLoop.Find(dialog) == null));
             GameServer.Room room = ToBattle(c);
             HeroComponent hero = (HeroComponent)Unit("known");
-            Do("key D 1");
+            Client.Key(KeyCode.D, 1f);
             Assert.True(Pump(() => !hero.isMoving()));
             GameServer.Unit held = Held(c, () => room.units["known"]);
             Assert.True(hero.transform.position.x > 2);
@@ -183,7 +183,7 @@ public class BattleJobTests
             GameServer.Room room = ToBattle(c);
             HeroComponent hero = (HeroComponent)Unit("known");
             GameObjectComponent soldier = Unit("soldierB1");
-            Do("key W 1");
+            Client.Key(KeyCode.W, 1f);
             Assert.True(Pump(() => !hero.isMoving()));
             Client.TapAt(soldier.transform.position);
             Do("click " + Ops + "attackBtn");
@@ -275,7 +275,7 @@ public class BattleJobTests
             {
                 GameServer.Room room = ToBattleWithFoe(c, foe);
                 HeroComponent hero = (HeroComponent)Unit("known");
-                Do("key D 0.5");
+                Client.Key(KeyCode.D, 0.5f);
                 Assert.True(Pump(() => !hero.isMoving()));
                 FoeWalksTo(foe, -8);
                 for (int i = 0; i < 9; i++)
@@ -356,7 +356,7 @@ public class BattleJobTests
             HeroComponent hero = (HeroComponent)Unit("known");
             GameObjectComponent soldier = Unit("soldierB1");
             string item = Fight + "TopRightTs/MiniMapView(Clone)/mapTransform/MiniMapItem_soldierB1";
-            Do("key W 1");
+            Client.Key(KeyCode.W, 1f);
             Assert.True(Pump(() => !hero.isMoving() && EngineLoop.Find(item) != null));
             Client.TapAt(soldier.transform.position);
             for (int hp = 240; hp >= 0; hp -= 60)

@@ -68,6 +68,13 @@ class Client : IDisposable
         Assert.DoesNotContain("error", EngineLoop.Execute(command) ?? "");
     }
 
+    // The typed `key` command, and the frames until it lets the key go.
+    public static void Key(KeyCode key, float seconds)
+    {
+        Do("key " + key + " " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        Assert.True(Pump(() => !Input.GetKey(key)));
+    }
+
     // A tap on the screen where a world point shows.
     public static void TapAt(Vector3 world)
     {

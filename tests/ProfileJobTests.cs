@@ -273,13 +273,13 @@ public class ProfileJobTests
         using (Client c = new Client("kay", "pw", Kay()))
         {
             c.ToLobby("kay");
-            Do("key Escape 0.1");
+            Client.Key(KeyCode.Escape, 0.1f);
             Assert.True(Pump(() => Text(confirm + "messageLabel") == Utility.LocalString("110219")));
             Assert.Equal(Utility.LocalString("No"), Text(confirm + "leftButton/leftButtonLabel"));
             Do("click " + confirm + "leftButton");
             Assert.True(Pump(() => !Shown(confirm)));
             Assert.False(EngineLoop.quitRequested);
-            Do("key Escape 0.1");
+            Client.Key(KeyCode.Escape, 0.1f);
             Assert.True(Pump(() => Shown(confirm + "rightButton")));
             Do("click " + confirm + "rightButton");
             Assert.True(EngineLoop.quitRequested);

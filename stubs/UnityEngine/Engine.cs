@@ -162,11 +162,13 @@ namespace UnityEngine
                         if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float s)) return "error: wait <seconds>";
                         Wait(s); return null;
                     }
-                case "key": // holds a key (e.g. W, Mouse0) for that long: feeds Input.GetKey*
+                case "key": // key <KeyCode> <seconds>: holds a key (e.g. W, Mouse0) now and lets it go once that many seconds of frames have run; feeds Input.GetKey*
                     {
                         string[] a = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                         if (a.Length != 2 || !Enum.TryParse(a[0], true, out KeyCode k) || !float.TryParse(a[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float s)) return "error: key <KeyCode> <seconds>";
-                        Input.SetKey(k, true); Step(); Wait(s); Input.SetKey(k, false); Step(); return null;
+                        Input.SetKey(k, true);
+                        After(s - FrameTime / 2, () => Input.SetKey(k, false), true);
+                        return null;
                     }
                 case "tap": // a mouse press and release at a screen point: feeds Input's mouse
                     {
