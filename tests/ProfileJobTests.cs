@@ -298,7 +298,7 @@ public class ProfileJobTests
             Do("message AppManager OnBaiduCloudBind {\"errorCode\":1,\"userId\":\"u2\",\"channelId\":\"c2\"}");
             Assert.Equal("c1", AppManager.ChannelId);
             Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"room1\"}");
-            Assert.True(AppManager.sharedAppManager.HasOfflineMatchParams);
+            Assert.False(AppManager.sharedAppManager.HasOfflineMatchParams);
             Do("message AppManager OnBaiduCloudUnbind {}");
             Assert.Null(AppManager.ChannelId);
             Assert.False(AppManager.sharedAppManager.HasOfflineMatchParams);

@@ -120,8 +120,18 @@ public class AppManager : MonoBehaviour
             }
             else
             {
-                // 如果没有本地推送参数，直接发送 acceptMatchingRoom 消息即可
-                HandleAcceptMatchingRoom();
+                Constant.isOfflineMatching = true;
+                if (isFirstLogin)
+                {
+                    // Not logged in yet: the login reply sends the accept, after the server selection.
+                    Constant.SetNextPhase("SERVER_SELECTION");
+                    Game.viewComponent.JumpAsync("ServerSelectionView", null, null, null);
+                }
+                else
+                {
+                    // 如果没有本地推送参数，直接发送 acceptMatchingRoom 消息即可
+                    HandleAcceptMatchingRoom();
+                }
             }
         }
         else
