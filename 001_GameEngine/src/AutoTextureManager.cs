@@ -193,10 +193,13 @@ public class AutoTextureManager : GameComponent
 				if (!_textureDataDictByString.ContainsKey(imagePath))
 				{
 					_textureDataDictByString.Add(imagePath, td);
+					_fastMapFromString.Add(td.textureID,imagePath);
+					_allTheKeyList.Add(imagePath);
 				}
-
-				_fastMapFromString.Add(td.textureID,imagePath);
-				_allTheKeyList.Add(imagePath);
+				else
+				{
+					td.Release();
+				}
 			}
 			
 		}
@@ -356,6 +359,8 @@ public class AutoTextureManager : GameComponent
 				// Other code can change the key list while this coroutine waits, so after a resume
 				// i may point at a different entry.
 				yield return new WaitForEndOfFrame();
+				if (i > _allTheKeyList.Count)
+					i = _allTheKeyList.Count;
 			}
 		}
 	}
