@@ -87,7 +87,7 @@ public class BattleLoadingView : UIViewController
                         }						 
                         // Retain runs even when the texture was already loaded, so each player
                         // adds one reference that must be released once.
-                        mTextureRefList.Add(Game.autoTextureComponent.Retain(userSkill1Config.skill.iconClick));
+                        if (userSkill1Config != null) mTextureRefList.Add(Game.autoTextureComponent.Retain(userSkill1Config.skill.iconClick));
                     }
                     if (curPlayer.selectedSkills.Length > 2)
                     {
@@ -96,7 +96,7 @@ public class BattleLoadingView : UIViewController
                         {
                             yield return behaviour.StartCoroutine(Game.autoTextureComponent.LoadTexture(userSkill2Config.skill.iconClick));
                         }
-						mTextureRefList.Add(Game.autoTextureComponent.Retain(userSkill2Config.skill.iconClick));
+						if (userSkill2Config != null) mTextureRefList.Add(Game.autoTextureComponent.Retain(userSkill2Config.skill.iconClick));
                     }
                 }
             }
