@@ -214,6 +214,17 @@ public class BuffScript : MonoBehaviour {//使用的monobehaiver
         Utility.stopEffect(this.gameObject);
     }
 
+    // The per-instance LuaState is closed when the buff object is destroyed, not in delete: a
+    // script can call finish from inside that state, which must not be closed under it.
+    void OnDestroy()
+    {
+        if (lua != null)
+        {
+            lua.Dispose();
+            lua = null;
+        }
+    }
+
     public void bindToPoint(Vector3 p)
     {
         this.transform.position = Utility.getDeltaHeight(p);

@@ -67,6 +67,12 @@ namespace LuaInterface
 			object o = this[path];
 			return o is bool && (bool)o;
 		}
+
+		public void Dispose()
+		{
+			if (lua != null) lua.Dispose();
+			lua = null;
+		}
 	}
 
 	public class LuaFunction
