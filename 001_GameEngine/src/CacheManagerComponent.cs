@@ -70,9 +70,8 @@ public class CacheManagerComponent : MonoBehaviour
             {
                 ResCache rcache = loadingResponse.HeroResIds[i];
                 string key = rcache.ResId + ".config";
-                // The config must be loaded here, because the soldier, monster and building loops
-                // below only read from the configs dictionary. A type that appears only in those
-                // lists gets a null config there.
+                // The config must be loaded here, because the hero loops below only read from the
+                // configs dictionary. The soldier, monster and building loops load their own.
                 addConfigData<HeroInfoConfig>(rcache.ResId);
                 HeroInfoConfig config = getConfigData<HeroInfoConfig>(rcache.ResId);
                 Cache cache = new Cache(rcache.Skin);
@@ -116,6 +115,7 @@ public class CacheManagerComponent : MonoBehaviour
             //预加载小兵
             for (int i = 0; i < loadingResponse.SoldierResIds.Count; i++)
             {
+                addConfigData<HeroInfoConfig>(loadingResponse.SoldierResIds[i].ResId);
                 HeroInfoConfig config = getConfigData<HeroInfoConfig>(loadingResponse.SoldierResIds[i].ResId);
                 Preload pre = new Preload(config.name, config.mains, null);
                 pre.count = loadingResponse.SoldierResIds[i].Num;
@@ -127,6 +127,7 @@ public class CacheManagerComponent : MonoBehaviour
             //预加载怪物
             for (int i = 0; i < loadingResponse.MonsterResIds.Count; i++)
             {
+                addConfigData<HeroInfoConfig>(loadingResponse.MonsterResIds[i].ResId);
                 HeroInfoConfig config = getConfigData<HeroInfoConfig>(loadingResponse.MonsterResIds[i].ResId);
                 Preload pre = new Preload(config.name, config.mains, null);
                 pre.count = loadingResponse.MonsterResIds[i].Num;
@@ -139,6 +140,7 @@ public class CacheManagerComponent : MonoBehaviour
         {
             for (int i = 0; i < loadingResponse.BuildResIds.Count; i++)
             {
+                addConfigData<HeroInfoConfig>(loadingResponse.BuildResIds[i].ResId);
                 HeroInfoConfig config = getConfigData<HeroInfoConfig>(loadingResponse.BuildResIds[i].ResId);
                 Preload pre = new Preload(config.name, config.mains, loadingResponse.BuildResIds[i].Skin);
                 pre.count = loadingResponse.BuildResIds[i].Num;
@@ -406,7 +408,7 @@ public class CacheManagerComponent : MonoBehaviour
     {
         this.isCaching = true;
         Cache cache = p_cache;
-        // tasks can be 0 when a Cache has no entries, for example the one made by addImage. The
+        // tasks can be 0 when a Cache has no entries. The
         // float division then gives NaN rather than an exception.
         float tasks = cache.prefabs.Count + cache.audioes.Count + cache.images.Count + cache.basics.Count + cache.resources.Count;
         float index = 0;
@@ -778,8 +780,8 @@ public class CacheManagerComponent : MonoBehaviour
     }
 
     /// <summary>
-    /// Queues a Cache whose lists are all empty, keyed by file name. As written it loads no texture
-    /// into images.
+    /// Queues a Cache keyed by file name whose only entry is the given image path, so the texture
+    /// is loaded into images under that path.
     /// </summary>
     public void addImage(string key)
     {
@@ -788,8 +790,10 @@ public class CacheManagerComponent : MonoBehaviour
             GenexLogger.LogError("The image file not found : ");
             return;
         }
+        string file = key;
         key = Path.GetFileNameWithoutExtension(key);
         Cache c = new Cache(key);
+        c.addImage(file);
         lock (queueLock)
         {
             cachequeue.Enqueue(c);
