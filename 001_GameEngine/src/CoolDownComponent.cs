@@ -335,12 +335,17 @@ public class CoolDownComponent : GameComponent
         isUpdate = true;
 
         string key = null;
-		// The loop walks backwards so RemoveAt(i) is safe; callbacks that add or cancel timers
-		// during the loop can still shift the indexes.
-		for (int i = mKeys.Count - 1; i >= 0; --i)
+		// The loop walks a copy of the keys, so callbacks that add or cancel timers during the
+		// loop do not shift the indexes; timers cancelled meanwhile are skipped.
+		List<string> keys = new List<string>(mKeys);
+		for (int i = keys.Count - 1; i >= 0; --i)
 		{
-            key = mKeys[i];
-            CoolDownTask task = mCoolDownDict[key];
+            key = keys[i];
+            CoolDownTask task;
+            if (!mCoolDownDict.TryGetValue(key, out task))
+            {
+                continue;
+            }
 			if(task.isPause)
 			{
 				continue;
@@ -369,10 +374,11 @@ public class CoolDownComponent : GameComponent
 				}
                 // A finished callback can set isFinished back to false, for example after
                 // ResetCoolDownTime, to keep the timer running.
-                if (task.isFinished)
+                CoolDownTask current;
+                if (task.isFinished && mCoolDownDict.TryGetValue(key, out current) && current == task)
                 {
                     mCoolDownDict.Remove(key);
-                    mKeys.RemoveAt(i);
+                    mKeys.Remove(key);
                 }
             }
 		}
