@@ -300,6 +300,10 @@ public class EquipShopNewController : UIModule
 	{
 		// UIToggle.current is set only while NGUI dispatches onChange, so this method is valid
 		// only as a toggle callback.
+		if (!UIToggle.current.value)
+		{
+			return;
+		}
 		GameObject obj = UIToggle.current.gameObject;
 
 		EquipCell cell = obj.GetComponent<EquipCell>();
