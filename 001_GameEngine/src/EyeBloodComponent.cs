@@ -81,6 +81,7 @@ public class EyeBloodComponent : MonoBehaviour
 
         property = p_component.property;
         originalProperty = p_component.originalProperty;
+        liftTime = property.LiveTime;
 
         // The initial fill is set only when both sprites are assigned.
         if (bloodProgressBar != null && lifeProgressBar != null)
