@@ -441,6 +441,7 @@ public class FirstViewController : UIViewController
                         }
                     }
 
+                    ProxyPromptDialog.Open(string.Format("{0}:{1}", Utility.LocalString("110013"), result.exception.Message), RefreshStage);
                 }
 
                 return;
