@@ -26,6 +26,8 @@ public class FlyParabola : MonoBehaviour
 
 	private bool finish;
 
+	private bool descending;
+
 	private Vector3 targePos;
 
 	private float fullTime;
@@ -77,9 +79,10 @@ public class FlyParabola : MonoBehaviour
 			hit();
 			finish = true;
 		}
-		if (curTime > fullTime / 2f && curTime < fullTime)
+		if (!descending && curTime > fullTime / 2f && curTime < fullTime)
 		{
 			speedY *= -1f;
+			descending = true;
 		}
 		Vector3 vector = myTransform.position + myTransform.forward * speedX * Time.deltaTime;
 		Vector3 position = vector + hDir.normalized * speedY * Time.deltaTime;
