@@ -824,14 +824,14 @@ public class GameAPIComponent : MonoBehaviour
 
     public IEnumerator downLoadFromUrl(string name)
     {
-        string filename = name;
+        string filename = Path.GetFileName(new Uri(name).AbsolutePath);
 
         using (WWW www = new WWW(name))
         {
             yield return www;
             if (string.IsNullOrEmpty(www.error))
             {
-                string targetPath = Utility.getDataFilePath(name);
+                string targetPath = Utility.getDataFilePath(filename);
                 File.WriteAllBytes(targetPath, www.bytes);
             }
         }
