@@ -285,6 +285,7 @@ public class GameEyeObjectComponent : GameObjectComponent
             myTransform.position = p;
         }
         moveSpeed = Vector3.zero;
+        isForceMoving = false;
         mainScript.stay();
     }
 
