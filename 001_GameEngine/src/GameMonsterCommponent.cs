@@ -248,6 +248,7 @@ public class GameMonsterCommponent : GameObjectComponent
 
         this.moveSpeed = (this.targetPositons[0] - this.myTransform.position).normalized * ptspeed;
         this.myTransform.LookAt(this.targetPositons[0]);
+        this.isForceMoving = false;
 
         this.mainScript.move();
 
