@@ -795,7 +795,7 @@ public class GameObjectComponent : UnityEngine.MonoBehaviour
 		// its shader.
 		for (int i = 0; i < AllRenderes.Length; i++) 
 		{
-			if(AllRenderes[i].material.shader.name.Equals(shaderName))
+			if(!AllRenderes[i].material.shader.name.Equals(shaderName))
 			{
 				AllRenderes[i].material.shader = curShader;
 			}
