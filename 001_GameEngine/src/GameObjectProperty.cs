@@ -375,8 +375,7 @@ public class GameObjectProperty
 		if (property.dotaCountChanged) {
 			dotaCount = property.dotaCount;
 		}
-		// initData never sets the Changed flags for these statistics. When the source comes from
-		// initData, copyData skips them.
+		// initData sets the Changed flags for these statistics when the message carries them.
 		if (property.zuigaoDuoshaChanged) {
 			ZuigaoDuosha = property.ZuigaoDuosha;
 		}
@@ -806,53 +805,67 @@ public class GameObjectProperty
 			LiveTime = p_data.LiveTime;
 			liveTimeChanged = true;
 		}
-		// These statistics are copied without setting their Changed flags.
+		// These statistics are copied and their Changed flags set.
 		if (p_data.ZuigaoDuoshaSpecified) {
 			ZuigaoDuosha = p_data.ZuigaoDuosha;
+			zuigaoDuoshaChanged = true;
 		}
 		if (p_data.ZuigaoLianshaSpecified) {
 			ZuigaoLiansha = p_data.ZuigaoLiansha;
+			zuigao_lianshaChanged = true;
 		}
 		if (p_data.ShanghaishuchuHeroSpecified) {
 			ShanghaishuchuHero = p_data.ShanghaishuchuHero;
+			shanghaishuchu_heroChanged = true;
 		}
-		// This is guarded by ShanghaishuchuAdSpecified but reads ShanghaishuchuAdHero, so the two
-		// fields are read under the same guard.
-		if (p_data.ShanghaishuchuAdSpecified) {
+		// This is guarded by ShanghaishuchuAdHeroSpecified and reads ShanghaishuchuAdHero.
+		if (p_data.ShanghaishuchuAdHeroSpecified) {
 			ShanghaishuchuAdHero = p_data.ShanghaishuchuAdHero;
+			shanghaishuchu_ad_heroChanged = true;
 		}
 		if (p_data.ShanghaishuchuApHeroSpecified) {
 			ShanghaishuchuApHero = p_data.ShanghaishuchuApHero;
+			shanghaishuchu_ap_heroChanged = true;
 		}
 		if (p_data.ShanghaishuchuSpecified) {
 			Shanghaishuchu = p_data.Shanghaishuchu;
+			shanghaishuchuChanged = true;
 		}
 		if (p_data.ShanghaishuchuApSpecified) {
 			ShanghaishuchuAp = p_data.ShanghaishuchuAp;
+			shanghaishuchu_apChanged = true;
 		}
 		if (p_data.ShanghaishuchuAdSpecified) {
 			ShanghaishuchuAd = p_data.ShanghaishuchuAd;
+			shanghaishuchu_adChanged = true;
 		}
 		if (p_data.ShanghaishuchuMaxCritSpecified) {
 			ShanghaishuchuMaxCrit = p_data.ShanghaishuchuMaxCrit;
+			shanghaishuchu_max_critChanged = true;
 		}
 		if (p_data.HuifushengmingSpecified) {
 			Huifushengming = p_data.Huifushengming;
+			huifushengmingChanged = true;
 		}
 		if (p_data.ChengshoushanghaiSpecified) {
 			Chengshoushanghai = p_data.Chengshoushanghai;
+			chengshoushanghaiChanged = true;
 		}
 		if (p_data.ChengshoushanghaiAdSpecified) {
 			ChengshoushanghaiAd = p_data.ChengshoushanghaiAd;
+			chengshoushanghai_adChanged = true;
 		}
 		if (p_data.ChengshoushanghaiApSpecified) {
 			ChengshoushanghaiAp = p_data.ChengshoushanghaiAp;
+			chengshoushanghai_apChanged = true;
 		}
 		if (p_data.JishayeguaiSpecified) {
 			Jishayeguai = p_data.Jishayeguai;
+			jishayeguaiChanged = true;
 		}
 		if (p_data.SiwangshijianSpecified) {
 			Siwangshijian = p_data.Siwangshijian;
+			siwangshijianChanged = true;
 		}
 	}
 
