@@ -307,6 +307,7 @@ public class GameSoliderComponent : GameObjectComponent
             this.myTransform.position = p;
         }
         //Reset Move State!
+        this.isForceMoving = false;
         this.targetPositons.Clear();
         this.moveSpeed = Vector3.zero;
         this.mainScript.stay();
@@ -320,17 +321,20 @@ public class GameSoliderComponent : GameObjectComponent
         Vector3 clientPosition = myTransform.position;
         clientPosition.y = 0;
         myTransform.LookAt(clientPosition+p_direction.getVector());
+        this.isForceMoving = false;
         this.targetPositons.Clear();
         this.moveSpeed = Vector3.zero;
         this.mainScript.stay();
     }
     public override void stay() {
+        this.isForceMoving = false;
         this.targetPositons.Clear();
         this.moveSpeed = Vector3.zero;
         this.mainScript.stay();
     }
     public override void hold()
     {
+        this.isForceMoving = false;
         this.targetPositons.Clear();
         this.moveSpeed = Vector3.zero;
         this.mainScript.stay();
