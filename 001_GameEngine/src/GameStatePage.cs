@@ -20,6 +20,8 @@ public class GameStateItem : MonoBehaviour {
 	public UITexture equip5;
 	public UITexture head;
 	public GameObject select;
+	private string headIcon;
+	private string skillIcon;
 	/// <summary>
 	/// This is a coroutine so the portrait can be loaded on demand before it is shown.
 	/// GameStatePage restarts it for every row about once a second.
@@ -30,13 +32,18 @@ public class GameStateItem : MonoBehaviour {
 		name.text = Utility.LocalString(heroConfig.showName);
 		nickName.text = info.nickName;
 		//头像
-		if(!Game.autoTextureComponent.Contains(heroConfig.iconSmall))
+		if(headIcon != heroConfig.iconSmall)
 		{
-			// Waits for the load so that Retain below finds the texture.
-			yield return StartCoroutine(Game.autoTextureComponent.LoadTexture(heroConfig.iconSmall));
+			if(!Game.autoTextureComponent.Contains(heroConfig.iconSmall))
+			{
+				// Waits for the load so that Retain below finds the texture.
+				yield return StartCoroutine(Game.autoTextureComponent.LoadTexture(heroConfig.iconSmall));
+			}
+			AutoTextureManager.ReleaseUITexture(head);
+			Texture tex =Game.autoTextureComponent.Retain(heroConfig.iconSmall);
+			head.mainTexture = tex;
+			headIcon = heroConfig.iconSmall;
 		}
-		Texture tex =Game.autoTextureComponent.Retain(heroConfig.iconSmall);
-		head.mainTexture = tex;
 		GameObjectProperty gop = RoomModel.Instance.getProperty(info.name);
 		// With no property entry, the portrait and names are set, but K/D/A, skill and equipment
 		// keep whatever they showed before.
@@ -50,7 +57,12 @@ public class GameStateItem : MonoBehaviour {
 		//技能
 		//icon
 		UserSkillInfoConfig skillConfig = DataCache.GetAsset<UserSkillInfoConfig>(info.selectedSkills[1]);
-		Skill.mainTexture = Game.autoTextureComponent.Retain(skillConfig.skill.iconClick);
+		if(skillIcon != skillConfig.skill.iconClick)
+		{
+			AutoTextureManager.ReleaseUITexture(Skill);
+			Skill.mainTexture = Game.autoTextureComponent.Retain(skillConfig.skill.iconClick);
+			skillIcon = skillConfig.skill.iconClick;
+		}
 		//装备
 		equip1.alpha = equip2.alpha = equip3.alpha = equip4.alpha = equip5.alpha  = 0f;
 		if(gop.equipments !=null)
@@ -88,6 +100,12 @@ public class GameStateItem : MonoBehaviour {
 			}
 		}
 		yield break;
+	}
+
+	void OnDestroy()
+	{
+		AutoTextureManager.ReleaseUITexture(head);
+		AutoTextureManager.ReleaseUITexture(Skill);
 	}
 }
 /// <summary>
