@@ -1215,6 +1215,7 @@ public class HeroComponent : GameObjectComponent
         int layermask = 1 << Constant.BuildColliderLayer | 1 << Constant.WallLayer;
         List<Vector3> pointList = new List<Vector3>();
         RaycastHit[] hits = Physics.RaycastAll(myTransform.position, direction, float.PositiveInfinity, layermask);
+        Array.Sort(hits, (a, b) => a.distance.CompareTo(b.distance));
         // One hit on a wall gives a single end point, 1 unit short of the wall on the ray toward
         // the hero.
         if (hits.Length == 1)
