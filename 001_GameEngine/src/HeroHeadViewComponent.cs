@@ -268,8 +268,8 @@ public class HeroHeadViewComponent : MonoBehaviour {
 			}
 			float totalForNextLevel = basicDatas[property.level].levelXp;
 			// Example: level 2 with thresholds 100 at index 1 and 250 at index 2 and xp 175 gives
-			// (175-100)/250 = 0.3.
-			expProgress.value = (property.xp - totalForCurrentLevel) / totalForNextLevel;
+			// (175-100)/(250-100) = 0.5.
+			expProgress.value = (property.xp - totalForCurrentLevel) / (totalForNextLevel - totalForCurrentLevel);
 		}
 
 		// Resets the timer so the next refresh is one second away.
