@@ -17,9 +17,9 @@ public class KeyBoardMoveOPerate : MoveOperate
 
     public override void update()
     {
-        // If several keys are held, each differing key resends in the same frame. The last of W,
-        // S, A, D checked wins, so the movement flips each frame.
-        if (Input.GetKey(KeyCode.W))
+        // If several keys are held, only the last of them in the order W, S, A, D is sent, so the
+        // movement does not flip each frame.
+        if (Input.GetKey(KeyCode.W) && !Input.GetKey(KeyCode.S) && !Input.GetKey(KeyCode.A) && !Input.GetKey(KeyCode.D))
         {
             Vector3 direction = new Vector3(0, 0, 1);
             if (lastDirection == Vector3.zero || direction != lastDirection)
@@ -29,7 +29,7 @@ public class KeyBoardMoveOPerate : MoveOperate
             }
         }
 
-        if (Input.GetKey(KeyCode.S))
+        if (Input.GetKey(KeyCode.S) && !Input.GetKey(KeyCode.A) && !Input.GetKey(KeyCode.D))
         {
             Vector3 direction = new Vector3(0, 0, -1);
             if (lastDirection == Vector3.zero || direction != lastDirection)
@@ -39,7 +39,7 @@ public class KeyBoardMoveOPerate : MoveOperate
             }
         }
 
-        if (Input.GetKey(KeyCode.A))
+        if (Input.GetKey(KeyCode.A) && !Input.GetKey(KeyCode.D))
         {
             Vector3 direction = new Vector3(-1, 0, 0);
             if (lastDirection == Vector3.zero || direction != lastDirection)
