@@ -155,7 +155,7 @@ public class LocalCameraManager : MonoBehaviour
         {
             // Resets the motion reference so the next follow starts without a stale jump in
             // lastVelocityDir.
-            lastPos = myTransform.position;            
+            lastPos = targetHero.position;            
             posFollow.updatePosition(targetHero.position);
             lookFollow.updatePosition(targetHero.position);
             myTransform.position = targetHero.position;
