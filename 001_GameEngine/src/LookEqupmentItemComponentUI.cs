@@ -46,7 +46,7 @@ public class LookEqupmentItemComponentUI : MonoBehaviour
             {
                 // Slots past the number of equipped items are cleared so icons from an earlier
                 // state do not remain.
-                if (pro.equipments != null && i < pro.equipments.Count)
+                if (pro != null && pro.equipments != null && i < pro.equipments.Count)
                 {
                     string id = pro.equipments[i].EqumentId;
                     EquipmentInfoConfig equipmentInfoConfig = DataCache.GetAsset<EquipmentInfoConfig>(id);
