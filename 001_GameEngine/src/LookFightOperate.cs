@@ -130,6 +130,7 @@ public class LookFightOperate : MonoBehaviour
     [Obfuscation(Exclude = true)]
     private void OnDragEnd()
     {
+        lastDelta = Vector2.zero;
         // pressPeriod is reset on press and never grows here, so this early return always happens.
         if(pressPeriod <= 1)
         {
