@@ -72,9 +72,9 @@ public class LookHeroButton : HeroButtonSelectComponent {
             mpProgress.fillAmount = RoomModel.Instance.getProperty(heroname).mp / RoomModel.Instance.getOriginalProperty(heroname).mp;
             if (t.dead == 1)
             {
-                // updateStatus runs about once a second, so adding this frame's deltaTime advances
-                // the respawn timer by one frame, not by the elapsed second.
-                reviceTime += Time.deltaTime;
+                // updateStatus runs about once a second, so the respawn timer advances by the time
+                // accumulated since the last status update, in milliseconds as revive is.
+                reviceTime += period * 1000;
                 deadProgress.enabled = true;
                 deadProgress.fillAmount = reviceTime / RoomModel.Instance.getProperty(heroname).revive;
             }
