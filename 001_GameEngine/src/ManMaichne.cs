@@ -92,12 +92,12 @@ public class ManMaichne : UIModule
 		// Trim surplus rows from the end first, so the children that are kept still line up
 		// one-to-one with the table indices.
 		int childIndex = itemGrid.transform.childCount - 1;
-		while(childIndex > tables.Count - 1)
+		while(tables != null && childIndex > tables.Count - 1)
 		{
 			UnityEngine.Object.Destroy(itemGrid.transform.GetChild(childIndex).gameObject);
 			childIndex--;
 		}
-		if(tab != null)
+		if(tab != null && tables != null)
 		{
 			for(int m = 0; m < tables.Count; m++)
 			{
@@ -111,8 +111,7 @@ public class ManMaichne : UIModule
 				}
 			}
 		}
-		// This null check comes after tables.Count has already been read above, so it cannot stop
-		// a null list from throwing.
+		// This null check skips building rows until a table list has arrived.
 		if(tables != null)
 		{
 			for(int j = 0; j < tables.Count; j++)
