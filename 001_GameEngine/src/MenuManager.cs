@@ -149,8 +149,8 @@ public class MenuManager : MonoBehaviour
 	}
 	/// <summary>
 	/// Each target may hold only one red bar at a time: the bar is keyed by its name, and
-	/// Dictionary.Add throws if the key is still active, so backGameObject must run for the target
-	/// before it gets a new bar.
+	/// Dictionary.Add throws if the key is still active, so backGameObject or DeleteObjectBlood must
+	/// run for the target before it gets a new bar.
 	/// </summary>
 	public ObjectBloodComponent showSoliderRedBlood(GameObjectComponent targetComponent, Transform p_ts)
     {
@@ -259,6 +259,7 @@ public class MenuManager : MonoBehaviour
 
 		Transform ts = blood.transform;
         ts.parent = HUDRoot.go.transform;
+        ts.localScale = Vector3.one;
 
 		ObjectBloodComponent objectBloodComponent = blood.GetComponent<ObjectBloodComponent>();
         UIFollowTarget followTarget = blood.AddComponent<UIFollowTarget>();
@@ -276,6 +277,7 @@ public class MenuManager : MonoBehaviour
 
 		Transform ts = blood.transform;
         ts.parent = HUDRoot.go.transform;
+        ts.localScale = Vector3.one;
 
 		ObjectBloodComponent objectBloodComponent = blood.GetComponent<ObjectBloodComponent>();
         UIFollowTarget followTarget = blood.AddComponent<UIFollowTarget>();
@@ -297,15 +299,19 @@ public class MenuManager : MonoBehaviour
 		GameObject hudObj = GameObject.Find(hudName);
 		if(bloodObj!=null)
 		{
+			soliderRedBloodListActive.Remove(bloodName);
+			soliderBlueBloodListActive.Remove(bloodName);
 			GameObject.Destroy(bloodObj);
 		}
 		if(hudObj!=null)
 		{
+			HudListActive.Remove(hudName);
 			GameObject.Destroy(hudObj);
 		}
 		GameObject hudCritObj = GameObject.Find(hudCritname);
 		if(hudCritObj!=null)
 		{
+			CritHudListActive.Remove(hudCritname);
 			GameObject.Destroy(hudCritObj);
 		}
 	}
