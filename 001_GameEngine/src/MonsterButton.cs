@@ -78,7 +78,7 @@ public class MonsterButton : MonoBehaviour
         set {
             // Value is in milliseconds, e.g. 3000 sets 3 seconds; a value shorter than the time
             // left is ignored.
-            if (leftCD < value) {
+            if (leftCD < value / 1000f) {
                 fullCD = value / 1000f;
                 leftCD = fullCD;
 
