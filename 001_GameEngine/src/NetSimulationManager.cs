@@ -193,12 +193,15 @@ public class NetSimulationManager : MonoBehaviour
     public void disableSimulationManager()
     {
         // Clears the queues and the download flag so another openViewFile run can start;
-        // packDowndCount, isFirst and the file name are not reset.
+        // packDowndCount, isFirst and isSeparateMsg are reset too, and init rebuilds the file name.
         activeState = false;
         downLoadSuccess = false;
         msgList.Clear();
         msgLoadProgress.Clear();
         packages.Clear();
+        packDowndCount = 0;
+        isFirst = false;
+        isSeparateMsg = false;
     }
 
     public bool getState()
@@ -423,10 +426,10 @@ public class NetSimulationManager : MonoBehaviour
                 {
                     Protobuf.PBGameViewResponse response = ProtoBufUtility.BytesToObject(www.bytes, typeof(Protobuf.PBGameViewResponse)) as Protobuf.PBGameViewResponse;
                     viewData = response;
-                    // Each package is queued in its own coroutine, so a slow earlier package can
-                    // still be adding messages while a later one starts.
-                    StartCoroutine(addServiceBackPackage(response));
+                    // Each package is queued in its own coroutine, and it finishes before a later
+                    // one starts.
                     ProxyWaitingDialog.Close();
+                    yield return StartCoroutine(addServiceBackPackage(response));
                     if (response.IsLast)
                     {
                         downLoadSuccess = true;
@@ -436,8 +439,8 @@ public class NetSimulationManager : MonoBehaviour
                     {
                         packDowndCount++;
                         tmpCount = startIndex + packDowndCount;
-                        // Later names have no ".gxv" suffix, unlike the first one set in init.
-                        currentFileName = packBaseName + "_" + tmpCount;
+                        // Later names keep the ".gxv" suffix, like the first one set in init.
+                        currentFileName = packBaseName + "_" + tmpCount + ".gxv";
                     }
                 }
                 else
