@@ -41,7 +41,7 @@ public class NewGameLocalRecordingView : MonoBehaviour
 			InitAllLocalVideos();
 			// Coroutines need an active object, so when inactive the list is built without
 			// preloading portraits.
-			if (cachedObject.activeSelf)
+			if (cachedObject.activeInHierarchy)
 			{
 				StartCoroutine(CheckResource());
 			}
@@ -166,7 +166,7 @@ public class NewGameLocalRecordingView : MonoBehaviour
 		var parent = contentGrid.gameObject;
 
 		// If the folder was missing on the first call, _viewList is still null here.
-		for (int i = 0, imax = _viewList.Length; i < imax; i++)
+		for (int i = 0, imax = _viewList != null ? _viewList.Length : 0; i < imax; i++)
 		{
 			ViewInfo viewInfo = _viewList[i];
 			if (viewInfo == null || string.IsNullOrEmpty(viewInfo.gameId))
