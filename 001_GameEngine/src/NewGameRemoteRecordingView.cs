@@ -132,7 +132,7 @@ public class NewGameRemoteRecordingView : MonoBehaviour
 		for (int i = 0, imax = _viewList.Length; i < imax; i++)
 		{
 			ViewInfo viewInfo = _viewList[i];
-			if (cellDict.ContainsKey(viewInfo.gameId))
+			if (viewInfo == null || string.IsNullOrEmpty(viewInfo.gameId) || cellDict.ContainsKey(viewInfo.gameId))
 			{
 				continue;
 			}
