@@ -128,14 +128,26 @@ public class NewLobbyViewController : UIViewController
     }
 
     /// <summary>
-    /// Here the icon string is parsed as an index into iconList, not matched by id as in
-    /// OnChangeIcon; a non-numeric or out-of-range icon throws.
+    /// Here the icon string is matched against iconList ids, as in OnChangeIcon; with no match
+    /// the header texture stays as it was.
     /// </summary>
     protected override IEnumerator OnHandleAssetsLoadBeforeRefresh(MonoBehaviour behaviour)
     {
         if (!string.IsNullOrEmpty(PlayerModel.Instance.playerData.Icon))
         {
-            string key = Game.assetsComponent.iconList[int.Parse(PlayerModel.Instance.playerData.Icon)].image;
+            string key = null;
+            for (int i = 0; i < Game.assetsComponent.iconList.Count; i++)
+            {
+                if (Game.assetsComponent.iconList[i].id.Equals(PlayerModel.Instance.playerData.Icon))
+                {
+                    key = Game.assetsComponent.iconList[i].image;
+                    break;
+                }
+            }
+            if (key == null)
+            {
+                yield break;
+            }
             if (!Game.autoTextureComponent.Contains(key))
             {
                 yield return behaviour.StartCoroutine(Game.autoTextureComponent.LoadTexture(key));
