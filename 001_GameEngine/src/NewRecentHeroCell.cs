@@ -45,10 +45,12 @@ public class NewRecentHeroCell : MonoBehaviour
     }
 
     /// <summary>
-    /// Stops if Clear ran before the coroutine started.
+    /// Stops if Clear ran before the coroutine started, or if Clear or another UpdateView ran while
+    /// the icon loaded.
     /// </summary>
     private IEnumerator DownloadTexture(HeroInfoConfig heroConfig)
     {
+        UseHeroProperty owner = property;
         if(property == null)
         {
             yield break;
@@ -57,6 +59,10 @@ public class NewRecentHeroCell : MonoBehaviour
         if (!Game.autoTextureComponent.Contains(heroConfig.iconSmall))
         {
             yield return StartCoroutine(Game.autoTextureComponent.LoadTexture(heroConfig.iconSmall));
+        }
+        if (property != owner)
+        {
+            yield break;
         }
         heroTex.mainTexture = Game.autoTextureComponent.Retain(heroConfig.iconSmall);
     }
