@@ -33,6 +33,7 @@ public class NewSummonerTalentView : MonoBehaviour
     
     private Dictionary<string, TalentInfoWrapper> mTalentIndexDict = new Dictionary<string, TalentInfoWrapper>(10);
     private Dictionary<string, NewTalentSelectCell> cellDict = new Dictionary<string, NewTalentSelectCell>(10);
+    private bool mPendingLoadTalents = false;
     #endregion
 
     #region Event Handler
@@ -50,6 +51,10 @@ public class NewSummonerTalentView : MonoBehaviour
         // registered twice.
         EventDelegate.Add (coinBuyButton.onClick, OnCoinBuyButtonClicked); 
         EventDelegate.Add (gemBuyButton.onClick, OnGemBuyButtonClicked);
+        if (mPendingLoadTalents) {
+            mPendingLoadTalents = false;
+            StartCoroutine (LoadAllTalents());
+        }
     }
 
     void OnDisable()
@@ -167,6 +172,10 @@ public class NewSummonerTalentView : MonoBehaviour
         // The index is rebuilt before cells are created, because LoadItems reads from it.
         this.CreateTalentIndexDict (response);
 
+        if (!gameObject.activeInHierarchy) {
+            mPendingLoadTalents = true;
+            return ;
+        }
         StartCoroutine (LoadAllTalents());
     }
 
