@@ -67,8 +67,8 @@ public class PlayerNamedController : UIViewController
 		{
 			AutoTextureManager.ReleaseTexture(textureList[i]);
 		}
-		// textureList is not cleared here, so after a reset followed by another asset load it also
-		// holds the textures already released.
+		// textureList is cleared here, so the next asset load starts from an empty list.
+		textureList.Clear();
 		headList.Clear();
 	}
 	
