@@ -68,6 +68,8 @@ public class PlayerStatsItem : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
+		if (mData == null)
+			return;
 		property = RoomModel.Instance.getProperty (mData.name);
 		if (property == null)
 			return;
