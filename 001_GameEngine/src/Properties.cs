@@ -93,12 +93,21 @@ public class Properties
 
 	public override bool Equals (object obj)
 	{
+		if (ReferenceEquals (this, obj))
+		{
+			return true;
+		}
 		if (string.IsNullOrEmpty (name))
 		{
 			return false;
 		}
-		// Compares the name string with obj itself, so it is true only when obj is an equal
-		// string, never another Properties.
+		// Another Properties is equal when its name matches; otherwise obj is compared with
+		// the name string itself.
+		Properties other = obj as Properties;
+		if (other != null)
+		{
+			return name == other.name;
+		}
 		return name.Equals (obj);
 	}
 
