@@ -56,8 +56,9 @@ public class ProxyNewbieGuideModule
 
             if (onFinished != null)
             {
-                onFinished();
+                Action callback = onFinished;
                 onFinished = null;
+                callback();
             }
         }
     }
