@@ -430,6 +430,7 @@ public class RemoteHeroComponent : GameObjectComponent
 			Point3D point3D = targets[i];
 			targetPositons.Add(point3D.getVector());
 		}
+		isForceMoving = false;
 		float noHeightDistance = Utility.getNoHeightDistance(p, base.myTransform.position);
 		// The hero is snapped to the server position only when it is more than 1 unit off
 		// horizontally. Smaller gaps are absorbed by the adjusted speed.
