@@ -1,6 +1,5 @@
 /// <summary>
-/// Asks for the game data of users in the room. It hides the base method with "new" instead of
-/// overriding it.
+/// Asks for the game data of users in the room. It overrides the base method.
 /// </summary>
 public class RequestRoomUserGameData : RequestData
 {
@@ -9,10 +8,9 @@ public class RequestRoomUserGameData : RequestData
 
     }
     /// <summary>
-    /// Because this is "new", a call made through a RequestData reference reaches the base method
-    /// and gets null.
+    /// Because this overrides the base method, a call made through a RequestData reference reaches this method.
     /// </summary>
-    public new virtual byte[] toPBData()
+    public override byte[] toPBData()
     {
         Protobuf.PBMessage mesage = new Protobuf.PBMessage();
         mesage.Cmd = this.CMD;
