@@ -95,8 +95,14 @@ public class RoleBloodComponent : BloodComponent
             }
             else
             {
-                daZhaoSprite.enabled = false;
-                noSkillSprite.enabled = true;
+                if (daZhaoSprite != null)
+                {
+                    daZhaoSprite.enabled = false;
+                }
+                if (noSkillSprite != null)
+                {
+                    noSkillSprite.enabled = true;
+                }
             }
         }
         else
