@@ -369,7 +369,7 @@ public class RoleEffectComponent {
 	{
 		if(effectObj != null)
 		{
-			effectObj.SetActive(true);
+			effectObj.SetActive(false);
 		}
 	}
 	
