@@ -259,6 +259,7 @@ public class RollingSubtitlesControl : MonoBehaviour
 		// sequence.
 		if(!mIsRolling)
 		{
+			StopChangeWidgetTween();
 			UpdateStatus();
 		}
 	}
