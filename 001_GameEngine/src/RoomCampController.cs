@@ -96,7 +96,7 @@ public class RoomCampController : UIViewController
 
 		// currentCell is taken before the async picker opens, so the callback still targets the
 		// cell that was clicked even if SkillSelectCell.current changes.
-		ProxySkillSelectModule.Open(currentCell.config.name, (obj)=>{
+		ProxySkillSelectModule.Open(currentCell.config != null ? currentCell.config.name : null, (obj)=>{
 			ProxySkillSelectModule.Close();
 			// A request is sent only when the pick differs from the current skill; picking the
 			// same skill just closes the picker.
@@ -260,9 +260,10 @@ public class RoomCampController : UIViewController
 			GenexLogger.LogError("OnPlayerSelectSumSkillNotify , data is null!!");
 			return;
 		}
-		// The skill cells are refreshed from whichever player the notification names, not only the
-		// local player.
-		_RefreshSkill(userData);
+		// The skill cells are refreshed only when the notification names the local player.
+		if(string.Equals(userData.name, PlayerModel.Instance.playerData.Name)){
+			_RefreshSkill(userData);
+		}
 
 		if(itemDict != null && itemDict.ContainsKey(userData.name)){
 			GameObject item = itemDict[userData.name];
