@@ -382,7 +382,7 @@ public class RoomManager : MonoBehaviour{
 		}
 		
 		if (mapBase.lightMap02 != null) {
-			lightmapLength += 1;
+			lightmapLength = 2;
 		}
 		
 		if (lightmapLength > 0) {
@@ -392,6 +392,8 @@ public class RoomManager : MonoBehaviour{
 				LightmapData data = new LightmapData();
 				data.lightmapFar = mapBase.lightMap01;
 				lightmaps[0] = data;
+			} else {
+				lightmaps[0] = new LightmapData();
 			}
 			
 			if (mapBase.lightMap02 != null) {
