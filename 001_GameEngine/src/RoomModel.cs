@@ -609,9 +609,9 @@ public class RoomModel
 		//优化：只有更新英雄人数的时候刷新下列表
 		if (campAHeros.Count + campBHeros.Count != instance.mRoomInfo.playInfoInGame.Count)
 		{
-			// The cache is refilled without clearing it first, and each player is added only when
-			// its floor is below the current first one or the list is empty, so the lists can hold
-			// fewer players or repeat them.
+			// The cache is cleared and refilled, each list kept in ascending floor order.
+			campAHeros.Clear();
+			campBHeros.Clear();
 			foreach (PlayerInfoInGame data in Instance.mRoomInfo.playInfoInGame.Values)
 			{
 				// Any camp string other than CAMPA's name counts as camp B.
@@ -619,9 +619,14 @@ public class RoomModel
 				{
 					if (campAHeros.Count > 0)
 					{
-						if (data.floor < campAHeros[0].floor)
+						int index = campAHeros.FindIndex(h => data.floor < h.floor);
+						if (index >= 0)
 						{
-							campAHeros.Insert(0, data);
+							campAHeros.Insert(index, data);
+						}
+						else
+						{
+							campAHeros.Add(data);
 						}
 					}
 					else
@@ -633,9 +638,14 @@ public class RoomModel
 				{
 					if (campBHeros.Count > 0)
 					{
-						if (data.floor < campBHeros[0].floor)
+						int index = campBHeros.FindIndex(h => data.floor < h.floor);
+						if (index >= 0)
 						{
-							campBHeros.Insert(0, data);
+							campBHeros.Insert(index, data);
+						}
+						else
+						{
+							campBHeros.Add(data);
 						}
 					}
 					else
