@@ -145,13 +145,12 @@ public class RoomResponseHandler : ResponseHandler
 			GenexLogger.LogError("data == null || data.CMD == null");
 			return false;
 		}
-		// Unlike dealCommond, this does not check for a null delegate, so a registered command
-		// with no listeners throws when invoked.
+		// Like dealCommond, a registered command with no listeners returns false.
 		if (!listeners.ContainsKey(data.CMD))
 		{
 			GenexLogger.LogError("No commond found:" + data.CMD);
 		}
-		else
+		else if (listeners[data.CMD] != null)
 		{
 			listeners[data.CMD](data);
 			return true;
