@@ -481,8 +481,7 @@ public class SettingDialog : UIModule
         }
     }
     /// <summary>
-    /// Unlike the high button, checking this one sets no quality level. It only clears the high
-    /// check mark.
+    /// Checking this one sets the lowest quality level, index 0, and clears the high check mark.
     /// </summary>
     void QualityLowClick()
     {
@@ -499,6 +498,7 @@ public class SettingDialog : UIModule
         }
         if (isCheck)
         {
+            QualitySettings.SetQualityLevel(0);
             Quality_HighButton.check.gameObject.SetActive(false);
         }
     }
