@@ -110,6 +110,10 @@ public class SinglePathManagerComponent : MonoBehaviour
     	Vector3[] vpath = GetSolutionPath(startPos,
                                       targetPos,
                                       m_pathTerrainComponent.PathTerrain);
+    	if( vpath == null )
+    	{
+    		return null;
+    	}
 
     	Vector3[] localStartPortals;
         Vector3[] localEndPortals;
