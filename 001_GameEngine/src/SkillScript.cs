@@ -321,7 +321,7 @@ public class SkillScript
                 else
                 {
                     costTime += Time.deltaTime;
-                    if (costTime * 1000 > allPeriod && finishFunction != null)
+                    if (costTime * 1000 > allPeriod)
                     {
                         finish();
                         clearExcute();
