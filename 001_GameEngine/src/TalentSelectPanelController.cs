@@ -59,8 +59,8 @@ public class TalentSelectPanelController : UICustomWindow
 
     protected override void OnHandleRefresh()
     {
-        // Runs on every refresh; cells are added without clearing earlier ones, so the same ID
-        // reaching cellDict again would throw.
+        // Runs on every refresh; earlier cells are destroyed and cellDict is cleared before new
+        // cells are added.
         StartCoroutine(LoadItems());
     }
 
@@ -222,6 +222,18 @@ public class TalentSelectPanelController : UICustomWindow
 
     private void LoadAllTalents()
     {
+        foreach (var oldCell in this.cellDict.Values)
+        {
+            if (oldCell != null)
+            {
+                Destroy(oldCell.gameObject);
+            }
+        }
+
+        this.cellDict.Clear();
+        this.currentSelectedTalentCell = null;
+        this.RefreshDetailPanel();
+
         var configItemDict = this.mCheckedDict;
 
         if (configItemDict != null && configItemDict.Count > 0)
