@@ -193,6 +193,8 @@ public class ToolButton : MonoBehaviour
         // The Count setter takes one from level, so level is assigned after it.
         this.Count = 2f;
         this.level = 1;
+        this.icon.enabled = true;
+        this.levelBorder.enabled = true;
         basicData = p_basicdata;
         if (Constant.SkillDirectionRelease.Equals(basicData.release))
         {
