@@ -117,8 +117,8 @@ public class UIBuyView : UIModule {
         }
     }
     /// <summary>
-    /// Opens a waiting dialog that is closed either here on a missing config or at the end of
-    /// UpDataButton once the screen is filled.
+    /// Opens a waiting dialog that is closed here on a missing config, in InitUI on a missing hero
+    /// config, or at the end of UpDataButton once the screen is filled.
     /// </summary>
     public void InitData(int id) {
         ProxyWaitingModule.Open(Utility.LocalString("110205"));
@@ -179,9 +179,10 @@ public class UIBuyView : UIModule {
         yield return new WaitForEndOfFrame();
         HeroName = name;
         HeroInfoConfig config = Game.assetsComponent.getHeroInfoConfigForID(HeroName);
-        InitText();
+        if (config != null) InitText();
         if (config == null) {
             GenexLogger.LogError("Not Found HeroInfoConfig by shop, Name:" + name);
+            ProxyWaitingModule.Close();
         }
         else {
             ShopItemConfig shopConfig = DataCache.GetAsset<ShopItemConfig>(HeroName);
