@@ -221,11 +221,10 @@ public class UIReusableGrid : UIWidget
 		
 		for(int i = 0, imax = model.Count; i < imax; i ++)
 		{
-			// Only the horizontal layout adds the corner offset; the vertical layout puts cell
-			// centres at multiples of the cell size from the widget origin.
+			// Both layouts add the corner offset; the vertical layout swaps rows and columns.
 			Vector3 position = arrangement == Arrangement.Horizontal ?
 				new Vector3(cellWidth * col + xOffset, -cellHeight * row + yOffset, 0f) :
-				new Vector3(cellWidth * row, -cellHeight * col, 0f);
+				new Vector3(cellWidth * row + xOffset, -cellHeight * col + yOffset, 0f);
 			
 			ReusableData data = model[i];
 			data.LayoutPosition = position;
@@ -236,8 +235,8 @@ public class UIReusableGrid : UIWidget
 			data.LayoutPosition = position;
 
 			// Visible indices are packed row by row into the table sized by ResetVisibleModel;
-			// more visible cells than the table holds would index past its last row.
-			if(IsVisible(data, worldCorners, ref worldMatrix))
+			// visible cells beyond its last row are not recorded.
+			if(visibleRow < mVisibleMaxHeight && IsVisible(data, worldCorners, ref worldMatrix))
 			{
 				mVisibleModel[visibleRow, visibleIndex] = i;
 				visibleIndex ++;
@@ -423,8 +422,7 @@ public class UIReusableGrid : UIWidget
 	}
 
 	/// <summary>
-	/// Whole division drops a partial last line, e.g. 7 items at 3 per line give 2 rows of height,
-	/// not 3.
+	/// A partial last line counts as a whole line, e.g. 7 items at 3 per line give 3 rows of height.
 	/// </summary>
 	private Vector2 GetContentSize()
 	{
@@ -441,11 +439,11 @@ public class UIReusableGrid : UIWidget
 		if(arrangement == Arrangement.Horizontal)
 		{
 			totalWidth = cellWidth * column;
-			totalHeight = mModel.Count / column * cellHeight;
+			totalHeight = (mModel.Count + column - 1) / column * cellHeight;
 		}
 		else
 		{
-			totalWidth = mModel.Count / column * cellWidth;
+			totalWidth = (mModel.Count + column - 1) / column * cellWidth;
 			totalHeight = cellHeight * column;
 		}
 
