@@ -36,11 +36,11 @@ public class leftToolBar : MonoBehaviour
 
 	// Use this for initialization
 	void Start () {
-        this.gameObject.SetActive(false);
         // This prefab is loaded before Init runs, because the equipment handler instantiates it
         // and stops building buttons when it is null.
         itemResource = Resources.Load("UI/FightPanelObj/toolBtn/toolBtn");
         Init();
+        this.gameObject.SetActive(false);
 	}
 	
 	// Update is called once per frame
@@ -176,7 +176,7 @@ public class leftToolBar : MonoBehaviour
             EquipmentBasicData equipmentBasic = Game.assetsComponent.GetOrLoadEquipmentBasicData(equipmentConfig.basic);
             // Only equipType 2 and above get a button. Type 2 goes under toolBtn3 and type 3 under
             // toolBtn2.
-            if (equipmentBasic.equipType < 2) continue;
+            if (equipmentBasic == null || equipmentBasic.equipType < 2) continue;
             if(basicData.Length <= 0)
             {
                 Log.LogInfo("tools btn get equ blood or eye skill basic data is erro!");
