@@ -905,6 +905,7 @@ public class HeroComponent : GameObjectComponent
             point.y = 0;
             targetPositons.Add(point.getVector());
         }
+        isForceMoving = false;
 
         float heroDistance = Utility.getNoHeightDistance(p, myTransform.position);
         // A gap of up to 1 unit is absorbed by the catch-up speed below. A larger gap snaps the
