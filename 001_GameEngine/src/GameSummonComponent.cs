@@ -258,6 +258,7 @@ public class GameSummonComponent : GameObjectComponent
         float ptspeed = Vector3.Distance(this.myTransform.position, this.targetPositons[0]) / pduringtime;
         this.moveSpeed = (this.targetPositons[0] - this.myTransform.position).normalized * ptspeed;
         this.myTransform.LookAt(targetPositons[0]);
+        this.isForceMoving = false;
         this.mainScript.move();
 
     }
