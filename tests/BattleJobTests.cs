@@ -265,6 +265,41 @@ public class BattleJobTests
         }
     }
 
+    // A forced move (a knock-back) that a stop cuts short, then an ordinary walk of two legs: the hero walks both.
+    static void ForcedMoveStopThenWalk(Client c, GameServer.Room room, string name, float dz)
+    {
+        GameServer.Player known;
+        lock (c.server) known = room.players.First(p => p.id == "known");
+        Transform hero = Unit(name).transform;
+        float x = hero.position.x, z = hero.position.z;
+        PBForceMoveResponse pushed = new PBForceMoveResponse { Cmd = 155, FName = name, P = P(x, z), Speed = 1 };
+        pushed.Targets.Add(P(x, z + 10 * dz));
+        lock (c.server) c.server.Send(known, 155, pushed);
+        Assert.True(Pump(() => Math.Abs(hero.position.z - z) > 0.5f));
+        z = hero.position.z;
+        lock (c.server) c.server.Send(known, 157, new PBStopResponse { Cmd = 157, FName = name, P = P(x, z), D = P(0, dz) });
+        PBMoveResponse walk = new PBMoveResponse { Cmd = 154, FName = name, P = P(x, z), Speed = 4 };
+        walk.Targets.Add(P(x + 2, z));
+        walk.Targets.Add(P(x + 2, z - 3 * dz));
+        lock (c.server) c.server.Send(known, 154, walk);
+        Assert.True(Pump(() => Flat(hero.position, x + 2, z - 3 * dz) < 0.5f));
+    }
+
+    [Fact]
+    public void AWalkAfterAForcedMoveCutByAStopFollowsItsWholePath()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            c.ToLobby("known");
+            using (ProtoClient foe = new ProtoClient(c.server, "foe"))
+            {
+                GameServer.Room room = ToBattleWithFoe(c, foe);
+                ForcedMoveStopThenWalk(c, room, "foe", 1);
+                ForcedMoveStopThenWalk(c, room, "known", -1);
+            }
+        }
+    }
+
     [Fact]
     public void AHeroKilledDiesThenRevivesAtHomeWithFullBlood()
     {
