@@ -153,6 +153,26 @@ public class BattleJobTests
         }
     }
 
+    // Two direction keys held together: the last of W, S, A, D is sent, once, not both every frame.
+    [Fact]
+    public void TwoKeysHeldTogetherSendOneMove()
+    {
+        using (Client c = new Client("known", "pw", Accounts()))
+        {
+            c.ToLobby("known");
+            using (ProtoClient foe = new ProtoClient(c.server, "foe"))
+            {
+                ToBattleWithFoe(c, foe);
+                HeroComponent hero = (HeroComponent)Unit("known");
+                Do("key W 1");
+                Client.Key(KeyCode.D, 1f);
+                Assert.True(Pump(() => !hero.isMoving()));
+                Assert.Single(foe.All<PBMoveResponse>(154), m => m.FName == "known");
+                Assert.True(hero.transform.position.x > 2);
+            }
+        }
+    }
+
     [Fact]
     public void J24TappingAUnitOrAHeroButtonSelectsIt()
     {
