@@ -213,6 +213,23 @@ public class BattlePanelTests
         }
     }
 
+    // With the detail cell picked, a click on an item the shown one builds into opens that item in the detail.
+    [Fact]
+    public void ShopOpensTheItemItBuildsIntoWhileTheDetailCellIsPicked()
+    {
+        using (Client c = Start())
+        {
+            ToBattle(c);
+            OpenAllItems();
+            Do("click " + IronSword);
+            Assert.True(Pump(() => Shown(Shop + "parentListGrid/0000000001")));
+            Do("click " + Shop + "detailCell");
+            Do("click " + Shop + "parentListGrid/0000000001");
+            Pump(() => false, 2);
+            Assert.Equal(Utility.LocalString("900305"), Text(Shop + "detailCell/Name"));
+        }
+    }
+
     [Fact]
     public void J27HudShowsTheHeroAndHoldingThePortraitShowsItsProperties()
     {
