@@ -163,14 +163,14 @@ public class BattleHeroLoadingCardCell : MonoBehaviour
 			{
 				UserSkillInfoConfig firstSkill = DataCache.GetAsset<UserSkillInfoConfig>(skills[1]);
 				
-				firstSkillIcon = Game.autoTextureComponent.Retain(firstSkill.skill.iconClick);
+				if(firstSkill != null) firstSkillIcon = Game.autoTextureComponent.Retain(firstSkill.skill.iconClick);
 			}
 			
 			if(skillCount > 2)
 			{
 				UserSkillInfoConfig secondSkill = DataCache.GetAsset<UserSkillInfoConfig>(skills[2]);
 				
-				secondSkillIcon = Game.autoTextureComponent.Retain(secondSkill.skill.iconClick);
+				if(secondSkill != null) secondSkillIcon = Game.autoTextureComponent.Retain(secondSkill.skill.iconClick);
 			}
 		}
 
