@@ -51,7 +51,7 @@ public class LookHeroInfoComponentUI : MonoBehaviour
         {
             // The icon comes from the hero config looked up by player name.
             HeroInfoConfig heroInfo = RoomModel.Instance.getConfigByObjName(playerName);
-            Texture icon = Game.assetsComponent.cacheComponent.getImage(heroInfo.iconSmall);
+            Texture icon = heroInfo != null ? Game.assetsComponent.cacheComponent.getImage(heroInfo.iconSmall) : null;
             headIcon.mainTexture = icon;
         }
 
