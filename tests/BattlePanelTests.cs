@@ -257,6 +257,24 @@ public class BattlePanelTests
         }
     }
 
+    // A soldier's 110 experience takes the hero to level 2 (from 100); the HUD's bar shows the part of the way to
+    // level 3 (at 250) that is gone: (110 - 100) / (250 - 100).
+    [Fact]
+    public void J27HudExperienceBarCountsFromTheLevelReached()
+    {
+        using (Client c = Start())
+        {
+            ToBattle(c);
+            HeroComponent hero = (HeroComponent)RoomModel.Instance.getComponent("test");
+            Client.Key(KeyCode.W, 1f);
+            Assert.True(Pump(() => !hero.isMoving()));
+            PlayerAttacks("soldierB1", 5);
+            UIProgressBar bar = EngineLoop.Find(Head + "expProgress").GetComponent<UIProgressBar>();
+            Assert.True(Pump(() => Text(Head + "levelText") == "2" && hero.property.xp == 110));
+            Assert.True(Pump(() => Math.Abs(bar.value - 10f / 150) < 0.001f), "bar " + bar.value);
+        }
+    }
+
     [Fact]
     public void J28ScoreboardListsBothTeamsWithKillsDeathsAssistsAndItems()
     {
