@@ -302,6 +302,27 @@ public class BattlePanelTests
         }
     }
 
+    // The scoreboard holds each row's portrait once while it stays open (it refreshes its rows every second) and lets
+    // it go when it closes.
+    [Fact]
+    public void J28ScoreboardHoldsThePortraitOnceWhileOpen()
+    {
+        using (Client c = Start())
+        {
+            ToBattle(c);
+            string portrait = Game.assetsComponent.getHeroInfoConfigForID("Hero01").iconSmall;
+            uint before = Game.autoTextureComponent.GetReferenceCount(portrait);
+            Do("click " + Bar + "countBtn");
+            string board = Module + "GameStateModule/";
+            Assert.True(Pump(() => EngineLoop.Find(board + "own/m_item10/head")?.GetComponent<UITexture>().mainTexture != null));
+            Do("wait 3");
+            Assert.Equal(before + 1, Game.autoTextureComponent.GetReferenceCount(portrait));
+            Do("click " + Module + "GameStateModule");
+            Assert.True(Pump(() => !Shown(board)));
+            Assert.Equal(before, Game.autoTextureComponent.GetReferenceCount(portrait));
+        }
+    }
+
     [Fact]
     public void J29SurrenderVotePassesWhenTheTeamAgreesAndEndsTheGame()
     {
