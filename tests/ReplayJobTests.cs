@@ -157,6 +157,34 @@ public class ReplayJobTests
         }
     }
 
+    // A local replay in two parts, <id>_0.gxv (not last) and <id>_1.gxv (last): the second part is read too, so the
+    // replay plays on to the base's fall.
+    [Fact]
+    public void J34LocalReplayInTwoPartsIsPlayedToItsEnd()
+    {
+        using (Client c = Start())
+        using (ProtoClient amy = new ProtoClient(c.server, "amy"))
+        {
+            amy.Play();
+            string game = Win(amy);
+            byte[] whole = File.ReadAllBytes(Path.Combine(c.server.viewDir, game + "_0"));
+            PBGameViewResponse first = (PBGameViewResponse)ProtoBufUtility.BytesToObject(whole, typeof(PBGameViewResponse));
+            PBGameViewResponse second = (PBGameViewResponse)ProtoBufUtility.BytesToObject(whole, typeof(PBGameViewResponse));
+            int split = Math.Max(first.PlayingMsgList.FindLastIndex(m => m.Msg.Cmd == 26) + 1, first.PlayingMsgList.Count / 2);
+            first.PlayingMsgList.RemoveRange(split, first.PlayingMsgList.Count - split);
+            first.IsLast = false;
+            second.PlayingMsgList.RemoveRange(0, split);
+            second.Summary = null;
+            Directory.CreateDirectory(Path.Combine(c.dir, "view"));
+            File.WriteAllBytes(Path.Combine(c.dir, "view", game + "_0.gxv"), ProtoBufUtility.ObjectToBytes(first));
+            File.WriteAllBytes(Path.Combine(c.dir, "view", game + "_1.gxv"), ProtoBufUtility.ObjectToBytes(second));
+            OpenRecords();
+            Assert.True(Pump(() => EngineLoop.Find(LocalGrid) != null && EngineLoop.Find(LocalGrid).transform.childCount == 1));
+            Click(LocalGrid + "/" + EngineLoop.Find(LocalGrid).transform.GetChild(0).name + "/playButton");
+            Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && Replay.msgList.Count == 0 && Fallen("baseB")));
+        }
+    }
+
     [Fact]
     public void J34DownloadWhoseMd5DoesNotMatchOffersNoPlay()
     {
