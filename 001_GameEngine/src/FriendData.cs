@@ -247,13 +247,12 @@ public class FriendData : UIReusableItem
     }
 
     /// <summary>
-    /// The icon is parsed as an integer index into the icon list. A non-numeric icon throws a
-    /// FormatException.
+    /// The icon is matched against the icon list ids; with no match the head shows no texture.
     /// </summary>
     void SetHead(string icon)
     {
 
-        string iconName = Game.assetsComponent.iconList[int.Parse(icon)].image;
+        string iconName = Utility.GetSummonerImage(icon);
         Texture value = Game.autoTextureComponent.Retain(iconName);
         head.mainTexture = value;
     }
