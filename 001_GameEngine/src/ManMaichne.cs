@@ -187,9 +187,8 @@ public class ManMaichne : UIModule
 							switch(tables[j].Players[i].Index)
 							{
 							case 0:
-								// Icon is parsed as an int index into iconList. A non-numeric
-								// value throws here and ends the coroutine midway.
-								string picName0 = Game.assetsComponent.iconList[int.Parse(tables[j].Players[i].Icon)].image;
+								// Icon is matched against the iconList ids; with no match the head shows no texture.
+								string picName0 = Utility.GetSummonerImage(tables[j].Players[i].Icon);
 								if(!Game.autoTextureComponent.Contains(picName0))
 								{
 									// Each missing portrait is awaited in turn, so rows after this
@@ -202,7 +201,7 @@ public class ManMaichne : UIModule
 								}
 								break;
 							case 1:
-								string picName1 = Game.assetsComponent.iconList[int.Parse(tables[j].Players[i].Icon)].image;
+								string picName1 = Utility.GetSummonerImage(tables[j].Players[i].Icon);
 								if(!Game.autoTextureComponent.Contains(picName1))
 								{
 									yield return StartCoroutine(Game.autoTextureComponent.LoadTexture(picName1));
@@ -213,7 +212,7 @@ public class ManMaichne : UIModule
 								}
 								break;
 							case 2:
-								string picName2 = Game.assetsComponent.iconList[int.Parse(tables[j].Players[i].Icon)].image;
+								string picName2 = Utility.GetSummonerImage(tables[j].Players[i].Icon);
 								if(!Game.autoTextureComponent.Contains(picName2))
 								{
 									yield return StartCoroutine(Game.autoTextureComponent.LoadTexture(picName2));
