@@ -143,7 +143,7 @@ public class GameEndUIHeroData : MonoBehaviour
 
 		// Shows the skill at index 1, so selectedSkills needs at least two entries.
 		UserSkillInfoConfig skillConfig = DataCache.GetAsset<UserSkillInfoConfig> (data.selectedSkills [1]);
-		m_spriteSkill1[index].mainTexture = Game.autoTextureComponent.Retain (skillConfig.skill.iconClick);
+		if (skillConfig != null) m_spriteSkill1[index].mainTexture = Game.autoTextureComponent.Retain (skillConfig.skill.iconClick);
 		m_spriteSkill1[index].gameObject.SetActive (true);
 
 		GameObjectProperty property = RoomModel.Instance.getProperty(data.name);

@@ -57,7 +57,7 @@ public class GameStateItem : MonoBehaviour {
 		//技能
 		//icon
 		UserSkillInfoConfig skillConfig = DataCache.GetAsset<UserSkillInfoConfig>(info.selectedSkills[1]);
-		if(skillIcon != skillConfig.skill.iconClick)
+		if(skillConfig != null && skillIcon != skillConfig.skill.iconClick)
 		{
 			AutoTextureManager.ReleaseUITexture(Skill);
 			Skill.mainTexture = Game.autoTextureComponent.Retain(skillConfig.skill.iconClick);

@@ -157,7 +157,7 @@ public class HeroPanel : MonoBehaviour
 			AutoTextureManager.ReleaseUITexture(this.firstSkillIcon);
 			this.firstSkillIcon.mainTexture = null;
 
-			this.firstSkillIcon.mainTexture = Game.autoTextureComponent.Retain(skillInfoConfig.skill.iconClick);				
+			if (skillInfoConfig != null) this.firstSkillIcon.mainTexture = Game.autoTextureComponent.Retain(skillInfoConfig.skill.iconClick);				
 		}
 	}
 

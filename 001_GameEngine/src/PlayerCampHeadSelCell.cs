@@ -55,12 +55,12 @@ public class PlayerCampHeadSelCell : MonoBehaviour {
             int skillNums = mPlayerData.selectedSkills.Length;
             if (skillNums > 1) {
                 UserSkillInfoConfig fSkillConfig = DataCache.GetAsset<UserSkillInfoConfig>(mPlayerData.selectedSkills[1]);
-                skillTex1.mainTexture = Game.autoTextureComponent.Retain(fSkillConfig.skill.iconClick);
+                if (fSkillConfig != null) skillTex1.mainTexture = Game.autoTextureComponent.Retain(fSkillConfig.skill.iconClick);
             }
 
             if (skillNums > 2) {
                 UserSkillInfoConfig sSkillConfig = DataCache.GetAsset<UserSkillInfoConfig>(mPlayerData.selectedSkills[2]);
-                skillTex2.mainTexture = Game.autoTextureComponent.Retain(sSkillConfig.skill.iconClick);
+                if (sSkillConfig != null) skillTex2.mainTexture = Game.autoTextureComponent.Retain(sSkillConfig.skill.iconClick);
             }
         }
     }
