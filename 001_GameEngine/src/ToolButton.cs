@@ -304,14 +304,14 @@ public class ToolButton : MonoBehaviour
         // value is in milliseconds, so 3000 becomes a 3 s cooldown. Each assignment first takes
         // one from level. If that leaves level at 0 or below, level is clamped to 0, icon and
         // border are hidden, and no cooldown starts. A running cooldown is replaced only when
-        // leftCD is below value.
+        // leftCD is below value in seconds.
         set
         {
             
             level -= 1;
             if (level > 0)
             {
-                if (leftCD < value)
+                if (leftCD < value / 1000f)
                 {
                     fullCD = value / 1000;
                     leftCD = fullCD;
