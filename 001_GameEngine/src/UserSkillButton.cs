@@ -157,9 +157,9 @@ public class UserSkillButton : MonoBehaviour
 		}
 		
 		set {
-			// A new cooldown starts only when leftCD is below value. For example, 5000 gives a 5 s
-			// cooldown.
-			if(leftCD < value) {
+			// A new cooldown starts only when leftCD is below value in seconds. For example, 5000
+			// gives a 5 s cooldown.
+			if(leftCD < value / 1000f) {
 				fullCD = value / 1000;
 				leftCD = fullCD;
 			}
