@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Protobuf;
 using Quatator.Heroes.Network;
 using UnityEngine;
 using Xunit;
@@ -60,6 +61,27 @@ public class LoginJobTests
         {
             c.ToGateway("known");
             Assert.True(Pump(() => Text(V + "LobbyView/playerNameLbl") == "Kay"));
+        }
+    }
+
+    // An invitation tapped on the first screen, without a gateway: play goes on to the server list, and the login joins its room.
+    [Fact]
+    public void J03InvitationTappedBeforeLoginJoinsItsRoomAfterTheServerList()
+    {
+        Account[] accounts = { new Account { id = "test", password = "pw", nickname = "Tess", icon = "0" }, new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0" } };
+        using (Client c = new Client("test", "pw", accounts))
+        using (ProtoClient bob = new ProtoClient(c.server, "bob"))
+        {
+            bob.Send(194, new PBCreatePrepareRoomRequest { Cmd = 194, MapId = "Map01", GameSize = 6, Type = 2 });
+            string room = bob.Wait<PBJoinGameResponse>(113).GameName;
+            c.Launch();
+            Assert.True(Pump(() => Text(V + "FirstView/totalStatusLabel") == "test"));
+            Do("message AppManager OnBaiduCloudNotificationClicked {\"matchRoomId\":\"" + room + "\"}");
+            Assert.True(Pump(() => { EngineLoop.Execute("click " + V + "FirstView/playButtonTrans/playButton"); return EngineLoop.Find(V + "ServerSelectionView") != null; }));
+            Do("click " + V + "ServerSelectionView/startButton");
+            Assert.NotNull(bob.Wait<PBEnterGameResponse>(114, e => e.Data.Name == "test"));
+            lock (c.server) Assert.Contains(c.server.rooms[room].players, p => p.id == "test");
+            Assert.True(Pump(() => EngineLoop.Find(V + "TeamPrepareRoomView") != null && Constant.Phase_Current == "INROOM"));
         }
     }
 
