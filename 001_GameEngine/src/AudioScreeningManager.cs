@@ -44,7 +44,7 @@ public class AudioScreeningManager : GameComponent
         // call returns without touching volumes.
         if (taget == null && Constant.Phase_Current.Equals("PLAYING"))
         {
-            LocalCameraManager tmpL = (LocalCameraManager)FindObjectOfType<LocalCameraManager>();
+            LocalCameraManager tmpL = FindObjectOfType<LocalCameraManager>();
             taget = tmpL.transform;
         }
         if (taget == null || audioManager == null)
@@ -82,7 +82,7 @@ public class AudioScreeningManager : GameComponent
     {
         if (taget == null && Constant.Phase_Current.Equals("PLAYING"))
         {
-            LocalCameraManager tmpL = (LocalCameraManager)FindObjectOfType<LocalCameraManager>();
+            LocalCameraManager tmpL = FindObjectOfType<LocalCameraManager>();
             taget = tmpL.transform;
         }
         if (taget == null || audioManager == null)
@@ -107,7 +107,7 @@ public class AudioScreeningManager : GameComponent
     {
         if (taget == null && Constant.Phase_Current.Equals("PLAYING"))
         {
-            LocalCameraManager tmpL = (LocalCameraManager)FindObjectOfType<LocalCameraManager>();
+            LocalCameraManager tmpL = FindObjectOfType<LocalCameraManager>();
             taget = tmpL.transform;
         }
         if (taget == null || audioManager == null)

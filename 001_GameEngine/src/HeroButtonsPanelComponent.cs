@@ -20,7 +20,7 @@ public class HeroButtonsPanelComponent : MonoBehaviour {
             {
                 // Loaded by path each call, so the prefab must sit under a Resources folder at the
                 // name getPrefabName returns.
-                GameObject go = (GameObject)GameObject.Instantiate(UnityEngine.Resources.Load(getPrefabName(campA[i]))) as GameObject;
+                GameObject go = (GameObject)GameObject.Instantiate(UnityEngine.Resources.Load(getPrefabName(campA[i])));
                 go.transform.parent = downPoints[i];
                 // Zero position and unit scale make the button sit exactly on its anchor
                 // regardless of the prefab's saved transform.
@@ -35,7 +35,7 @@ public class HeroButtonsPanelComponent : MonoBehaviour {
         {
             if(this.rightPoints.Length > i)
             {
-                GameObject go = (GameObject)GameObject.Instantiate(UnityEngine.Resources.Load(getPrefabName(campB[i]))) as GameObject;
+                GameObject go = (GameObject)GameObject.Instantiate(UnityEngine.Resources.Load(getPrefabName(campB[i])));
                 go.transform.parent = rightPoints[i];
                 go.transform.localPosition = Vector3.zero;
                 go.transform.localScale = Vector3.one;

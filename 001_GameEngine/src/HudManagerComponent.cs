@@ -107,7 +107,7 @@ public class HudManagerComponent : MonoBehaviour
 
     private HudTextComponent createCommonHudText(string name, int fontsize)
     {
-        GameObject go = (GameObject)UnityEngine.Resources.Load(CommonHudPath) as GameObject;
+        GameObject go = (GameObject)UnityEngine.Resources.Load(CommonHudPath);
         // New texts are parented under HUDRoot.go, which must be set before any text is shown.
         GameObject tempGo = NGUITools.AddChild(HUDRoot.go, go);
         tempGo.name = name + "_common_ext";
@@ -118,7 +118,7 @@ public class HudManagerComponent : MonoBehaviour
 
     private HudTextComponent createCirtHudText(string name, int fontsize)
     {
-        GameObject go = (GameObject)UnityEngine.Resources.Load(CirtHudPath) as GameObject;
+        GameObject go = (GameObject)UnityEngine.Resources.Load(CirtHudPath);
         GameObject tempGo = NGUITools.AddChild(HUDRoot.go, go);
         tempGo.name = name + "_cirt_text";
         HudTextComponent cp = tempGo.GetComponent<HudTextComponent>();
@@ -129,7 +129,7 @@ public class HudManagerComponent : MonoBehaviour
     private HudTextComponent createGoldHudText(string name, int fontsize)
     {
         // Gold texts are built from the critical text prefab, not a separate one.
-        GameObject go = (GameObject)UnityEngine.Resources.Load(CirtHudPath) as GameObject;
+        GameObject go = (GameObject)UnityEngine.Resources.Load(CirtHudPath);
         GameObject tempGo = NGUITools.AddChild(HUDRoot.go, go);
         tempGo.name = name + "_gold_text";
         HudTextComponent cp = tempGo.GetComponent<HudTextComponent>();

@@ -186,7 +186,7 @@ public class InviteFriendSelectionController : UIModule
     {
         // Every InviteFriendItem under the right grid counts as selected, and is reported by
         // GameObject name.
-        InviteFriendItem[] items = (InviteFriendItem[])rightGrid.GetComponentsInChildren<InviteFriendItem>();
+        InviteFriendItem[] items = rightGrid.GetComponentsInChildren<InviteFriendItem>();
         List<string> inviteFriendList = null;
         if (items != null && items.Length > 0) {
             inviteFriendList = new List<string>(items.Length);

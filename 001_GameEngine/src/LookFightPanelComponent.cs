@@ -84,7 +84,7 @@ public class LookFightPanelComponent : UIViewController
 
     public void initMiniMap()
     {
-        GameObject obj = (GameObject)(GameObject)Instantiate(Resources.Load(miniPath));
+        GameObject obj = (GameObject)Instantiate(Resources.Load(miniPath));
         if (obj != null)
         {
             miniMap = obj.GetComponent<MiniMapComponent>();

@@ -16,7 +16,7 @@ public class LookHeroButtonsPanelComponent : MonoBehaviour
             // Heroes beyond the available anchor points get no button.
             if (downPoints.Length > i)
             {
-                GameObject obj = (GameObject)(GameObject)Instantiate(Resources.Load(getPrefabName(userDataList[i])));
+                GameObject obj = (GameObject)Instantiate(Resources.Load(getPrefabName(userDataList[i])));
                 obj.transform.parent = downPoints[i];
                 obj.transform.localPosition = Vector3.zero;
                 obj.transform.localScale = Vector3.one;
@@ -29,7 +29,7 @@ public class LookHeroButtonsPanelComponent : MonoBehaviour
         {
             if (rightPoints.Length > i)
             {
-                GameObject obj = (GameObject)(GameObject)Instantiate(Resources.Load(getPrefabName(userDataList1[i])));
+                GameObject obj = (GameObject)Instantiate(Resources.Load(getPrefabName(userDataList1[i])));
                 obj.transform.parent = rightPoints[i];
                 obj.transform.localPosition = Vector3.zero;
                 obj.transform.localScale = Vector3.one;

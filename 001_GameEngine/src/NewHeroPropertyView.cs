@@ -66,7 +66,7 @@ public class NewHeroPropertyView : UIModule
 	private void UpdatePlayerInfo()
 	{
 		// The hero config is looked up by the player's object name, the same key getProperty uses.
-		var config = (HeroInfoConfig)RoomModel.Instance.getConfigByObjName(PlayerModel.Instance.playerData.Name);
+		var config = RoomModel.Instance.getConfigByObjName(PlayerModel.Instance.playerData.Name);
 		playerName.text = PlayerModel.Instance.playerData.NickName;
 		heroName.text = "( " + Utility.LocalString(config.showName) + " )";
 		playerTexture.mainTexture = Game.assetsComponent.cacheComponent.getImage(config.iconSmall);

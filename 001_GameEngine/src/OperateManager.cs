@@ -96,14 +96,14 @@ public class OperateManager : MonoBehaviour
             heroComponent = gameObject.GetComponent<HeroComponent>();
 
             //初始化英雄箭头
-            GameObject SelectedRed = (GameObject)Game.assetsComponent.cacheComponent.getGameObject(null, "SelectEnemy");
+            GameObject SelectedRed = Game.assetsComponent.cacheComponent.getGameObject(null, "SelectEnemy");
             SelectedRed.name = "RedSelected";
             redSelectedComponent = SelectedRed.AddComponent<SelectedComponent>();
             // Markers go on the select layer, which none of the raycast masks in these files
             // include, so a tap never hits a marker.
             Utility.changeGameObjectLayer(SelectedRed, Constant.SelectLayer);
 
-            GameObject SelectedBlue = (GameObject)Game.assetsComponent.cacheComponent.getGameObject(null, "SelectFriend");
+            GameObject SelectedBlue = Game.assetsComponent.cacheComponent.getGameObject(null, "SelectFriend");
             SelectedBlue.name = "BlueSelected";
             blueSelectedComponent = SelectedBlue.AddComponent<SelectedComponent>();
 

@@ -167,7 +167,7 @@ public class PlayerStatsController : UIModule
 		zhenshishanghaiValueLbl.text = Mathf.CeilToInt(property.ham).ToString();
 		gongjisuduTitleLbl.text = Utility.LocalString("100821") + ":";
 		// aspeed is stored in thousandths, so 1250 shows as "1.25".
-		gongjisuduValueLbl.text = string.Format("{0:F2}",(float)property.aspeed/(float)1000);
+		gongjisuduValueLbl.text = string.Format("{0:F2}",property.aspeed/(float)1000);
 		shengmingtouquTitleLbl.text = Utility.LocalString("100822") + ":";
 		// Fractions become whole percents by truncation, so 0.157 shows as "15%".
 		sTest = string.Format ("{0}%",(int)(property.hpsl*100));

@@ -22,7 +22,7 @@ public class ServerSelectionController : UIViewController {
         if(allServerList != null){
 		  var prefab = Resources.Load("UI/Lobby/ServerSelection/ServerFlowItem", typeof( GameObject)) as GameObject;
 	      for (int i = 0, imax = allServerList.Count; i < imax; i++) {
-		       GameObject item = UnityEngine.Object.Instantiate(prefab) as GameObject;
+		       GameObject item = UnityEngine.Object.Instantiate(prefab);
 		       UIServerFlowItem itemComp = item.GetComponent<UIServerFlowItem>();
 		       itemComp.UpdateView(allServerList[i]);
 		       item.AddComponent<UITouchCoverFlow>();

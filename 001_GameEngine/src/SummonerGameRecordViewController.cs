@@ -286,7 +286,7 @@ public class SummonerGameRecordViewController : MonoBehaviour {
 		// A null equip list counts as empty, and anything past MAX_EQUIP_COUNT entries is dropped.
 		int count = Mathf.Min(equips == null ? 0 : equips.Count, MAX_EQUIP_COUNT);
 		for(int i = 0; i < count; ++i) {
-			equipItems[i].UpdateView(equips[i] as string);
+			equipItems[i].UpdateView(equips[i]);
 		}
 	}
 	

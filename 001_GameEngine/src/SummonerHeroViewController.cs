@@ -52,13 +52,13 @@ public class SummonerHeroViewController : MonoBehaviour {
 				childGameObject.name = (i + 1).ToString().PadLeft(10, '0');
 				
 				HeroIconFrameItem childItem = childGameObject.GetComponent<HeroIconFrameItem>();
-				childItem.InitView(heroes[i] as string);
+				childItem.InitView(heroes[i]);
 				childItem.onSelect = OnHeroSelect;
 				
 				NGUITools.AddWidgetCollider(childGameObject);
 				
 				// Duplicate hero ids would make Add throw.
-				heroMap.Add(heroes[i] as string, childItem);
+				heroMap.Add(heroes[i], childItem);
 			}
 		}
 		

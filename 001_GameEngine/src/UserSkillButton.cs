@@ -75,7 +75,7 @@ public class UserSkillButton : MonoBehaviour
         this.clickTexture = Game.assetsComponent.cacheComponent.getImage(resource.iconClick);
         this.skillid = resource.name;
 		// State writes into icon.material, so the material must exist before State is set below.
-		this.icon.material = (Material)new Material(Shader.Find("Unlit/Transparent"));
+		this.icon.material = new Material(Shader.Find("Unlit/Transparent"));
 
 		SkillStatus status = RoomModel.Instance.getSkillStatus(this.skillid);
 
@@ -88,29 +88,29 @@ public class UserSkillButton : MonoBehaviour
         SkillBasicData basic = RoomModel.Instance.getSkillBasicData(RoomModel.Instance.getPlayerSelfName(), skillid);
         if (Constant.SkillDirectionRelease.Equals(basic.release))
         {
-            DragDirectionSkillComponent directionSkill = gameObject.AddComponent<DragDirectionSkillComponent>() as DragDirectionSkillComponent;
+            DragDirectionSkillComponent directionSkill = gameObject.AddComponent<DragDirectionSkillComponent>();
             directionSkill.init(skillid);
             directionSkill.updateBasicData(basic); 
 
-            NoneSkillComponent noneSkill = gameObject.AddComponent<NoneSkillComponent>() as NoneSkillComponent;
+            NoneSkillComponent noneSkill = gameObject.AddComponent<NoneSkillComponent>();
             noneSkill.init(skillid);
             noneSkill.updateBasicData(basic); 
         }
         if (Constant.SkillAreaRelease.Equals(basic.release))
         {
-            DragAreaComponent dragSkill = gameObject.AddComponent<DragAreaComponent>() as DragAreaComponent;
+            DragAreaComponent dragSkill = gameObject.AddComponent<DragAreaComponent>();
             dragSkill.init(skillid);
             dragSkill.updateBasicData(basic); 
         }
         if (Constant.SkillClickRelease.Equals(basic.release))
         {
-            TapSkillComponent tapSkill = gameObject.AddComponent<TapSkillComponent>() as TapSkillComponent;
+            TapSkillComponent tapSkill = gameObject.AddComponent<TapSkillComponent>();
             tapSkill.init(skillid);
             tapSkill.updateBasicData(basic); 
         }
         if (Constant.SkillNoneRelease.Equals(basic.release))
         {
-            NoneSkillComponent noneSkill = gameObject.AddComponent<NoneSkillComponent>() as NoneSkillComponent;
+            NoneSkillComponent noneSkill = gameObject.AddComponent<NoneSkillComponent>();
             noneSkill.init(skillid);
             noneSkill.updateBasicData(basic); 
         }

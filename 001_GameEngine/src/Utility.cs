@@ -273,7 +273,7 @@ public class Utility
     /// <summary>Instantiates prefab under parent at local position (x, y, z), on the parent's layer.</summary>
     public static GameObject AddChild(GameObject parent, GameObject prefab, float x, float y, float z)
     {
-        GameObject go = UnityEngine.Object.Instantiate(prefab) as GameObject;
+        GameObject go = UnityEngine.Object.Instantiate(prefab);
         if (go != null && parent != null)
         {
             Transform t = go.transform;

@@ -275,7 +275,7 @@ public static class NGUITools
 	}
 	public static GameObject AddChild(GameObject parent, GameObject prefab)
 	{
-		GameObject go = (GameObject)Object.Instantiate(prefab);
+		GameObject go = Object.Instantiate(prefab);
 		go.name = prefab.name;
 		Attach(parent, go);
 		return go;

@@ -183,7 +183,7 @@ namespace UnityEngine
                 Type target = Life.FindType(text.Substring(0, dot));
                 Component c = null;
                 for (Transform t = go.m_tr; t != null && c == null; t = t.m_parent) c = t.m_go.GetComponent(target);
-                c = c ?? (Component)root.GetComponentsInChildren(target, true).FirstOrDefault();
+                c = c ?? root.GetComponentsInChildren(target, true).FirstOrDefault();
                 if (c == null) throw new ArgumentException("no " + text.Substring(0, dot) + " in the view");
                 list.Add(Activator.CreateInstance(type.GetGenericArguments()[0], c, text.Substring(dot + 1)));
                 return list;

@@ -27,7 +27,7 @@ namespace FBMLY
 		{
 			while (free.Count + used.Count < Mathf.Min(InitialPoolSize, MaxInstances))
 			{
-				GameObject go = (GameObject)Object.Instantiate(Prefab);
+				GameObject go = Object.Instantiate(Prefab);
 				go.name = PoolName;
 				go.transform.parent = parent;
 				go.SetActive(false);
@@ -40,7 +40,7 @@ namespace FBMLY
 		{
 			GameObject go = null;
 			if (free.Count > 0) { go = free[free.Count - 1]; free.RemoveAt(free.Count - 1); }
-			else if (used.Count < MaxInstances) { go = (GameObject)Object.Instantiate(Prefab); go.name = PoolName; }
+			else if (used.Count < MaxInstances) { go = Object.Instantiate(Prefab); go.name = PoolName; }
 			else if (LimitReached == LimitReachedAction.Recycle && used.Count > 0) { go = used[0]; used.RemoveAt(0); Notify(go, false); }
 			if (go == null) return null;
 			used.Add(go);
