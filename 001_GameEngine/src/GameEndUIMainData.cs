@@ -61,12 +61,12 @@ public class GameEndUIMainData : UIModule {
 
         // The listener is removed again in OnDestroy, so registering here once keeps the add and
         // remove paired.
-        LobbyResponseHandler.addListener(185, onJoinRobotNotice);
+        LobbyResponseHandler.addListener(CMDConstant.cd_robot_notice, onJoinRobotNotice);
     }
 
     private void OnDestroy()
     {
-        LobbyResponseHandler.removeListener(185, onJoinRobotNotice);
+        LobbyResponseHandler.removeListener(CMDConstant.cd_robot_notice, onJoinRobotNotice);
         NativeResponseHandler.removeListener("Game_Statistical", OnGameEnd);
     }
 

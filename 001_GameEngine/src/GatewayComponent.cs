@@ -62,14 +62,14 @@ public class GatewayComponent : GameComponent
 	{
 		model = new GatewayModel ();
 		// Message 91 is the server's order to move to another gateway.
-		LobbyResponseHandler.addListener (91, new NetManager.MessageListener (this.OnCommondLoginOtherGatewayResponse));
+		LobbyResponseHandler.addListener (CMDConstant.cd_loginothergateway, new NetManager.MessageListener (this.OnCommondLoginOtherGatewayResponse));
 	}
 
 	protected override void DoShutdown ()
 	{
 		// This removal passes a new delegate instance; it relies on delegate equality, which
 		// compares the target and the method.
-		LobbyResponseHandler.removeListener (91, new NetManager.MessageListener (this.OnCommondLoginOtherGatewayResponse));
+		LobbyResponseHandler.removeListener (CMDConstant.cd_loginothergateway, new NetManager.MessageListener (this.OnCommondLoginOtherGatewayResponse));
 	}
 	
 	

@@ -27,7 +27,7 @@ public class HeroDetailPanelController : MonoBehaviour
 
         Game.lobbyMsgComponent.onPlayerInfoUpdateNotify += OnPlayerInfoUpdateResponse;
         // Listener for response code 104, the buy-hero reply; registered only while enabled.
-        LobbyResponseHandler.addListener(104, OnBuyHeroResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_buy_hero, OnBuyHeroResponse);
     }
 
     void OnDisable()
@@ -36,7 +36,7 @@ public class HeroDetailPanelController : MonoBehaviour
         EventDelegate.Remove(this.closeButton.onClick, new EventDelegate.Callback(this.OnCloseButtonClicked));
 
         Game.lobbyMsgComponent.onPlayerInfoUpdateNotify -= OnPlayerInfoUpdateResponse;
-        LobbyResponseHandler.removeListener(104, OnBuyHeroResponse);
+        LobbyResponseHandler.removeListener(CMDConstant.cd_buy_hero, OnBuyHeroResponse);
     }
 
     public void UpdateView(string heroName)

@@ -40,63 +40,63 @@ public class LobbyManager : GameComponent
     {
 
         //create response set
-		LobbyResponseHandler.addListener(102, OnCommondRegNicknameResponse);
-        LobbyResponseHandler.addListener(113, OnJoinRoomResponse);
-        LobbyResponseHandler.addListener(6, OnPushGameRoomInfoResponse);
-        LobbyResponseHandler.addListener(114, OnEnterRoomResponse);
-        LobbyResponseHandler.addListener(119, OnLeaveRoomResponse);
-        LobbyResponseHandler.addListener(9, OnChangeBanHeroPanelResponse);
-        LobbyResponseHandler.addListener(11, OnBanHeroResponse);
-        LobbyResponseHandler.addListener(12, OnChangeSelectHeroResponse);
-        LobbyResponseHandler.addListener(15, OnChangeFinalAdjResponse);
-        LobbyResponseHandler.addListener(14, OnSelectHeroResponse);
-        LobbyResponseHandler.addListener(23, OnUserReadyResponse);
-        LobbyResponseHandler.addListener(19, OnSelectSkinResponse);
-        LobbyResponseHandler.addListener(17, OnPlayerSelectSumSkillResponse);
-        LobbyResponseHandler.addListener(21, OnPlayerSelectSumTalentResponse);
-        LobbyResponseHandler.addListener(27, OnGameStartLoadingResponse);
-        LobbyResponseHandler.addListener(25, OnGameLoadProgressResponse);
-        LobbyResponseHandler.addListener(26, OnGameStartResponse);
-        RoomResponseHandler.addListener(144, OnUserEquipmentUpdateResponse);
-        LobbyResponseHandler.addListener(104, OnUserBuyHeroResponse);
-        LobbyResponseHandler.addListener(215, OnPlayingListResponse);
-        LobbyResponseHandler.addListener(221, OnViewMatchResponse);
-        LobbyResponseHandler.addListener(225, OnGameInfoResponse);
-        LobbyResponseHandler.addListener(220, OnGameViewResponse);
-        LobbyResponseHandler.addListener(171, OnTobeSpectatorResponse);
-        LobbyResponseHandler.addListener(196, OnGetFriendListResponse);
-        LobbyResponseHandler.addListener(206, OnAuthorizeFromRoomResponse);
-        LobbyResponseHandler.addListener(208, OnPrepareOverResponse);
-        LobbyResponseHandler.addListener(142, OnNoticeResponse);
-        LobbyResponseHandler.addListener(8, OnChangeStatisticalResponse);
-        LobbyResponseHandler.addListener(136, OnChangeSurrender);
-        LobbyResponseHandler.addListener(137, OnChangeSurrenderEnd);
-		LobbyResponseHandler.addListener (31, OnPlayerFightInfoResponse);
-		LobbyResponseHandler.addListener (33, OnFightInfoListResponse);
-		LobbyResponseHandler.addListener (35, OnFightAllInfoResponse);
-		LobbyResponseHandler.addListener (37, OnHeroListInfoResponse);
-        LobbyResponseHandler.addListener(209, OnRefreshUesGameData);
-        LobbyResponseHandler.addListener(106, OnRollingSubtitlesResponse);
-        LobbyResponseHandler.addListener(139, OnConnectGameFailedResponse);
-        LobbyResponseHandler.addListener(211, OnAnnouncementInfoResponse);
-        LobbyResponseHandler.addListener(212, OnPackageInfoResponse);
-        LobbyResponseHandler.addListener(96, OnUnvalidTokenResponse);
-        LobbyResponseHandler.addListener(199, OnInviteFriendResponse);
-        LobbyResponseHandler.addListener(198, OnInviteFriendAcceptBroadcastResponse);
+		LobbyResponseHandler.addListener(CMDConstant.cd_register_nickname, OnCommondRegNicknameResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_join_game, OnJoinRoomResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_game_room_info, OnPushGameRoomInfoResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_enter_game, OnEnterRoomResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_leave_game, OnLeaveRoomResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_change_ban_hero_panel, OnChangeBanHeroPanelResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_ban_hero, OnBanHeroResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_change_sel_hero_panel, OnChangeSelectHeroResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_change_final_adj_panel, OnChangeFinalAdjResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_select_hero, OnSelectHeroResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_user_ready, OnUserReadyResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_select_skin, OnSelectSkinResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_select_skill, OnPlayerSelectSumSkillResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_select_inborn, OnPlayerSelectSumTalentResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_start_loading, OnGameStartLoadingResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_user_loading, OnGameLoadProgressResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_game_start, OnGameStartResponse);
+        RoomResponseHandler.addListener(CMDConstant.cd_player_equment, OnUserEquipmentUpdateResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_buy_hero, OnUserBuyHeroResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_playing_list, OnPlayingListResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_view_match, OnViewMatchResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_game_info, OnGameInfoResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_game_view, OnGameViewResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_tobe_spectator, OnTobeSpectatorResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_friend_list, OnGetFriendListResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_authorize_for_room, OnAuthorizeFromRoomResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_prepare_over, OnPrepareOverResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_notice, OnNoticeResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_change_statistical_panel, OnChangeStatisticalResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_surrender, OnChangeSurrender);
+        LobbyResponseHandler.addListener(CMDConstant.cd_surrender_end, OnChangeSurrenderEnd);
+		LobbyResponseHandler.addListener (CMDConstant.cd_player_fight_info, OnPlayerFightInfoResponse);
+		LobbyResponseHandler.addListener (CMDConstant.cd_fight_info_list, OnFightInfoListResponse);
+		LobbyResponseHandler.addListener (CMDConstant.cd_fight_all_info, OnFightAllInfoResponse);
+		LobbyResponseHandler.addListener (CMDConstant.cd_hero_list_info, OnHeroListInfoResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_refresh_usergame_data, OnRefreshUesGameData);
+        LobbyResponseHandler.addListener(CMDConstant.cd_rolling_subtitles, OnRollingSubtitlesResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_connect_game_fail, OnConnectGameFailedResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_announcement_info, OnAnnouncementInfoResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_package_info, OnPackageInfoResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_unvalid_tocken, OnUnvalidTokenResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_invite_friend, OnInviteFriendResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_invite_friend_4_accept, OnInviteFriendAcceptBroadcastResponse);
         
 
        
-        LobbyResponseHandler.addListener(39, onNoticeAddFriend);
-        LobbyResponseHandler.addListener(41, onReplyAddFriend);
-        LobbyResponseHandler.addListener(47, onBlackFriend);
-        LobbyResponseHandler.addListener(43, onGetDeleteFriend);
-        LobbyResponseHandler.addListener(185, onJoinRobotNotice);
-        LobbyResponseHandler.addListener(182, onJoinRobotTable);
-        LobbyResponseHandler.addListener(184, onLevelTable);
-        LobbyResponseHandler.addListener(201, onInviteRoomFull);
+        LobbyResponseHandler.addListener(CMDConstant.cd_notice_add_friend, onNoticeAddFriend);
+        LobbyResponseHandler.addListener(CMDConstant.cd_reply_add_friend, onReplyAddFriend);
+        LobbyResponseHandler.addListener(CMDConstant.cd_add_black, onBlackFriend);
+        LobbyResponseHandler.addListener(CMDConstant.cd_delete_friend, onGetDeleteFriend);
+        LobbyResponseHandler.addListener(CMDConstant.cd_robot_notice, onJoinRobotNotice);
+        LobbyResponseHandler.addListener(CMDConstant.cd_join_robot_table, onJoinRobotTable);
+        LobbyResponseHandler.addListener(CMDConstant.cd_level_robot_table, onLevelTable);
+        LobbyResponseHandler.addListener(CMDConstant.cd_reject_invite_room_full, onInviteRoomFull);
 
-        LobbyResponseHandler.addListener(2, onLobbyChat);
-        LobbyResponseHandler.addListener(204, OnRejectInviteResponse);
+        LobbyResponseHandler.addListener(CMDConstant.cd_lobby_chat, onLobbyChat);
+        LobbyResponseHandler.addListener(CMDConstant.cd_reject_invite, OnRejectInviteResponse);
     }
 
     protected override void DoShutdown() { }

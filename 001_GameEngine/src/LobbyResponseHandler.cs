@@ -29,66 +29,66 @@ public class LobbyResponseHandler : ResponseHandler
         initCmdListener(CommondData.USER_ROOM_OVERVIEW);
         initCmdListener(CommondData.USER_ROOM_JOIN);
         initCmdListener(CommondData.USER_ROOM_INFO);
-        initCmdListener(114);
+        initCmdListener(CMDConstant.cd_enter_game);
         initCmdListener(CommondData.USER_CHOOSE_CAMP);
         initCmdListener(CommondData.USER_ROOM_LEAVEDROP);
-        initCmdListener(152);
+        initCmdListener(CMDConstant.cd_ping);
         initCmdListener(CommondData.USER_REGNICKNAME);
-        initCmdListener(104);
-        initCmdListener(17);
-        initCmdListener(21);
+        initCmdListener(CMDConstant.cd_buy_hero);
+        initCmdListener(CMDConstant.cd_select_skill);
+        initCmdListener(CMDConstant.cd_select_inborn);
         initCmdListener(CommondData.NOTICE);
         initCmdListener(CommondData.USER_OTHER_GATEWAY_LOGIN);
         initCmdListener(CommondData.GAME_RECONNECT_SUCCESS);
-        initCmdListener(215);
-        initCmdListener(221);
-        initCmdListener(171);
+        initCmdListener(CMDConstant.cd_playing_list);
+        initCmdListener(CMDConstant.cd_view_match);
+        initCmdListener(CMDConstant.cd_tobe_spectator);
         initCmdListener(CommondData.GAMEINFO_RSP);
         initCmdListener(CommondData.GAMEVIEW_RSP);
         initCmdListener(CommondData.STATISTICS_PUSH);
-        initCmdListener(191);
-        initCmdListener(229);
-        initCmdListener(175);
-        initCmdListener(177);
+        initCmdListener(CMDConstant.cd_goods_info_list);
+        initCmdListener(CMDConstant.cd_update_icon);
+        initCmdListener(CMDConstant.cd_robot_room_list);
+        initCmdListener(CMDConstant.cd_join_robot_room);
         initCmdListener(CommondData.ROBOT_ROOM_TABLE_INFO);
-        initCmdListener(182);
+        initCmdListener(CMDConstant.cd_join_robot_table);
         initCmdListener(CommondData.ROBOT_NOTICE);
-        initCmdListener(184);
-        initCmdListener(179);
-        initCmdListener(39); // 添加好友
-        initCmdListener(41);
-        initCmdListener(43);
-        initCmdListener(45);
-        initCmdListener(47);
-        initCmdListener(2);
-        initCmdListener(4); // pick-phase chat (PBGameChatResponse)
+        initCmdListener(CMDConstant.cd_level_robot_table);
+        initCmdListener(CMDConstant.cd_level_robot_room);
+        initCmdListener(CMDConstant.cd_notice_add_friend); // 添加好友
+        initCmdListener(CMDConstant.cd_reply_add_friend);
+        initCmdListener(CMDConstant.cd_delete_friend);
+        initCmdListener(CMDConstant.cd_query_player);
+        initCmdListener(CMDConstant.cd_add_black);
+        initCmdListener(CMDConstant.cd_lobby_chat);
+        initCmdListener(CMDConstant.cd_game_chat); // pick-phase chat (PBGameChatResponse)
         initCmdListener(CommondData.USER_CHAT_ROOM_BC);
-        initCmdListener(136);
+        initCmdListener(CMDConstant.cd_surrender);
         initCmdListener(CommondData.GAME_SURRENDER_END);
         initCmdListener(CommondData.USER_INVITE_IN_ROOM_FULL);
-        initCmdListener(193);
-        initCmdListener(66);
-        initCmdListener(68);
+        initCmdListener(CMDConstant.cd_buy_goods);
+        initCmdListener(CMDConstant.cd_inborn_list);
+        initCmdListener(CMDConstant.cd_refresh_inborn);
         initCmdListener(CommondData.USE_GAMEDATA);
         initCmdListener(CommondData.SYSTEM_NOTICE);
         initCmdListener(CommondData.PACKAGE_INFO);
         initCmdListener(CommondData.UNVALID_TOKEN);
         initCmdListener(CommondData.CHAT_SUBTITLES);
         //Fight 
-        initCmdListener(31);
-        initCmdListener(33);
-        initCmdListener(35);
-        initCmdListener(37);
+        initCmdListener(CMDConstant.cd_player_fight_info);
+        initCmdListener(CMDConstant.cd_fight_info_list);
+        initCmdListener(CMDConstant.cd_fight_all_info);
+        initCmdListener(CMDConstant.cd_hero_list_info);
         
         initCmdListener(CommondData.GAME_CONNECT_FAILURE);
 
         //-------------friend-------------
-        initCmdListener(196);
+        initCmdListener(CMDConstant.cd_friend_list);
         initCmdListener(CommondData.INVITE_FRIEND_ACCPET_BROADCAST);
-        initCmdListener(199);
-        initCmdListener(204);
-        initCmdListener(206);
-        initCmdListener(208);
+        initCmdListener(CMDConstant.cd_invite_friend);
+        initCmdListener(CMDConstant.cd_reject_invite);
+        initCmdListener(CMDConstant.cd_authorize_for_room);
+        initCmdListener(CMDConstant.cd_prepare_over);
 
         //--------ban hero -----------
         initCmdListener(CommondData.GAME_CHANGE_BANHERO_PANEL);
@@ -96,7 +96,7 @@ public class LobbyResponseHandler : ResponseHandler
         initCmdListener(CommondData.GAME_CHANGE_SELECT_HERO);
         initCmdListener(CommondData.GAME_CHANGE_FINAL_ADJUSTMENT);
         initCmdListener(CommondData.ROLE_SELECT_HERO);
-        initCmdListener(19);
+        initCmdListener(CMDConstant.cd_select_skin);
 
         //--------------query pvp info -------
         initCmdListener(CommondData.PVPRANKLIST_RSP);
@@ -242,7 +242,7 @@ public class ResponseHandler
             data = new CommondPushRoomInfoResponse();
         }
         else
-        if (message.Cmd == 114)
+        if (message.Cmd == CMDConstant.cd_enter_game)
         {
             data = new CommondEnterRoomResponse();
         }
@@ -257,7 +257,7 @@ public class ResponseHandler
             data = new CommondLeaveGameResponse();
         }
         else
-        if (message.Cmd == 152)
+        if (message.Cmd == CMDConstant.cd_ping)
         {
             data = new CommondPingResponse();
         }
@@ -265,15 +265,15 @@ public class ResponseHandler
         {
             data = new CommondRegisterNicknameResponse();
         }
-        else if (message.Cmd == 104)
+        else if (message.Cmd == CMDConstant.cd_buy_hero)
         {
             data = new CommondBuyHeroResponse();
         }
-        else if (message.Cmd == 17)
+        else if (message.Cmd == CMDConstant.cd_select_skill)
         {
             data = new CommondSelectSkillResponse();
         }
-        else if (message.Cmd == 21)
+        else if (message.Cmd == CMDConstant.cd_select_inborn)
         {
             data = new CommondSelectTalentResponse();
         }
@@ -288,15 +288,15 @@ public class ResponseHandler
         {
             data = new CommondReconnectSuccessResponse();
         }
-        else if (message.Cmd == 215)
+        else if (message.Cmd == CMDConstant.cd_playing_list)
         {
             data = new CommondPlayingListResponse();
         }
-        else if (message.Cmd == 221)
+        else if (message.Cmd == CMDConstant.cd_view_match)
         {
             data = new CommondViewMatchResponse();
         }
-        else if (message.Cmd == 171)
+        else if (message.Cmd == CMDConstant.cd_tobe_spectator)
         {
             data = new CommondTobeSpectatorResponse();
         }
@@ -312,19 +312,19 @@ public class ResponseHandler
         {
             data = new CommondChangeStatisticalResponse();
         }
-        else if(message.Cmd == 191)
+        else if(message.Cmd == CMDConstant.cd_goods_info_list)
         {
             data = new CommondShopResponse();
         }
-        else if(message.Cmd == 229)
+        else if(message.Cmd == CMDConstant.cd_update_icon)
         {
             data = new CommondIconData();
         }
-        else if(message.Cmd == 175)
+        else if(message.Cmd == CMDConstant.cd_robot_room_list)
         {
             data = new CommondRobotRoomListResponse();
         }
-        else if(message.Cmd == 177)
+        else if(message.Cmd == CMDConstant.cd_join_robot_room)
         {
             data = new CommondJoinRobotRoomResponse();
         }
@@ -332,7 +332,7 @@ public class ResponseHandler
         {
             data = new CommondUpdateTableRobotResponse();
         }
-        else if(message.Cmd == 182)
+        else if(message.Cmd == CMDConstant.cd_join_robot_table)
         {
             data = new CommondJoinRobotTableResponse();
         }
@@ -340,35 +340,35 @@ public class ResponseHandler
         {
             data = new CommondRobotNoticeResponse();
         }
-        else if(message.Cmd == 184)
+        else if(message.Cmd == CMDConstant.cd_level_robot_table)
         {
             data = new CommondLevelRobotTableResponse();
         }
-        else if(message.Cmd == 179)
+        else if(message.Cmd == CMDConstant.cd_level_robot_room)
         {
             data = new CommondLevelRobotRoomResponse();
         }
-        else if (message.Cmd == 39)
+        else if (message.Cmd == CMDConstant.cd_notice_add_friend)
         {
             data = new CommondNoticeAddFriendResponse();
         }
-        else if (message.Cmd == 41)
+        else if (message.Cmd == CMDConstant.cd_reply_add_friend)
         {
             data = new CommondReplyAddFriendResponse();
         }
-        else if (message.Cmd == 43)
+        else if (message.Cmd == CMDConstant.cd_delete_friend)
         {
             data = new CommondDeleteFriendResponse();
         }
-        else if (message.Cmd == 45)
+        else if (message.Cmd == CMDConstant.cd_query_player)
         {
             data = new CommondFindFriendResponse();
         }
-        else if (message.Cmd == 47)
+        else if (message.Cmd == CMDConstant.cd_add_black)
         {
             data = new CommondBlackFriendResponse();
         }
-        else if (message.Cmd == 2)
+        else if (message.Cmd == CMDConstant.cd_lobby_chat)
         {
             data = new CommondLobbyChatResponse();
         }
@@ -377,11 +377,11 @@ public class ResponseHandler
             data = new CommondLobbyChatResponse();
         }
         // Pick-phase chat: PBGameChatResponse has PBLobbyChatResponse's fields and numbers.
-        else if (message.Cmd == 4)
+        else if (message.Cmd == CMDConstant.cd_game_chat)
         {
             data = new CommondLobbyChatResponse();
         }
-        else if (message.Cmd == 136)
+        else if (message.Cmd == CMDConstant.cd_surrender)
         {
             data = new CommondSurrenderResponse();
         }
@@ -393,15 +393,15 @@ public class ResponseHandler
         {
             data = new CommondInviteRoomFullResponse();
         }
-        else if (message.Cmd == 193)
+        else if (message.Cmd == CMDConstant.cd_buy_goods)
         {
             data = new CommondShopBuyItemResponse();
         }
-        else if (message.Cmd == 66)
+        else if (message.Cmd == CMDConstant.cd_inborn_list)
         {
             data = new CommondInbornListResponse();
         }
-        else if (message.Cmd == 68)
+        else if (message.Cmd == CMDConstant.cd_refresh_inborn)
         {
             data = new CommondRefreshInbornResponse();
         }
@@ -425,19 +425,19 @@ public class ResponseHandler
         {
             data = new CommondRollingSubtitlesResponse();
         }
-        else if (message.Cmd == 31)
+        else if (message.Cmd == CMDConstant.cd_player_fight_info)
         {
             data = new CommondPlayerFightInfoResponse();
         }
-        else if (message.Cmd == 33)
+        else if (message.Cmd == CMDConstant.cd_fight_info_list)
         {
             data = new CommondFightInfoListResponse();
         }
-        else if (message.Cmd == 35)
+        else if (message.Cmd == CMDConstant.cd_fight_all_info)
         {
             data = new CommondFightAllInfoResponse();
         }
-        else if (message.Cmd == 37)
+        else if (message.Cmd == CMDConstant.cd_hero_list_info)
         {
             data = new CommondHeroListInfoResponse();
         }
@@ -538,7 +538,7 @@ public class ResponseHandler
         else if (message.Cmd == CommondData.USER_GAMEDATAS)
             data = new CommondUserGameDatasResponse();
         //-------------friend------------
-        else if (message.Cmd == 196)
+        else if (message.Cmd == CMDConstant.cd_friend_list)
         {
             data = new CommondFriendListResponse();
         }
@@ -546,19 +546,19 @@ public class ResponseHandler
         {
             data = new CommondInviteAcceptBroadcastResponse();
         }
-        else if (message.Cmd == 199)
+        else if (message.Cmd == CMDConstant.cd_invite_friend)
         {
             data = new CommondInviteFriendResponse();
         }
-        else if (message.Cmd == 204)
+        else if (message.Cmd == CMDConstant.cd_reject_invite)
         {
             data = new CommondRejectInviteResponse();
         }
-        else if (message.Cmd == 206)
+        else if (message.Cmd == CMDConstant.cd_authorize_for_room)
         {
             data = new CommondAuthorizeForRoomResponse();
         }
-        else if (message.Cmd == 208)
+        else if (message.Cmd == CMDConstant.cd_prepare_over)
         {
             data = new CommondPrepareOverResponse();
         }
@@ -588,7 +588,7 @@ public class ResponseHandler
         {
             data = new CommondSelectHeroResponse();
         }
-        else if(message.Cmd == 19)
+        else if(message.Cmd == CMDConstant.cd_select_skin)
         {
             data = new CommondSelectSkinResponse();
         }

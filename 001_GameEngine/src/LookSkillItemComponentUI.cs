@@ -34,12 +34,12 @@ public class LookSkillItemComponentUI : MonoBehaviour {
     void OnEnable()
     {
         // 161 is the response id whose payload is handled as CommondCastSkillPreResponse below.
-        RoomResponseHandler.addListener(161, onCommondPreAttack);
+        RoomResponseHandler.addListener(CMDConstant.cd_pre_attack, onCommondPreAttack);
     }
 
     void OnDisable()
     {
-        RoomResponseHandler.removeListener(161, onCommondPreAttack);
+        RoomResponseHandler.removeListener(CMDConstant.cd_pre_attack, onCommondPreAttack);
     }
 
     /// <summary>

@@ -80,10 +80,10 @@ public class OperatePanelComponent : MonoBehaviour
     void OnEnable()
     {
         NativeResponseHandler.addListener("Skill_Cd_Change", eventSkillCDChange);
-        RoomResponseHandler.addListener(159, onCommondSkillLevelUp);
-        RoomResponseHandler.addListener(150, onCommondHeroLevelUp);
-        RoomResponseHandler.addListener(166, onCommondDie);
-        RoomResponseHandler.addListener(168, onCommondRevive);
+        RoomResponseHandler.addListener(CMDConstant.cd_skill_levelup, onCommondSkillLevelUp);
+        RoomResponseHandler.addListener(CMDConstant.cd_levelup, onCommondHeroLevelUp);
+        RoomResponseHandler.addListener(CMDConstant.cd_die, onCommondDie);
+        RoomResponseHandler.addListener(CMDConstant.cd_revive, onCommondRevive);
     }
 
 
@@ -91,10 +91,10 @@ public class OperatePanelComponent : MonoBehaviour
     void OnDisable()
     {
         NativeResponseHandler.removeListener("Skill_Cd_Change", eventSkillCDChange);
-        RoomResponseHandler.removeListener(159, onCommondSkillLevelUp);
-        RoomResponseHandler.removeListener(150, onCommondHeroLevelUp);
-        RoomResponseHandler.removeListener(166, onCommondDie);
-        RoomResponseHandler.removeListener(168, onCommondRevive);
+        RoomResponseHandler.removeListener(CMDConstant.cd_skill_levelup, onCommondSkillLevelUp);
+        RoomResponseHandler.removeListener(CMDConstant.cd_levelup, onCommondHeroLevelUp);
+        RoomResponseHandler.removeListener(CMDConstant.cd_die, onCommondDie);
+        RoomResponseHandler.removeListener(CMDConstant.cd_revive, onCommondRevive);
     }
 
 

@@ -15,12 +15,12 @@ public class RoomListController : UIViewController
 		LobbyRequestHandler.requestRoomList();
 		// The listener is added after the request is sent; it may only be registered in time if
 		// the reply is handled on a later frame.
-		LobbyResponseHandler.addListener(115, OnRoomListGetSuccessed);
+		LobbyResponseHandler.addListener(CMDConstant.cd_game_room_overview, OnRoomListGetSuccessed);
 	}
 
 	private void OnDestroy()
 	{
-		LobbyResponseHandler.removeListener(115, OnRoomListGetSuccessed);
+		LobbyResponseHandler.removeListener(CMDConstant.cd_game_room_overview, OnRoomListGetSuccessed);
 	}
 	
 	private void OnEnable()

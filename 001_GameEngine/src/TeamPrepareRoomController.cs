@@ -66,7 +66,7 @@ public partial class TeamPrepareRoomController : UIViewController
 		NativeResponseHandler.addListener("CMD_OPLeaveRoom", new GameNativeEvent.NativeListener(OnLeaveRoomResponse));
 		NativeResponseHandler.addListener("RejectInvite", new GameNativeEvent.NativeListener(OnRejectInviteResponse));
 		NativeResponseHandler.addListener("CMD_BeAuthorized", new GameNativeEvent.NativeListener(OnBeAuthorizedResponse));
-		LobbyResponseHandler.addListener(2, new NetManager.MessageListener(this.onLobbyChat));
+		LobbyResponseHandler.addListener(CMDConstant.cd_lobby_chat, new NetManager.MessageListener(this.onLobbyChat));
 	}
 
 	void OnDisable()
@@ -357,7 +357,7 @@ public partial class TeamPrepareRoomController : UIViewController
 		NativeResponseHandler.removeListener("CMD_OPLeaveRoom", new GameNativeEvent.NativeListener(OnLeaveRoomResponse));
 		NativeResponseHandler.removeListener("RejectInvite", new GameNativeEvent.NativeListener(OnRejectInviteResponse));
 		NativeResponseHandler.removeListener("CMD_BeAuthorized", new GameNativeEvent.NativeListener(OnBeAuthorizedResponse));
-		LobbyResponseHandler.removeListener(2, new NetManager.MessageListener(this.onLobbyChat));
+		LobbyResponseHandler.removeListener(CMDConstant.cd_lobby_chat, new NetManager.MessageListener(this.onLobbyChat));
 	}
 
 	void RemoveBtnEvent()

@@ -101,11 +101,11 @@ public class UIFriendView : UIModule
 		EventDelegate.Add (Send.onClick, onSendText); 
 		EventDelegate.Add (LobbySend.onClick, onLobbySendText);
 		
-		LobbyResponseHandler.addListener (43, onGetDeleteFriend);
-		LobbyResponseHandler.addListener (45, onGetFindFriendList);
-		LobbyResponseHandler.addListener (47, onBlackFriend);
-		LobbyResponseHandler.addListener (41, onReplyAddFriend);
-		LobbyResponseHandler.addListener (2, onLobbyChat);
+		LobbyResponseHandler.addListener (CMDConstant.cd_delete_friend, onGetDeleteFriend);
+		LobbyResponseHandler.addListener (CMDConstant.cd_query_player, onGetFindFriendList);
+		LobbyResponseHandler.addListener (CMDConstant.cd_add_black, onBlackFriend);
+		LobbyResponseHandler.addListener (CMDConstant.cd_reply_add_friend, onReplyAddFriend);
+		LobbyResponseHandler.addListener (CMDConstant.cd_lobby_chat, onLobbyChat);
 		RefreshLobbyChat (); 
 		
 		// The grid orders children with SortByName instead of by name.
@@ -126,11 +126,11 @@ public class UIFriendView : UIModule
 		EventDelegate.Remove (Send.onClick, onSendText); 
 		EventDelegate.Remove (LobbySend.onClick, onLobbySendText);
 		
-		LobbyResponseHandler.removeListener (43, onGetDeleteFriend);
-		LobbyResponseHandler.removeListener (45, onGetFindFriendList);
-		LobbyResponseHandler.removeListener (47, onBlackFriend);
-		LobbyResponseHandler.removeListener (41, onReplyAddFriend);
-		LobbyResponseHandler.removeListener (2, onLobbyChat);
+		LobbyResponseHandler.removeListener (CMDConstant.cd_delete_friend, onGetDeleteFriend);
+		LobbyResponseHandler.removeListener (CMDConstant.cd_query_player, onGetFindFriendList);
+		LobbyResponseHandler.removeListener (CMDConstant.cd_add_black, onBlackFriend);
+		LobbyResponseHandler.removeListener (CMDConstant.cd_reply_add_friend, onReplyAddFriend);
+		LobbyResponseHandler.removeListener (CMDConstant.cd_lobby_chat, onLobbyChat);
 		SelectData = null;
 	}
 
