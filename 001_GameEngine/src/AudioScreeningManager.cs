@@ -44,8 +44,8 @@ public class AudioScreeningManager : GameComponent
         // call returns without touching volumes.
         if (taget == null && Constant.Phase_Current.Equals("PLAYING"))
         {
-            LocalCameraManager tmpL = FindObjectOfType<LocalCameraManager>();
-            taget = tmpL.transform;
+            LocalCameraManager cameraManager = FindObjectOfType<LocalCameraManager>();
+            taget = cameraManager.transform;
         }
         if (taget == null || audioManager == null)
         {
@@ -82,8 +82,8 @@ public class AudioScreeningManager : GameComponent
     {
         if (taget == null && Constant.Phase_Current.Equals("PLAYING"))
         {
-            LocalCameraManager tmpL = FindObjectOfType<LocalCameraManager>();
-            taget = tmpL.transform;
+            LocalCameraManager cameraManager = FindObjectOfType<LocalCameraManager>();
+            taget = cameraManager.transform;
         }
         if (taget == null || audioManager == null)
         {
@@ -107,8 +107,8 @@ public class AudioScreeningManager : GameComponent
     {
         if (taget == null && Constant.Phase_Current.Equals("PLAYING"))
         {
-            LocalCameraManager tmpL = FindObjectOfType<LocalCameraManager>();
-            taget = tmpL.transform;
+            LocalCameraManager cameraManager = FindObjectOfType<LocalCameraManager>();
+            taget = cameraManager.transform;
         }
         if (taget == null || audioManager == null)
         {

@@ -38,9 +38,9 @@ public class AutoSkillComponent : SkillReleaseComponent
     }
 
     [System.Reflection.Obfuscation(Exclude = true)]
-    void OnPress(bool flag)
+    void OnPress(bool pressed)
     {
-        isPressBegin = flag;
+        isPressBegin = pressed;
         period = autoPeriod;
     }
 }

@@ -44,13 +44,13 @@ public class DragDirectionSkillComponent : SkillReleaseComponent
     }
 
     [System.Reflection.Obfuscation(Exclude = true)]
-    void OnPress(bool flag)
+    void OnPress(bool pressed)
     {
         if (operate == null)
             return;
 
         operate.cameraFollow();
-        if (flag == true)
+        if (pressed == true)
         {
             isPressBegin = true;
             isDragging = false;

@@ -29,12 +29,12 @@ public class NoneSkillComponent : SkillReleaseComponent
     }
 
     [System.Reflection.Obfuscation(Exclude = true)]
-    void OnPress(bool flag)
+    void OnPress(bool pressed)
     {
         if (operate == null)
             return;
 
-        if (flag == true)
+        if (pressed == true)
         {
             isPressBegin = true;
             isLongPress = false;

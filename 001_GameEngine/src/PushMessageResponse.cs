@@ -33,9 +33,9 @@ public class PushMessageResponse : CommondData
 			}
 		}
 		for (int j = 0; j < pBInformationResponse.Var1.Count; j++) {
-			string text2 = pBInformationResponse.Var1[j];
-			if (!string.IsNullOrEmpty(text2)) {
-				Var2.Add(text2);
+			string text = pBInformationResponse.Var1[j];
+			if (!string.IsNullOrEmpty(text)) {
+				Var2.Add(text);
 			}
 		}
 	}

@@ -57,9 +57,9 @@ public class RockerComponent : MonoBehaviour
     {
     }
 
-    private void OnPress(bool flag)
+    private void OnPress(bool pressed)
     {
-        if (flag)
+        if (pressed)
         {
             activeStatus();
         }

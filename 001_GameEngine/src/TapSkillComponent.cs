@@ -47,7 +47,7 @@ public class TapSkillComponent : SkillReleaseComponent
     }
 
     [System.Reflection.Obfuscation(Exclude = true)]
-    void OnPress(bool flag)
+    void OnPress(bool pressed)
     {
         // Without an operate object the press neither moves the camera nor starts the range
         // helper.
@@ -57,7 +57,7 @@ public class TapSkillComponent : SkillReleaseComponent
         if (operate != null)
             operate.cameraFollow();
 
-        if (flag == true)
+        if (pressed == true)
         {
             isPressBegin = true;
         }
