@@ -5,7 +5,7 @@ using Protobuf;
 using UnityEngine;
 using Xunit;
 
-// The battle jobs (J22-J25) from the program's start, through a room's loading, into the fight; then the
+// The battle jobs from the program's start, through a room's loading, into the fight; then the
 // paths of the battle messages the jobs rest on. A second player (the foe, camp B, matched with the player's room)
 // is a protocol client.
 [Collection("engine")]
@@ -94,7 +94,7 @@ public class BattleJobTests
     }
 
     [Fact]
-    public void J22TheMapAndUnitsAppearWithBarsAndMinimapItemsAndTheCameraFollowsTheHero()
+    public void TheMapAndUnitsAppearWithBarsAndMinimapItemsAndTheCameraFollowsTheHero()
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
@@ -124,7 +124,7 @@ public class BattleJobTests
     }
 
     [Fact]
-    public void J23KeysAndTapsMoveTheHeroWhereTheServerSays()
+    public void KeysAndTapsMoveTheHeroWhereTheServerSays()
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
@@ -174,7 +174,7 @@ public class BattleJobTests
     }
 
     [Fact]
-    public void J24TappingAUnitOrAHeroButtonSelectsIt()
+    public void TappingAUnitOrAHeroButtonSelectsIt()
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
@@ -195,7 +195,7 @@ public class BattleJobTests
     }
 
     [Fact]
-    public void J25AttackSkillsLevelUpAndSummonerSkills()
+    public void AttackSkillsLevelUpAndSummonerSkills()
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {

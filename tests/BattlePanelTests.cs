@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static ProtoClient;
 
-// The battle's panels and the end of a game (J26-J32) from the program's start, through the StartGame tab's
+// The battle's panels and the end of a game from the program's start, through the StartGame tab's
 // matching and the pick phase, into the fight (other players, when a job needs them, are protocol clients: on the
 // player's side in one team room, on the other side in a team room of their own matched with the player's); then
 // the error paths of the shop and the surrender vote, and a spectator's end screen.
@@ -159,7 +159,7 @@ public class BattlePanelTests
         LongSword = Tabs + "_tabContentParentObject/EquipmentListContent(Clone)/parentTableObject/0000000002";
 
     [Fact]
-    public void J26ShopBuysTwoItemsWithTheGoldOfAKillAndSellsOne()
+    public void ShopBuysTwoItemsWithTheGoldOfAKillAndSellsOne()
     {
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -231,7 +231,7 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J27HudShowsTheHeroAndHoldingThePortraitShowsItsProperties()
+    public void HudShowsTheHeroAndHoldingThePortraitShowsItsProperties()
     {
         using (Client c = Start())
         {
@@ -260,7 +260,7 @@ public class BattlePanelTests
     // A soldier's 110 experience takes the hero to level 2 (from 100); the HUD's bar shows the part of the way to
     // level 3 (at 250) that is gone: (110 - 100) / (250 - 100).
     [Fact]
-    public void J27HudExperienceBarCountsFromTheLevelReached()
+    public void HudExperienceBarCountsFromTheLevelReached()
     {
         using (Client c = Start())
         {
@@ -276,7 +276,7 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J28ScoreboardListsBothTeamsWithKillsDeathsAssistsAndItems()
+    public void ScoreboardListsBothTeamsWithKillsDeathsAssistsAndItems()
     {
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -305,7 +305,7 @@ public class BattlePanelTests
     // The scoreboard holds each row's portrait once while it stays open (it refreshes its rows every second) and lets
     // it go when it closes.
     [Fact]
-    public void J28ScoreboardHoldsThePortraitOnceWhileOpen()
+    public void ScoreboardHoldsThePortraitOnceWhileOpen()
     {
         using (Client c = Start())
         {
@@ -324,7 +324,7 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J29SurrenderVotePassesWhenTheTeamAgreesAndEndsTheGame()
+    public void SurrenderVotePassesWhenTheTeamAgreesAndEndsTheGame()
     {
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -371,7 +371,7 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J30DeathRecapShowsTheKillerAndItsHitsUntilTheRevive()
+    public void DeathRecapShowsTheKillerAndItsHitsUntilTheRevive()
     {
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -399,7 +399,7 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J31SpeechButtonSwitchesBetweenItsOnAndOffSprites()
+    public void SpeechButtonSwitchesBetweenItsOnAndOffSprites()
     {
         using (Client c = Start())
         {
@@ -414,7 +414,7 @@ public class BattlePanelTests
     }
 
     [Fact]
-    public void J32EndScreenShowsTheGamesFiguresAndRewardsThenTheLobbyTheNewGold()
+    public void EndScreenShowsTheGamesFiguresAndRewardsThenTheLobbyTheNewGold()
     {
         using (Client c = Start())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -470,7 +470,7 @@ public class BattlePanelTests
 
     // With moving by a tap checked in the fight's settings, a tap on the shop beside the camp's start opens the shop.
     [Fact]
-    public void J26ATapOnTheMapsShopOpensTheShop()
+    public void ATapOnTheMapsShopOpensTheShop()
     {
         using (Client c = Start())
         {
@@ -490,7 +490,7 @@ public class BattlePanelTests
     // The haste of the summoner skill in the second slot (S002) shows as its buff in the HUD's buff row while it
     // lasts, and goes when it ends.
     [Fact]
-    public void J27TheSummonerSkillsHasteShowsAsABuffWhileItLasts()
+    public void TheSummonerSkillsHasteShowsAsABuffWhileItLasts()
     {
         using (Client c = Start())
         {

@@ -6,7 +6,7 @@ using Protobuf;
 using UnityEngine;
 using Xunit;
 
-// The lobby and social jobs (J05-J13) from the start, driven like a user, with a second player over the protocol.
+// The lobby and social jobs from the start, driven like a user, with a second player over the protocol.
 [Collection("engine")]
 public class LobbyJobTests
 {
@@ -55,7 +55,7 @@ public class LobbyJobTests
 
     // Each tab opens its content in place of the last (StartGame's content belongs to the rooms area), settings its dialog.
     [Fact]
-    public void J05TabsOpenTheirContentAndSettingsItsDialog()
+    public void TabsOpenTheirContentAndSettingsItsDialog()
     {
         Account[] accounts = Accounts();
         accounts[0].coupon = 30;
@@ -75,7 +75,7 @@ public class LobbyJobTests
 
     // The second icon of the list (Tess has the first), saved and shown in the header.
     [Fact]
-    public void J06HeadIconPickedFromTheHeaderIsSaved()
+    public void HeadIconPickedFromTheHeaderIsSaved()
     {
         Account[] accounts = Accounts();
         accounts[0].icon = "0";
@@ -95,7 +95,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J07DailyBonusShowsTheLoginStreakOnTheDaysFirstLogin()
+    public void DailyBonusShowsTheLoginStreakOnTheDaysFirstLogin()
     {
         using (Client c = Start(Accounts()))
         {
@@ -107,7 +107,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J08CouponPackagePushedBeforeTheLobbyOpensIsShownThere()
+    public void CouponPackagePushedBeforeTheLobbyOpensIsShownThere()
     {
         Account[] accounts = Accounts();
         accounts[0].coupon = 5;
@@ -125,7 +125,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J09PromotionsAdOpensTheServersAnnouncements()
+    public void PromotionsAdOpensTheServersAnnouncements()
     {
         using (Client c = Start(Accounts(), s => s.announcements[0].Title = "Patch notes"))
         {
@@ -139,7 +139,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J10SubtitlesRollInTheLobbyAndHideWhenItIsLeft()
+    public void SubtitlesRollInTheLobbyAndHideWhenItIsLeft()
     {
         using (Client c = Start(Accounts(), s => s.subtitles[0].Content = "Server restart at noon"))
         {
@@ -154,7 +154,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J11FriendRequestInTheMessageBoxIsAccepted()
+    public void FriendRequestInTheMessageBoxIsAccepted()
     {
         using (Client c = Start(Accounts()))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -201,7 +201,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J11RoomInvitationInTheMessageBoxIsAccepted()
+    public void RoomInvitationInTheMessageBoxIsAccepted()
     {
         using (Client c = Start(Friendly()))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -241,7 +241,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J12FriendsListedFoundAddedAndDeleted()
+    public void FriendsListedFoundAddedAndDeleted()
     {
         using (Client c = Start(TessAndBob()))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -278,7 +278,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J12FriendsProfileOpensInPlaceOfTheList()
+    public void FriendsProfileOpensInPlaceOfTheList()
     {
         using (Client c = Start(TessAndBob()))
         {
@@ -295,7 +295,7 @@ public class LobbyJobTests
     }
 
     [Fact]
-    public void J13PrivateAndLobbyChatReachTheOtherPlayerAndComeBack()
+    public void PrivateAndLobbyChatReachTheOtherPlayerAndComeBack()
     {
         Account[] accounts = TessAndBob();
         accounts[0].friends.Insert(0, "ann");
@@ -324,7 +324,7 @@ public class LobbyJobTests
 
     // In Bob's team room (joined through his invitation) and then in its pick phase, each line reaches the other and comes back.
     [Fact]
-    public void J13RoomAndPickPhaseChatReachTheOtherPlayerAndComeBack()
+    public void RoomAndPickPhaseChatReachTheOtherPlayerAndComeBack()
     {
         using (Client c = Start(Friendly()))
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))

@@ -19,7 +19,7 @@ public class LoginJobTests
     static Account[] Accounts() { return new[] { new Account { id = "new", password = "pw" }, new Account { id = "known", password = "pw", nickname = "Kay", icon = "0" } }; }
 
     [Fact]
-    public void J01FirstStartDownloadsDataSecondStartSkipsIt()
+    public void FirstStartDownloadsDataSecondStartSkipsIt()
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
@@ -40,7 +40,7 @@ public class LoginJobTests
     }
 
     [Fact]
-    public void J02WrongPasswordGoesBackToActivationWhichIsRefused()
+    public void WrongPasswordGoesBackToActivationWhichIsRefused()
     {
         using (Client c = new Client("known", "bad", Accounts()))
         {
@@ -55,7 +55,7 @@ public class LoginJobTests
     }
 
     [Fact]
-    public void J03KnownAccountChoosesServerAndReachesLobby()
+    public void KnownAccountChoosesServerAndReachesLobby()
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {
@@ -66,7 +66,7 @@ public class LoginJobTests
 
     // An invitation tapped on the first screen, without a gateway: play goes on to the server list, and the login joins its room.
     [Fact]
-    public void J03InvitationTappedBeforeLoginJoinsItsRoomAfterTheServerList()
+    public void InvitationTappedBeforeLoginJoinsItsRoomAfterTheServerList()
     {
         Account[] accounts = { new Account { id = "test", password = "pw", nickname = "Tess", icon = "0" }, new Account { id = "bob", password = "pw", nickname = "Bob", icon = "0" } };
         using (Client c = new Client("test", "pw", accounts))
@@ -86,7 +86,7 @@ public class LoginJobTests
     }
 
     [Fact]
-    public void J04NewAccountRegistersNicknameThenLobby()
+    public void NewAccountRegistersNicknameThenLobby()
     {
         using (Client c = new Client("new", "pw", Accounts()))
         {
@@ -102,7 +102,7 @@ public class LoginJobTests
     }
 
     [Fact]
-    public void J43LostServerAsksToReconnectAndLogsInAgain()
+    public void LostServerAsksToReconnectAndLogsInAgain()
     {
         using (Client c = new Client("known", "pw", Accounts()))
         {

@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The shop and profile jobs (J35-J46), driven like a user from the start against the stand-in server.
+// The shop and profile jobs, driven like a user from the start against the stand-in server.
 [Collection("engine")]
 public class ProfileJobTests
 {
@@ -19,7 +19,7 @@ public class ProfileJobTests
     static Account Kay(int gold = 1000, int coupon = 20) { return new Account { id = "kay", password = "pw", nickname = "Kay", icon = "0", gold = gold, coupon = coupon }; }
 
     [Fact]
-    public void J35HeroTabListsGoodsAndBuysHeroWithGold()
+    public void HeroTabListsGoodsAndBuysHeroWithGold()
     {
         using (Client c = new Client("kay", "pw", Kay()))
         {
@@ -50,7 +50,7 @@ public class ProfileJobTests
 
     // Short of gold the client refuses at once; short of coupons on the server (spent since the login), the server refuses with result 2.
     [Fact]
-    public void J35BuyingWithoutEnoughGoldOrCouponsIsRefused()
+    public void BuyingWithoutEnoughGoldOrCouponsIsRefused()
     {
         using (Client c = new Client("kay", "pw", Kay(gold: 100)))
         {
@@ -76,7 +76,7 @@ public class ProfileJobTests
 
     // A skin of an owned hero, bought from the buy view's strip, is owned there and chosen in a matched game's pick phase.
     [Fact]
-    public void J35SkinBoughtFromTheStripIsOwnedAndChosenInThePickPhase()
+    public void SkinBoughtFromTheStripIsOwnedAndChosenInThePickPhase()
     {
         Account kay = Kay();
         kay.heroes.Add("Hero01");
@@ -120,7 +120,7 @@ public class ProfileJobTests
     static GameRecord Played(int type, bool win, long playTime, int kill) { return new GameRecord { gameId = "g" + kill, type = type, win = win, playTime = playTime, map = "Map01", hero = "Hero01", kill = kill, deaths = 1, assists = 2, gold = 300 }; }
 
     [Fact]
-    public void J36SummonerTabShowsTotalsRecordsNewestFirstAndHeroesUsed()
+    public void SummonerTabShowsTotalsRecordsNewestFirstAndHeroesUsed()
     {
         Account kay = Kay();
         const long day = 24L * 3600 * 1000;
@@ -145,7 +145,7 @@ public class ProfileJobTests
     }
 
     [Fact]
-    public void J37SummonerSkillsSubTabListsTheNonDefaultSkillsAndShowsTheChosenOne()
+    public void SummonerSkillsSubTabListsTheNonDefaultSkillsAndShowsTheChosenOne()
     {
         using (Client c = new Client("kay", "pw", Kay()))
         {
@@ -175,7 +175,7 @@ public class ProfileJobTests
     }
 
     [Fact]
-    public void J39RankTabShowsPvPAndMatchRankingsWithOwnRows()
+    public void RankTabShowsPvPAndMatchRankingsWithOwnRows()
     {
         Account kay = Kay(), bob = new Account { id = "bob", password = "pw", nickname = "Bob", icon = "1" }, ann = new Account { id = "ann", password = "pw", nickname = "Ann" };
         kay.games.AddRange(new[] { Played(1, true, Now, 1), Played(1, false, Now, 2), Played(2, true, Now, 3) });
@@ -197,7 +197,7 @@ public class ProfileJobTests
     }
 
     [Fact]
-    public void J39RankingWithNoGamesPlayedShowsOwnRowsEmpty()
+    public void RankingWithNoGamesPlayedShowsOwnRowsEmpty()
     {
         using (Client c = new Client("kay", "pw", Kay()))
         {
@@ -213,7 +213,7 @@ public class ProfileJobTests
     }
 
     [Fact]
-    public void J40SettingsKeepTheVolumesAcrossAQuitAndTheChecksInTheDialog()
+    public void SettingsKeepTheVolumesAcrossAQuitAndTheChecksInTheDialog()
     {
         const string dialog = Client.Modules + "Module/SettingDialog/";
         using (Client c = new Client("kay", "pw", Kay()))
@@ -243,7 +243,7 @@ public class ProfileJobTests
     }
 
     [Fact]
-    public void J42HomePageAdsOpenTheHeroShopAndTheTutorialVideoWhichMutesTheMusic()
+    public void HomePageAdsOpenTheHeroShopAndTheTutorialVideoWhichMutesTheMusic()
     {
         const string video = Client.Modules + "Module/TutorialVideoPanel/";
         using (Client c = new Client("kay", "pw", Kay()))
@@ -267,7 +267,7 @@ public class ProfileJobTests
     }
 
     [Fact]
-    public void J46EscapeAsksToQuitNoStaysYesQuits()
+    public void EscapeAsksToQuitNoStaysYesQuits()
     {
         const string confirm = Client.Modules + "Dialog/ConfirmDialog/";
         using (Client c = new Client("kay", "pw", Kay()))
@@ -287,7 +287,7 @@ public class ProfileJobTests
     }
 
     [Fact]
-    public void J46PushCallbacksBindNotifyAndUnbind()
+    public void PushCallbacksBindNotifyAndUnbind()
     {
         using (Client c = new Client("kay", "pw", Kay()))
         {
@@ -313,7 +313,7 @@ public class ProfileJobTests
 
     // The default (Chinese) language: the first screen from the built-in pack; the tabs, the lobby's and the team room's buttons from the zh_CN pack, the only one downloaded.
     [Fact]
-    public void J44TheSystemCultureChoosesTheLanguageOfTheLabels()
+    public void TheSystemCultureChoosesTheLanguageOfTheLabels()
     {
         System.Globalization.CultureInfo old = System.Globalization.CultureInfo.CurrentUICulture;
         System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("zh-CN");

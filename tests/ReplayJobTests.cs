@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using static ProtoClient;
 
-// Watching a friend's battle (J33) and replays (J34) from the start, driven like a user, with the battle played over the protocol.
+// Watching a friend's battle and replays from the start, driven like a user, with the battle played over the protocol.
 [Collection("engine")]
 public class ReplayJobTests
 {
@@ -74,7 +74,7 @@ public class ReplayJobTests
     }
 
     [Fact]
-    public void J34RecordedGameIsListedDownloadedAndPlayedToItsEnd()
+    public void RecordedGameIsListedDownloadedAndPlayedToItsEnd()
     {
         using (Client c = Start())
         {
@@ -130,7 +130,7 @@ public class ReplayJobTests
     }
 
     [Fact]
-    public void J34LocalReplayIsPlayedAndDeleted()
+    public void LocalReplayIsPlayedAndDeleted()
     {
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
@@ -160,7 +160,7 @@ public class ReplayJobTests
     // A local replay in two parts, <id>_0.gxv (not last) and <id>_1.gxv (last): the second part is read too, so the
     // replay plays on to the base's fall.
     [Fact]
-    public void J34LocalReplayInTwoPartsIsPlayedToItsEnd()
+    public void LocalReplayInTwoPartsIsPlayedToItsEnd()
     {
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
@@ -186,7 +186,7 @@ public class ReplayJobTests
     }
 
     [Fact]
-    public void J34DownloadWhoseMd5DoesNotMatchOffersNoPlay()
+    public void DownloadWhoseMd5DoesNotMatchOffersNoPlay()
     {
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
@@ -208,7 +208,7 @@ public class ReplayJobTests
     }
 
     [Fact]
-    public void J33SpectatorWatchesAFriendsBattle()
+    public void SpectatorWatchesAFriendsBattle()
     {
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))
@@ -254,7 +254,7 @@ public class ReplayJobTests
 
     // The friend's game ends (the friend gives it up) while the list still shows it: each click on watch gets one refusal.
     [Fact]
-    public void J33FriendNoLongerInABattleIsRefused()
+    public void FriendNoLongerInABattleIsRefused()
     {
         using (Client c = Start())
         using (ProtoClient amy = new ProtoClient(c.server, "amy"))

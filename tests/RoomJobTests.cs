@@ -65,7 +65,7 @@ public class RoomJobTests
     }
 
     [Fact]
-    public void J14TeamRoomInviteAcceptKickLeave()
+    public void TeamRoomInviteAcceptKickLeave()
     {
         using (Client c = ToLobby())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -99,7 +99,7 @@ public class RoomJobTests
     }
 
     [Fact]
-    public void J15MatchingShowsTheTimerCancelsAndFindsAMatch()
+    public void MatchingShowsTheTimerCancelsAndFindsAMatch()
     {
         using (Client c = ToLobby())
         {
@@ -126,7 +126,7 @@ public class RoomJobTests
     }
 
     [Fact]
-    public void J15OfflineMatchNotificationJoinsThatRoom()
+    public void OfflineMatchNotificationJoinsThatRoom()
     {
         using (Client c = ToLobby())
         using (ProtoClient bob = new ProtoClient(c.server, "bob"))
@@ -141,7 +141,7 @@ public class RoomJobTests
     }
 
     [Fact]
-    public void J19RankedPickBansPicksTalentThenSkins()
+    public void RankedPickBansPicksTalentThenSkins()
     {
         using (Client c = ToLobby())
         {
@@ -229,7 +229,7 @@ public class RoomJobTests
     }
 
     [Fact]
-    public void J20RobotTableCountsDownIntoThePickPhase()
+    public void RobotTableCountsDownIntoThePickPhase()
     {
         using (Client c = ToLobby())
         {
@@ -254,7 +254,7 @@ public class RoomJobTests
     }
 
     [Fact]
-    public void J21LoadingShowsTheCardsThenTheGameStarts()
+    public void LoadingShowsTheCardsThenTheGameStarts()
     {
         using (Client c = ToLobby())
         {
