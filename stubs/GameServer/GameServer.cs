@@ -100,7 +100,7 @@ public partial class GameServer
         root = Path.GetFullPath(AppContext.BaseDirectory);
         while (root != null && !File.Exists(Path.Combine(root, "Game.sln"))) root = Path.GetDirectoryName(root);
         root = root ?? ".";
-        if (dataDir == null) dataDir = Path.Combine(root, "001_GameEngine", "Data");
+        if (dataDir == null) dataDir = Path.Combine(root, "GameEngine", "Data");
         if (viewDir == null) viewDir = Path.Combine(root, "run", "views");
         Directory.CreateDirectory(viewDir);
         if (accounts == null)

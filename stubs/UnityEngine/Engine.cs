@@ -296,7 +296,7 @@ namespace UnityEngine
                 return s_root = Directory.GetCurrentDirectory();
             }
         }
-        public static string dataPath { get { return Path.Combine(rootPath, "001_GameEngine"); } }
+        public static string dataPath { get { return Path.Combine(rootPath, "GameEngine"); } }
         public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
         public static string persistentDataPath
         {
