@@ -182,6 +182,8 @@ public class ReplayJobTests
             Assert.True(Pump(() => EngineLoop.Find(LocalGrid) != null && EngineLoop.Find(LocalGrid).transform.childCount == 1));
             Click(LocalGrid + "/" + EngineLoop.Find(LocalGrid).transform.GetChild(0).name + "/playButton");
             Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && Replay.msgList.Count == 0 && Fallen("baseB")));
+            Click(Look + "topInfo/backBtn");
+            Assert.True(Pump(() => Shown(Lobby + "playerNameLbl")));
         }
     }
 
