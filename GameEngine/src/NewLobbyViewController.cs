@@ -135,15 +135,7 @@ public class NewLobbyViewController : UIViewController
     {
         if (!string.IsNullOrEmpty(PlayerModel.Instance.playerData.Icon))
         {
-            string key = null;
-            for (int i = 0; i < Game.assetsComponent.iconList.Count; i++)
-            {
-                if (Game.assetsComponent.iconList[i].id.Equals(PlayerModel.Instance.playerData.Icon))
-                {
-                    key = Game.assetsComponent.iconList[i].image;
-                    break;
-                }
-            }
+            string key = Utility.GetSummonerImage(PlayerModel.Instance.playerData.Icon);
             if (key == null)
             {
                 yield break;
