@@ -177,7 +177,7 @@ public partial class TeamPrepareRoomController : UIViewController
 				else
 					this.inviteButton.isEnabled = true;
 			}
-			UnityEngine.Debug.LogWarning("是否自己主动邀请好友:" + pi.beAuthorized + "；房间是否私有" + this.selfRoomOwner);
+			UnityEngine.Debug.LogWarning("是否自己主动邀请好友:" + (null != pi && pi.beAuthorized) + "；房间是否私有" + this.selfRoomOwner);
 
 			if (this.inviteButton.isEnabled)
 				this.inviteButton.SetState(UIButtonColor.State.Normal, true);
