@@ -385,7 +385,7 @@ public class SummonerInfoViewController : MonoBehaviour
 
         // multikill
         lgstMultiKillTitleLabel.text = Utility.LocalString("100511") + ":";
-        lgstMultiKillValueLabel.text = info.LgstKillingSpree.ToString();
+        lgstMultiKillValueLabel.text = info.LgstMultiKill.ToString();
 
         // dmg hero
         totalDmgDealtHeroTitleLabel.text = Utility.LocalString("100512") + ":";
