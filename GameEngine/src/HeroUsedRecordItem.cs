@@ -39,6 +39,7 @@ public class HeroUsedRecordItem : MonoBehaviour {
 	public void UpdateView(UseHeroProperty property){
 	    // Assumes a config exists for the hero name; a missing one throws on the next line.
 	    HeroInfoConfig heroInfo = Game.assetsComponent.getHeroInfoConfigForID(property.HeroName);
+		AutoTextureManager.ReleaseUITexture(heroHeadTex);
 		heroHeadTex.mainTexture = Game.autoTextureComponent.Retain(heroInfo.iconSmall);
 		heroTitleNameLbl.text = string.Format("{0}:{1}",Utility.LocalString(heroInfo.title),Utility.LocalString(heroInfo.showName));
 		// Shows e.g. "<localised 100504>:12" for a hero used 12 times.
@@ -52,11 +53,16 @@ public class HeroUsedRecordItem : MonoBehaviour {
 	/// clear view data
 	/// </summary>
 	public void Clear(){
+	   AutoTextureManager.ReleaseUITexture(heroHeadTex);
 	   heroHeadTex.mainTexture = null;
 	   heroTitleNameLbl.text = null;
 	   heroUsedTimesLbl.text = null;
 	   ActivateObject(noDataObject,true);
 	   ActivateObject(hasDataObject,false);
+	}
+	
+	void OnDestroy(){
+	   AutoTextureManager.ReleaseUITexture(heroHeadTex);
 	}
 	
 	/// <summary>

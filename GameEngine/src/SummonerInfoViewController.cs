@@ -142,6 +142,7 @@ public class SummonerInfoViewController : MonoBehaviour
         // Stops the waiting spinner tween so it does not keep driving a transform on a destroyed
         // object.
         LeanTween.cancel(gameWaitingProgressSprite.cachedGameObject);
+        AutoTextureManager.ReleaseUITexture(summonerHeadTex);
         UnregisterCallbck();
 	}
 
@@ -164,8 +165,8 @@ public class SummonerInfoViewController : MonoBehaviour
 	void InitStatus(PlayerInfo playerInfo)
 	{
 		summonerNickName.text = playerInfo.NickName;
-        // Retain is paired with a later release of the texture by the texture manager; skipping it
-        // could let the texture be freed while shown.
+        // The icon shown before is released first; OnDestroy releases the one retained here.
+        AutoTextureManager.ReleaseUITexture(summonerHeadTex);
         summonerHeadTex.mainTexture = Game.autoTextureComponent.Retain(Utility.GetSummonerImage(playerInfo.Icon));
 
         summonerGradeLabel.text = string.Format("{0}{1}", Utility.LocalString("100502"), playerInfo.Level);
@@ -195,6 +196,7 @@ public class SummonerInfoViewController : MonoBehaviour
     void InitStatus(String name, String icon, int level)
     {
         summonerNickName.text = name;
+        AutoTextureManager.ReleaseUITexture(summonerHeadTex);
         summonerHeadTex.mainTexture = Game.autoTextureComponent.Retain(Utility.GetSummonerImage(icon));
 
         summonerGradeLabel.text = string.Format("{0}{1}", Utility.LocalString("100502"), level);
