@@ -165,6 +165,11 @@ public class ProfileJobTests
             Assert.Equal(Utility.LocalString(Game.assetsComponent.getSkillBasicData(last.skill.basic)[0].instruction), Text(view + "detailDescriptionLbl"));
             Assert.Equal(Path.GetFileNameWithoutExtension(last.skill.previewPic), EngineLoop.Find(view + "detailSkillDescTex").GetComponent<UITexture>().mainTexture.name);
             Assert.False(Shown(main + "parent/NewSummonerInfoView(Clone)"));
+            // The detail's preview picture is let go when another lobby tab replaces the summoner tab.
+            uint held = Game.autoTextureComponent.GetReferenceCount(last.skill.previewPic);
+            Do("click " + Tabs + "0000000001");
+            Assert.True(Pump(() => !Shown(main)));
+            Assert.Equal(held - 1, Game.autoTextureComponent.GetReferenceCount(last.skill.previewPic));
         }
     }
 

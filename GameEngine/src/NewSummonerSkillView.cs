@@ -30,8 +30,8 @@ public class NewSummonerSkillView : MonoBehaviour
     }
 
     void OnDestroy() {
-        // Releases each cell's retained texture. Cells never created leave the array null, which
-        // the guard handles.
+        // Releases each cell's retained texture, then the detail textures. Cells never created
+        // leave the array null, which the guard handles.
         if (allSummonerSkills != null && allSummonerSkills.Length > 0 ) {
             for (int i = 0, imax = allSummonerSkills.Length; i < imax; ++i) {
                 NewSummonerSkillCell curSkillCell = allSummonerSkills[i];
@@ -41,6 +41,8 @@ public class NewSummonerSkillView : MonoBehaviour
                 allSummonerSkills[i] = null;
             }
         }
+        AutoTextureManager.ReleaseUITexture(detailSkillTex);
+        AutoTextureManager.ReleaseUITexture(detailSkillDescTex);
     }
 
     IEnumerator Init() {        
@@ -172,8 +174,9 @@ public class NewSummonerSkillView : MonoBehaviour
                 // label stays empty.
                 detailDescriptionLbl.text = Utility.LocalString(skillBasicDataArray[0].instruction);
             }            
-            // These Retain calls run on every selection change with no matching release in this
-            // class.
+            // The textures of the skill shown before are released first; OnDestroy releases these.
+            AutoTextureManager.ReleaseUITexture(detailSkillTex);
+            AutoTextureManager.ReleaseUITexture(detailSkillDescTex);
             detailSkillTex.mainTexture = Game.autoTextureComponent.Retain(config.skill.iconNormal);
             detailSkillDescTex.mainTexture = Game.autoTextureComponent.Retain(config.skill.previewPic);
         }

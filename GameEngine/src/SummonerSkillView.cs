@@ -157,6 +157,7 @@ public class SummonerSkillView : MonoBehaviour
                 this.detailSkillDescLbl.text = Utility.LocalString(basicDataArr[0].instruction);
             }
 
+            AutoTextureManager.ReleaseUITexture(this.detailSkillTex);
             this.detailSkillTex.mainTexture = Game.autoTextureComponent.Retain(skillConfig.skill.iconClick);
         }
     }
