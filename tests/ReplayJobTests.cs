@@ -87,6 +87,9 @@ public class ReplayJobTests
             OpenRecords();
             Click(Records + "tabs1");
             Assert.True(Pump(() => Text(Remote + "recordNameLbl") == game));
+            // The card shows the game's length (its start to the base's fall) in minutes and seconds.
+            TimeSpan length = TimeSpan.FromMilliseconds(((PBGameViewResponse)ProtoBufUtility.BytesToObject(File.ReadAllBytes(Path.Combine(c.server.viewDir, game + "_0")), typeof(PBGameViewResponse))).Summary.GameDuration);
+            Assert.Equal(length.ToString(@"mm\:ss"), Text(Remote + "gameRecordDurationLbl"));
             Assert.Equal(Utility.LocalString("100005"), Text(Remote + "blueSideResultLbl"));
             Assert.False(Shown(Remote + "playButtonObject/playButton"));
             Click(Remote + "downloadButtonObject/downloadButton");
@@ -145,6 +148,9 @@ public class ReplayJobTests
             Assert.True(Pump(() => EngineLoop.Find(LocalGrid) != null && EngineLoop.Find(LocalGrid).transform.childCount == 1));
             string cell = LocalGrid + "/" + EngineLoop.Find(LocalGrid).transform.GetChild(0).name + "/";
             Assert.Equal(game, Text(cell + "recordNameLbl"));
+            // The card shows the game's length (its start to the base's fall) in minutes and seconds.
+            TimeSpan length = TimeSpan.FromMilliseconds(((PBGameViewResponse)ProtoBufUtility.BytesToObject(File.ReadAllBytes(file), typeof(PBGameViewResponse))).Summary.GameDuration);
+            Assert.Equal(length.ToString(@"mm\:ss"), Text(cell + "gameRecordDurationLbl"));
             Click(cell + "playButton");
             Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && Fallen("baseB")));
             Click(Look + "topInfo/backBtn");

@@ -43,9 +43,8 @@ public class NewLocalRecordingCell : MonoBehaviour {
         gameDateTimeLbl.text = Utility.GetLocalDateFormatedStringFromTimestamp(_viewInfo.endTime, "yyyy/MM/dd    hh:mm");
         blueGoalLbl.text = _viewInfo.campAKills.ToString();
         purpleGoalLbl.text = _viewInfo.campBKills.ToString();
-        // Both labels are built from endTime, so this shows the end clock time in "hh:mm", not the
-        // length of the match.
-        gameRecordDurationLbl.text = Utility.GetLocalDateFormatedStringFromTimestamp(_viewInfo.endTime, "hh:mm");
+        // The match length (gameDuration, in milliseconds) as minutes and seconds; minutes go past 59.
+        gameRecordDurationLbl.text = string.Format("{0:D2}:{1:D2}", (long)_viewInfo.gameDuration / 60000, (long)_viewInfo.gameDuration / 1000 % 60);
         SetResultLbl("CAMPA", blueSideResultLbl);
         SetResultLbl("CAMPB", purpleSideResultLbl);
         LoadHeaders(_viewInfo.campAPlayers, blueHeaders);

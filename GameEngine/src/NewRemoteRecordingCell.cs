@@ -52,7 +52,7 @@ public class NewRemoteRecordingCell : MonoBehaviour {
         Debug.Log("videoName = " + _viewInfo.videoName);
         blueGoalLbl.text = _viewInfo.campAKills.ToString();
         purpleGoalLbl.text = _viewInfo.campBKills.ToString();
-        gameRecordDurationLbl.text = Utility.GetLocalDateFormatedStringFromTimestamp(_viewInfo.endTime, "hh:mm");
+        gameRecordDurationLbl.text = string.Format("{0:D2}:{1:D2}", (long)_viewInfo.gameDuration / 60000, (long)_viewInfo.gameDuration / 1000 % 60);
         SetResultLbl("CAMPA", blueSideResultLbl);
         SetResultLbl("CAMPB", purpleSideResultLbl);
         LoadHeaders(_viewInfo.campAPlayers, blueHeaders);
