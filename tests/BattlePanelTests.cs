@@ -245,6 +245,7 @@ public class BattlePanelTests
             Assert.Equal(Utility.LocalString("100814") + ":", Text(props + "gongjiliTitleLbl"));
             Assert.Equal("Tess", Text(props + "playerName"));
             Assert.Equal("400", Text(props + "yidongsuduValueLbl"));
+            Assert.Equal(Utility.LocalString("100829") + ":", Text(props + "yidongjuliTitleLbl"));
             Assert.Equal(Utility.LocalString("900212"), Text(props + "skillGrid/0000000001/skillNameLbl"));
             Do("click " + Bar + "countBtn");
             Assert.True(Pump(() => Shown(Module + "GameStateModule")));

@@ -163,8 +163,8 @@ public class NewHeroPropertyView : UIModule
 		labelValue = string.Format("{0}", (int)(property.mov * 100f));
 		yidongsuduValueLbl.text = labelValue;
 
-		// This title uses the same string key as the move speed title above.
-		yidongjuliTitleLbl.text = Utility.LocalString("100828") + ":";
+		// The move distance title reads its own key, the one after the move speed title's.
+		yidongjuliTitleLbl.text = Utility.LocalString("100829") + ":";
 		yidongjuliValueLbl.text = Mathf.CeilToInt(property.adist).ToString();
 	}
 

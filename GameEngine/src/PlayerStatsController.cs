@@ -188,7 +188,7 @@ public class PlayerStatsController : UIModule
 		// Movement speed is multiplied by 100 with no percent sign, so 3.5 shows as "350".
 		sTest = string.Format ("{0}",(int)(property.mov*100));
 		yidongsuduValueLbl.text = sTest ;
-		yidongjuliTitleLbl.text = Utility.LocalString("100828") + ":";
+		yidongjuliTitleLbl.text = Utility.LocalString("100829") + ":";
 		yidongjuliValueLbl.text = Mathf.CeilToInt(property.adist).ToString();
 	}
 
