@@ -43,12 +43,14 @@ public class GameResultController : UIModule{
 	}
 
 	/// <summary>
-	/// Restores normal time scale before ending the match, then closes this panel.
+	/// Restores normal time scale before ending the match, calls onFinishGame if set, then closes
+	/// this panel.
 	/// </summary>
 	private void OnContinueButtonClicked() {
 		Constant.SetCurrentPhase ("END");
 		Time.timeScale=1.0f;
 		NativeResponseHandler.dealCommond (new NativeMessage (){CMD = "CMD_ToGameEnd"});
+		if (onFinishGame != null) onFinishGame();
 		ProxyGameResultModule.Close ();
 	}
 

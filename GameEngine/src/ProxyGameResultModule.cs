@@ -18,6 +18,7 @@ public class ProxyGameResultModule{
 			widget.name = "GameResultPanel";
 			// Set right after opening so that Start can read it to pick the flag.
 			controller.isWin = isWin;
+			controller.onFinishGame = onFinishGame;
 		}
 		
 		return widget.cachedGameObject;
