@@ -90,6 +90,7 @@ public class ThrowHighLowPointScript : MonoBehaviour {
         {
             //到达指定位置
             hit();
+            finish = true;
         }
     }
 
