@@ -284,6 +284,14 @@ public class ReplayJobTests
                 Click(Prompt + "okButton");
                 Assert.True(Pump(() => !Shown(Prompt + "okButton")));
             }
+            // Pressed twice before the answer comes: still one refusal.
+            Click(Friends + "GuanZhanButton");
+            Do("click " + Friends + "GuanZhanButton");
+            Assert.True(Pump(() => Text(Prompt + "promptContentLabel") == "该玩家不宜观战"));
+            Pump(() => false, 5);
+            Assert.Equal(1, EngineLoop.Find(Client.Modules + "Dialog").transform.Cast<Transform>().Count(t => t.name == "PromptDialog"));
+            Click(Prompt + "okButton");
+            Assert.True(Pump(() => !Shown(Prompt + "okButton")));
             Assert.Equal(1, Constant.GAME_MODLE);
         }
     }

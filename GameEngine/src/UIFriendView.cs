@@ -131,6 +131,7 @@ public class UIFriendView : UIModule
 		LobbyResponseHandler.removeListener (CMDConstant.cd_add_black, onBlackFriend);
 		LobbyResponseHandler.removeListener (CMDConstant.cd_reply_add_friend, onReplyAddFriend);
 		LobbyResponseHandler.removeListener (CMDConstant.cd_lobby_chat, onLobbyChat);
+		Game.lobbyMsgComponent.onTobeSpectator -= onTobeSpectatorResponse;
 		SelectData = null;
 	}
 
@@ -400,8 +401,8 @@ public class UIFriendView : UIModule
 	}
 
 	/// <summary>
-	/// The waiting dialog is skipped for gameState 4. The handler is added with += on every click
-	/// and removes itself when the answer comes.
+	/// The waiting dialog is skipped for gameState 4. The handler is added once however often the
+	/// button is pressed, and is removed when the answer comes or the view is destroyed.
 	/// </summary>
 	void OnGuanZhan()
 	{
@@ -413,6 +414,7 @@ public class UIFriendView : UIModule
 		{
 		ProxyWaitingDialog.Open("waiting......");
 		}
+		Game.lobbyMsgComponent.onTobeSpectator -= onTobeSpectatorResponse;
 		Game.lobbyMsgComponent.onTobeSpectator += onTobeSpectatorResponse;
 		tmpLookName = SelectData.name;
 		PlayerModel.Instance.lookPlayerName = tmpLookName;
@@ -456,7 +458,7 @@ public class UIFriendView : UIModule
 			ProxyPromptDialog.Open ("该玩家不宜观战",null);
 		}
 		ProxyWaitingDialog.Close();
-		// Each click adds this handler again, so it leaves after its answer (one prompt a click).
+		// The handler leaves after the first answer, so one prompt shows however often it was pressed.
 		Game.lobbyMsgComponent.onTobeSpectator -= onTobeSpectatorResponse;
 		
 	}
