@@ -72,8 +72,9 @@ public class FriendData : UIReusableItem
         ProxyWaitingDialog.Open("waiting......");
         ProxyWatchBattleView.GetInstance.Close();
 
-        // The handler is added on every request and never removed in this class, so repeated
-        // requests add it again each time.
+        // The handler is added once however often this row asks, and is removed when the answer
+        // comes, not in OnDestroy: Close above destroys this row's window before the answer.
+        Game.lobbyMsgComponent.onTobeSpectator -= onTobeSpectatorResponse;
         Game.lobbyMsgComponent.onTobeSpectator += onTobeSpectatorResponse;
         m_strWatchedName = usrData.name;
         PlayerModel.Instance.lookPlayerName = m_strWatchedName;
@@ -83,6 +84,7 @@ public class FriendData : UIReusableItem
 
     public void onTobeSpectatorResponse(CommondTobeSpectatorResponse response)
     {
+        Game.lobbyMsgComponent.onTobeSpectator -= onTobeSpectatorResponse;
         ProxyWaitingDialog.Close();
         // A result of 1 means the request was accepted and no prompt is shown. Any other result
         // shows the refusal prompt.
