@@ -18,6 +18,8 @@ public class ReplayJobTests
     static string Text(string path) { return Client.Text(path); }
     static void Do(string command) { Client.Do(command); }
     static bool Shown(string path) { return EngineLoop.Find(path) != null; }
+    // A saved replay's game length (its start to the base's fall) as minutes and seconds.
+    static string Length(string replay) { return TimeSpan.FromMilliseconds(((PBGameViewResponse)ProtoBufUtility.BytesToObject(File.ReadAllBytes(replay), typeof(PBGameViewResponse))).Summary.GameDuration).ToString(@"mm\:ss"); }
     static void Click(string path) { Assert.True(Pump(() => Shown(path)), path); Pump(() => false, 2); Do("click " + path); }
 
     static Account[] Accounts()
@@ -87,9 +89,7 @@ public class ReplayJobTests
             OpenRecords();
             Click(Records + "tabs1");
             Assert.True(Pump(() => Text(Remote + "recordNameLbl") == game));
-            // The card shows the game's length (its start to the base's fall) in minutes and seconds.
-            TimeSpan length = TimeSpan.FromMilliseconds(((PBGameViewResponse)ProtoBufUtility.BytesToObject(File.ReadAllBytes(Path.Combine(c.server.viewDir, game + "_0")), typeof(PBGameViewResponse))).Summary.GameDuration);
-            Assert.Equal(length.ToString(@"mm\:ss"), Text(Remote + "gameRecordDurationLbl"));
+            Assert.Equal(Length(Path.Combine(c.server.viewDir, game + "_0")), Text(Remote + "gameRecordDurationLbl"));
             Assert.Equal(Utility.LocalString("100005"), Text(Remote + "blueSideResultLbl"));
             Assert.False(Shown(Remote + "playButtonObject/playButton"));
             Click(Remote + "downloadButtonObject/downloadButton");
@@ -148,9 +148,7 @@ public class ReplayJobTests
             Assert.True(Pump(() => EngineLoop.Find(LocalGrid) != null && EngineLoop.Find(LocalGrid).transform.childCount == 1));
             string cell = LocalGrid + "/" + EngineLoop.Find(LocalGrid).transform.GetChild(0).name + "/";
             Assert.Equal(game, Text(cell + "recordNameLbl"));
-            // The card shows the game's length (its start to the base's fall) in minutes and seconds.
-            TimeSpan length = TimeSpan.FromMilliseconds(((PBGameViewResponse)ProtoBufUtility.BytesToObject(File.ReadAllBytes(file), typeof(PBGameViewResponse))).Summary.GameDuration);
-            Assert.Equal(length.ToString(@"mm\:ss"), Text(cell + "gameRecordDurationLbl"));
+            Assert.Equal(Length(file), Text(cell + "gameRecordDurationLbl"));
             Click(cell + "playButton");
             Assert.True(Pump(() => Shown(Look + "topInfo/backBtn") && Fallen("baseB")));
             Click(Look + "topInfo/backBtn");
